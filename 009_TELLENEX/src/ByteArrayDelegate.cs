@@ -1,0 +1,7 @@
+namespace TELLENEX
+{
+    /// <summary>
+    /// The ElementType argument tells what kind of data the buffer holds.
+    /// </summary>
+    public delegate void ByteArrayDelegate(ElementType type, byte[] buffer);
+}

@@ -1,0 +1,134 @@
+namespace com.fiserv.Merchant.gmfV1002 {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="com/fiserv/Merchant/gmfV10.02")]
+    public class DebitResponseDetails {
+        
+        private CommonGrp commonGrpField;
+        
+        private CardGrp cardGrpField;
+        
+        private AddtlAmtGrp[] addtlAmtGrpField;
+        
+        private EMVGrp eMVGrpField;
+        
+        private TAGrp tAGrpField;
+        
+        private TknGrp tknGrpField;
+        
+        private DebitGrp debitGrpField;
+        
+        private CanDebitGrp canDebitGrpField;
+        
+        private RespGrp respGrpField;
+        
+        private FileDLGrp fileDLGrpField;
+        
+        /// <remarks/>
+        public CommonGrp CommonGrp {
+            get {
+                return this.commonGrpField;
+            }
+            set {
+                this.commonGrpField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public CardGrp CardGrp {
+            get {
+                return this.cardGrpField;
+            }
+            set {
+                this.cardGrpField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("AddtlAmtGrp")]
+        public AddtlAmtGrp[] AddtlAmtGrp {
+            get {
+                return this.addtlAmtGrpField;
+            }
+            set {
+                this.addtlAmtGrpField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EMVGrp EMVGrp {
+            get {
+                return this.eMVGrpField;
+            }
+            set {
+                this.eMVGrpField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TAGrp TAGrp {
+            get {
+                return this.tAGrpField;
+            }
+            set {
+                this.tAGrpField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TknGrp TknGrp {
+            get {
+                return this.tknGrpField;
+            }
+            set {
+                this.tknGrpField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public DebitGrp DebitGrp {
+            get {
+                return this.debitGrpField;
+            }
+            set {
+                this.debitGrpField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public CanDebitGrp CanDebitGrp {
+            get {
+                return this.canDebitGrpField;
+            }
+            set {
+                this.canDebitGrpField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public RespGrp RespGrp {
+            get {
+                return this.respGrpField;
+            }
+            set {
+                this.respGrpField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public FileDLGrp FileDLGrp {
+            get {
+                return this.fileDLGrpField;
+            }
+            set {
+                this.fileDLGrpField = value;
+            }
+        }
+    }
+}
