@@ -365,7 +365,7 @@ namespace ISO8583
 
                 // A first hex digit above '7' means bit 1 is set and another 16-character bitmap
                 // follows.
-                while (BitMap[cPos] > '7')
+                while (RawData[cPos] > '7')
                 {
                     BitMap = RawData.Substring(cPos, 16);
                     cPos += 16;
