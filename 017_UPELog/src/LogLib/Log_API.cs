@@ -11,6 +11,7 @@ namespace LogLib
     {
         UPE_System=1,           //UPE 系統
         UPS_TMS_Module = 2,     //TMS 程式
+        temp = 3,
     }
 
     public class Log
@@ -34,7 +35,7 @@ namespace LogLib
         { }
         public static void Debug(string mData)
         { }
-        public static void Sys (string mData ,bool Status ,eLogComponent LogSrc)
+        public static void Sys (string mData ,bool Status ,eLogComponent LogSrc = eLogComponent.UPE_System)
         {
             // The en-US culture keeps month abbreviations stable whatever the machine locale, for
             // example "[Mar 05 2024 14:03:09]".

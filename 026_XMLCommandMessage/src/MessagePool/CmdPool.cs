@@ -1,0 +1,48 @@
+using System;
+
+namespace MessagePool
+{
+    /// <summary>
+    /// The Cmd.CmdId and Param.Txn.TxnType strings of a Req (case sensitive), as Req_Cmd and
+    /// Req_Txn describe them. A response's CmdId is the request's plus "Resp".
+    /// </summary>
+    public class CmdPool
+    {
+        #region CmdId
+        /// <summary>Request to perform Transaction</summary>
+        public const string Txn = "Txn";
+        /// <summary>Nonfinal authorization requiring Host communications</summary>
+        public const string TxnPreprocess = "TxnPreprocess";
+        /// <summary>Close the batch for settlement</summary>
+        public const string TxnSettlement = "TxnSettlement";
+        /// <summary>Collect Non-Transaction Data such as Manual Entry PAN</summary>
+        public const string NonTxn = "NonTxn";
+        /// <summary>Setting configuration parameters</summary>
+        public const string Set = "Set";
+        /// <summary>Requesting Data</summary>
+        public const string Get = "Get";
+        /// <summary>Execute device Diagnostic</summary>
+        public const string Diag = "Diag";
+        /// <summary>Update system software</summary>
+        public const string Upd = "Upd";
+        /// <summary>Request to display Message</summary>
+        public const string Disp = "Disp";
+        /// <summary>Request to retrieve general key entry data</summary>
+        public const string KeyEntry = "KeyEntry";
+        #endregion
+
+        #region TxnType
+        public const string TxnType_StatusInq = "StatusInq";
+        public const string TxnType_Void = "Void";
+        public const string TxnType_Return = "Return";
+        /// <summary>Network outside of a specific authorization, e.g. logon</summary>
+        public const string TxnType_NetworkManagement = "NetworkManagement";
+        /// <summary>Close batch for settlement</summary>
+        public const string TxnType_BatchClose = "BatchClose";
+        /// <summary>Obtain a token for a given card for later transactions</summary>
+        public const string TxnType_Token = "Token";
+        /// <summary>Initiating Payment Engine to get correct Acc Type</summary>
+        public const string TxnType_ManualEntry = "ManualEntry";
+        #endregion
+    }
+}
