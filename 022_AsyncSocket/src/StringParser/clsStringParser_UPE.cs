@@ -5,7 +5,7 @@ using System.Collections.Concurrent;
 
 namespace StringParser
 {
-    public class clsStringParser_MINERO
+    public class clsStringParser_UPE
     {
         static ConcurrentDictionary<string, string> EndPointPool = new ConcurrentDictionary<string, string>();
 
