@@ -212,6 +212,15 @@ namespace UPE100ServiceTool
             }
         }
 
+        // 서비스 실행 여부 (StartPending 도 실행 중으로 본다, 028 Program 과 같음)
+        public static bool IsRunning_Service()
+        {
+            using (ServiceController controller = new ServiceController(ServiceName))
+            {
+                return IsServiceExisted() && (controller.Status == ServiceControllerStatus.Running || controller.Status == ServiceControllerStatus.StartPending);
+            }
+        }
+
         public static bool IsRunning()
         {
             Process[] ps = Process.GetProcesses();
