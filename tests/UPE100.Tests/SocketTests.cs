@@ -15,7 +15,7 @@ namespace UPE100.Tests
         public void ServerAnswersClientOverLoopback()
         {
             var conv = new UPE_XML.Convert();
-            var parser = new StringParser.clsStringParser_MINERO();
+            var parser = new StringParser.clsStringParser_UPE();
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
