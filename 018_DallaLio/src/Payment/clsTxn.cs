@@ -95,7 +95,7 @@ namespace Payment
             PaymentTimeout = IniFile.ReadString(Section, "PaymentTimeout", "35");  // 0 ~ 45
             // The default gateway URLs depend on Env, but an explicit PaymentURL or SrsURL in the
             // INI overrides them in either environment.
-            if (Env == eEnvironment.Test)
+            if (Env == eEnvironment.Staging)
             {
                 PaymentURL = IniFile.ReadString(Section, "PaymentURL", "https://stg.dw.us.fdcnet.biz/rc");
                 SrsURL = IniFile.ReadString(Section, "SrsURL", "https://stagingsupport.datawire.net/rc/srssoap/");

@@ -1,13 +1,5 @@
-using XmlReqAdvRespMsg = XML_Command_Message.AdvanceRespMsg;
-using XmlReqResMsg = XML_Command_Message.ReqMsg;
-using XmlPosMsg = XML_Global.CaltazoPosmsg;
-using Utility = XML_Global.Utilities;
-
-using DallaLio.TSYS.Response;
-using DallaLio.TSYS.Request;
 using System;
 using System.Xml.Serialization;
-using Newtonsoft.Json;
 
 namespace DallaLio.TSYS
 {
