@@ -1,6 +1,4 @@
 using Hps.Exchange.PosGateway.Client;
-using Hps.Exchange.PosGateway.Client.DataEntities;
-using Newtonsoft.Json;
 using System;
 using System.Linq.Expressions;
 using System.Security.Cryptography.X509Certificates;
@@ -10,10 +8,8 @@ using UPE_FileIO;
 using UPE_SysInfo;
 using XML_Command_Message;
 using UPE_XML;
-using HpsSDK;
 using System.Net.Sockets;
 using System.Threading;
-using HpsSDK.DataEntities;
 using LogLib;
 namespace Payment
 {

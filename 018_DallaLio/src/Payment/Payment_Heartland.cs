@@ -27,7 +27,7 @@ namespace Payment
         public string ApiKey { get { return LicenseID + SiteId; } }
         public string DevID { get; set; }
         public string MerchantID { get; set; }
-        public string RespCode { get { return this.RespCode; } }
+        public string RespCode { get; set; }
 
         public string LicenseID { get { if (Header == null) { return ""; } else { return Header.LicenseId.ToString(); } } }
         public string SiteId { get { if (Header == null) { return ""; } else { return Header.SiteId.ToString(); } } }
