@@ -1,3 +1,4 @@
+using DallaLio;
 [System.Serializable()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]

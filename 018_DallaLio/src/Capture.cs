@@ -1,4 +1,6 @@
 using System.Xml.Serialization;
+using DallaLio;
+using Hps.Exchange.PosGateway.Client.GiftCard;
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
 [System.SerializableAttribute()]

@@ -1,5 +1,8 @@
 using System;
 using System.Xml.Serialization;
+using DallaLio;
+using Hps.Exchange.PosGateway.Client.GiftCard;
+using UPP_HeartLand;
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
 [System.SerializableAttribute()]

@@ -1,3 +1,5 @@
+using DallaLio;
+using Hps.Exchange.PosGateway.Client.GiftCard;
 [System.Serializable()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]

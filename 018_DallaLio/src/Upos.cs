@@ -1,5 +1,7 @@
 using System;
 using System.Xml.Serialization;
+using DallaLio;
+using Hps.Exchange.PosGateway.Client.GiftCard;
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
 [System.SerializableAttribute()]

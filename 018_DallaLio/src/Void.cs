@@ -1,6 +1,8 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
+using DallaLio;
+using Hps.Exchange.PosGateway.Client.GiftCard;
 
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]

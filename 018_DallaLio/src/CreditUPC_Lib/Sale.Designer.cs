@@ -1,3 +1,5 @@
+using DallaLio;
+using Hps.Exchange.PosGateway.Client.GiftCard;
 #pragma warning disable 1591
 namespace CreditUPC_Lib {
     

@@ -1,4 +1,5 @@
 using System;
+using Hps.Exchange.PosGateway.Client.GiftCard;
 
 #pragma warning disable 1591
 

@@ -1,6 +1,7 @@
 namespace DallaLio 
 {
     using System.Xml.Serialization;
+    using Hps.Exchange.PosGateway.Client.GiftCard;
     
     
     /// <remarks/>

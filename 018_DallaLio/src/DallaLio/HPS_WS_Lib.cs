@@ -1,5 +1,7 @@
 using System.Diagnostics;
 using System.Xml.Serialization;
+using Hps.Exchange.PosGateway.Client.GiftCard;
+using com.uPayment.DataCarrier;
 
 #pragma warning disable 1591
 

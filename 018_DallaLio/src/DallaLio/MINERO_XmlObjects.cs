@@ -1,3 +1,4 @@
+using Hps.Exchange.PosGateway.Client.GiftCard;
 namespace DallaLio {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
     [System.SerializableAttribute()]

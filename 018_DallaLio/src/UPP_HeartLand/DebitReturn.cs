@@ -1,5 +1,7 @@
 namespace UPP_HeartLand {
     using System.Xml.Serialization;
+    using DallaLio;
+    using Hps.Exchange.PosGateway.Client.GiftCard;
 
 
     /// <remarks/>

@@ -4,6 +4,7 @@ namespace DallaLio.PayAPI {
     using System.Diagnostics;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
+    using Hps.Exchange.PosGateway.Client.GiftCard;
     
     
     /// <remarks/>

@@ -7,6 +7,8 @@ namespace DallaLio.Spire.Gateway {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.ComponentModel;
+    using Hps.Exchange.PosGateway.Client.GiftCard;
+    using com.uPayment.DataCarrier;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]

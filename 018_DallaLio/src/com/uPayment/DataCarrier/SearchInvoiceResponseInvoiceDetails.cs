@@ -1,5 +1,6 @@
 namespace com.uPayment.DataCarrier {
     using System.Xml.Serialization;
+    using Hps.Exchange.PosGateway.Client.GiftCard;
     
     
     /// <remarks/>

@@ -1,3 +1,5 @@
+using DallaLio;
+using Hps.Exchange.PosGateway.Client.GiftCard;
 namespace Hps.Exchange.PosGateway.Client
 {
     /// <remarks/>

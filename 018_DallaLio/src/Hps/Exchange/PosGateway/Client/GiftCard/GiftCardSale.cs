@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Hps.Exchange.PosGateway.Client;
-using Hps.Exchange.PosGateway.Client.DataEntities;
-using Hps.Exchange.PosGateway.Client.PayPlan;
 using Hps.Exchange.PosGateway.Client.GiftCard;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -15,6 +13,7 @@ namespace Hps.Exchange.PosGateway.Client.GiftCard {
     using System.ComponentModel;
     using System;
     using Hps.Exchange.PosGateway.Client;
+    using DallaLio;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]

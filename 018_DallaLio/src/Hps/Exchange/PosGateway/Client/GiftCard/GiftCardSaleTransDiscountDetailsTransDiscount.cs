@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Hps.Exchange.PosGateway.Client;
-using Hps.Exchange.PosGateway.Client.DataEntities;
-using Hps.Exchange.PosGateway.Client.PayPlan;
 using Hps.Exchange.PosGateway.Client.GiftCard;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -1,0 +1,14 @@
+// Types the generated XmlSerializer classes beside this file name but no file held: written from their
+// uses only. Item*ChoiceType enums hold the element names of the [XmlElement] list of their choice field;
+// the other enums and classes appear only as field types, with no member used, so they are declared empty.
+
+namespace MINERO {
+
+    [System.SerializableAttribute()]
+    public enum UpdateProductModifierModifierDetailsModifierOptionDetailsModifierOptionStatus {
+    }
+
+    [System.SerializableAttribute()]
+    public enum UpdateProductModifierModifierDetailsModifierStatus {
+    }
+}
