@@ -1,0 +1,102 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using AsyncSocket;
+using StringParser;
+using UPE100Client;
+using XML_Command_Message;
+using XML_Event;
+using Xunit;
+
+namespace UPE100.Tests
+{
+    public class TestClientTests
+    {
+        private readonly UPE_XML.Convert Conv = new UPE_XML.Convert();
+
+        // A loopback stand-in for the service: answers each Req with the Resp template built from it.
+        private clsSocketServer StartServer(System.Func<string, string> answer, out int port)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var parser = new clsStringParser_MINERO();
+            var server = new clsSocketServer { StringToByte = parser.StringToByte, ByteToString = parser.ByteToString, MoreReceive = true };
+            server.ServerReadCallBack = (data, ip, ssl, state) => new SocketCallBackResult { Data = answer(data) };
+            server.StartListening(port);
+            Thread.Sleep(500);
+            return server;
+        }
+
+        [Fact]
+        public void SaleDialogReqIsSentAndItsRespShown()
+        {
+            string sent = null;
+            var server = StartServer(data =>
+            {
+                sent = data;
+                var resp = new Resp(Conv.ToObject<Req>(data));
+                resp.SetTxnID("T0001");
+                return Conv.ToXML(resp);
+            }, out int port);
+            try
+            {
+                using (var main = new FrmMain())
+                using (var sale = new FrmTxnSale())
+                {
+                    sale.Num_Amount.Value = 12.34m;
+                    sale.Txt_InvoiceNo.Text = "INV1";
+                    main.SendReq(main.ToReq(sale), "127.0.0.1", port);
+
+                    Req req = Conv.ToObject<Req>(sent);
+                    Assert.Equal("Txn", req.Cmd.CmdId);
+                    Assert.Equal("Sale", req.Param.Txn.TxnType);
+                    Assert.Equal("12.34", req.Param.Txn.TxnAmt);
+                    var row = main.Grid_Txn.Rows[main.Grid_Txn.Rows.Count - 1];
+                    Assert.Equal("0000 Successful", row.Cells["Col_Status"].Value);
+                    Assert.Contains("<TxnId>T0001</TxnId>", (string)row.Cells["Col_Resp"].Value);
+                    Assert.Contains("<CmdId>TxnResp</CmdId>", main.Txt_Log.Text);
+                }
+            }
+            finally
+            {
+                server.StopListen();
+            }
+        }
+
+        [Fact]
+        public void EventMidTransactionIsAnsweredBeforeTheResp()
+        {
+            Req req = null;
+            string answered = null;
+            var server = StartServer(data =>
+            {
+                if (data.Trim().StartsWith("<EventResp>"))
+                {
+                    answered = data;
+                    return Conv.ToXML(new Resp(req));
+                }
+                req = Conv.ToObject<Req>(data);
+                return Conv.ToXML(new Event(null, new Event_Type(new Event_ReqDispMesg("1", "Insert Card"), null, null, null), null));
+            }, out int port);
+            try
+            {
+                using (var main = new FrmMain())
+                using (var voidDlg = new FrmTxnVoid())
+                {
+                    voidDlg.Txt_TransactionID.Text = "T0001";
+                    main.SendReq(main.ToReq(voidDlg), "127.0.0.1", port);
+
+                    Assert.NotNull(Conv.ToObject<EventResp>(answered));
+                    Assert.Contains("Display: Insert Card", main.Txt_Log.Text);
+                    Assert.Equal("0000 Successful", main.Grid_Txn.Rows[main.Grid_Txn.Rows.Count - 1].Cells["Col_Status"].Value);
+                }
+            }
+            finally
+            {
+                server.StopListen();
+            }
+        }
+    }
+}
