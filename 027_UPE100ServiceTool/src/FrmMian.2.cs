@@ -157,6 +157,7 @@ namespace UPE100ServiceTool
 
         private void btn_LoadExceptionTbl_mch200_Click(object sender, System.EventArgs e)
         {
+            try {
             //serial port選擇MOXA或PL2303controller
             string i_path = "";
             i_path = AppDomain.CurrentDomain.BaseDirectory + "UPE100.ini";
@@ -183,7 +184,7 @@ namespace UPE100ServiceTool
             TELLENEX.MCH200 mch200 = new TELLENEX.MCH200();
             byte[] port = null;
 
-            mch200.GetReaderPID(ref port);
+            mch200.GetReaderPID(out port);
 
             if (port != null)
             {
@@ -256,6 +257,7 @@ namespace UPE100ServiceTool
                     myPL2303IO.close(1);    //1:TYPE1
                 }
             }
+            } catch (Exception ex) { MessageBox.Show(ex.Message, ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         private void RBtn_bbParam_Test_draveno_CheckedChanged(object sender, System.EventArgs e)
@@ -265,6 +267,7 @@ namespace UPE100ServiceTool
 
         private void btn_load_bbparam_DRAVENO_Click(object sender, System.EventArgs e)
         {
+            try {
             //serial port選擇MOXA或PL2303controller
             string i_path = "";
             i_path = AppDomain.CurrentDomain.BaseDirectory + "UPE100.ini";
@@ -390,7 +393,7 @@ namespace UPE100ServiceTool
                 TELLENEX.DRAVENO_T2 mydevice = new TELLENEX.DRAVENO_T2();
                 byte[] port = null;
 
-                mydevice.GetReaderPID(ref port);
+                mydevice.GetReaderPID(out port);
 
                 if (port != null)
                 {
@@ -463,6 +466,7 @@ namespace UPE100ServiceTool
                     myPL2303IO.close(1);    //1:TYPE1
                 }
             }
+            } catch (Exception ex) { MessageBox.Show(ex.Message, ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         private void DownLoad_Click(object sender, EventArgs e)
@@ -515,6 +519,7 @@ namespace UPE100ServiceTool
         }
         private void button3_Click(object sender, EventArgs e)
         {
+            try {
             //serial port選擇MOXA或PL2303controller
             string i_path = "";
             i_path = AppDomain.CurrentDomain.BaseDirectory + "UPE100.ini";
@@ -560,7 +565,7 @@ namespace UPE100ServiceTool
                 TELLENEX.DRAVENO_T2 mydevice = new TELLENEX.DRAVENO_T2();
                 byte[] port = null;
 
-                mydevice.GetReaderPID(ref port);
+                mydevice.GetReaderPID(out port);
 
                 if (port != null)
                 {
@@ -649,6 +654,7 @@ namespace UPE100ServiceTool
                     myPL2303IO.close(1);    //1:TYPE1
                 }
             }
+            } catch (Exception ex) { MessageBox.Show(ex.Message, ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         /// <summary>
@@ -724,6 +730,7 @@ namespace UPE100ServiceTool
 
         private void btn_draveno_update_Click(object sender, EventArgs e)
         {
+            try {
             //serial port選擇MOXA或PL2303controller
             string i_path = "";
             i_path = AppDomain.CurrentDomain.BaseDirectory + "UPE100.ini";
@@ -754,7 +761,7 @@ namespace UPE100ServiceTool
             try
             {
                 byte[] port = null;
-                mydevice.GetReaderPID(ref port);
+                mydevice.GetReaderPID(out port);
                 if (port != null)
                 {
 
@@ -797,7 +804,7 @@ namespace UPE100ServiceTool
                 }
 
                 byte[] result = null;
-                mydevice.ReadPacket(ref result, SYLEDOR.PacketCommand.PktType.MANUAL);
+                mydevice.ReadPacket(out result, SYLEDOR.PacketCommand.PktType.MANUAL);
                 // If ReadPacket leaves result null, GetString throws and the outer catch shows the
                 // exception.
                 if (System.Text.Encoding.ASCII.GetString(result) == "U20")
@@ -962,6 +969,7 @@ namespace UPE100ServiceTool
                     myPL2303IO.close(1);    //1:TYPE1
                 }
             }
+            } catch (Exception ex) { MessageBox.Show(ex.Message, ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         private void button1_Click(object sender, EventArgs e)

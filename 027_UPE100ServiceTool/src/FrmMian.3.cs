@@ -69,14 +69,15 @@ namespace UPE100ServiceTool
 
 		private void btn_A10P_update_Click(object sender, System.EventArgs e)
         {
+            try {
 
             SerialPort xmodemPort = null; ;
             bool update_success = false;
            
             string rcvpkt, pkt_content;
             byte[] recv_data;
-            String com_name = System.Text.Encoding.ASCII.GetString(this.GetReaderPID("A10P"));
-            detectedport = System.Text.Encoding.ASCII.GetString(this.GetReaderPID("A10P"));
+            String com_name = System.Text.Encoding.ASCII.GetString(GetReaderPID("A10P"));
+            detectedport = System.Text.Encoding.ASCII.GetString(GetReaderPID("A10P"));
             write_log("port_name = " + com_name);
             byte[] cmd = new byte[0];
             string updatefw;
@@ -219,7 +220,7 @@ namespace UPE100ServiceTool
                     xmodemPort = new SerialPort();
                     // The XMODEM port name is read again from GetReaderPID("A10P") rather than
                     // taken from detectedport or port.
-                    xmodemPort.PortName = System.Text.Encoding.ASCII.GetString(this.GetReaderPID("A10P"));
+                    xmodemPort.PortName = System.Text.Encoding.ASCII.GetString(GetReaderPID("A10P"));
                     write_log("XmodPort.PortName = " + xmodemPort.PortName);
                     xmodemPort.BaudRate = 115200;
                     xmodemPort.DataBits = 8;
@@ -463,6 +464,7 @@ namespace UPE100ServiceTool
 
                 xmodemPort = null;
             }
+            } catch (Exception ex) { MessageBox.Show(ex.Message, ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         /// <summary>
@@ -471,6 +473,7 @@ namespace UPE100ServiceTool
         /// </summary>
         private void btn_A10P_reboot_Click(object sender, EventArgs e)
         {
+            try {
             var IO_Type = new clsIniFile(AppDomain.CurrentDomain.BaseDirectory + "UPE100.ini", true).ReadInt("ServerPara", "PL2303IO_Type", 0);
             PL2303IO PL2303_IO = null;
             if (IO_Type != 0)
@@ -506,6 +509,7 @@ namespace UPE100ServiceTool
                 else
                     PL2303_IO.close(1);
             }
+            } catch (Exception ex) { MessageBox.Show(ex.Message, ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
         #region Windows Form Designer generated code
         /// <summary>

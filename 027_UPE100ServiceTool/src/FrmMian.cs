@@ -6,7 +6,6 @@ using System.Management;
 using System.Configuration.Install;
 using System.ServiceProcess;
 using System.Reflection;
-using PacketCommand;
 
 namespace UPE100ServiceTool
 {
