@@ -262,7 +262,7 @@ namespace UPE100Client
 				SetCurrentCell(req.Cmd.CmdId + " " + Item, "Col_CmdId", Grid_Txn);
 				SetCurrentCell(ReqXml, "Col_Req", Grid_Txn);
 
-				clsStringParser_MINERO Parser = new clsStringParser_MINERO();
+				clsStringParser_UPE Parser = new clsStringParser_UPE();
 				clsSocketClient Client = new clsSocketClient((int)(OpenTimeout * 1000));
 				Client.SendTimeout = (int)(SendTimeout * 1000);
 				Client.ReadTimeout = (int)(ReadTimeout * 1000);
