@@ -10,6 +10,7 @@ using AsyncSocket;
 using StringParser;
 using XML_Command_Message;
 using XML_Event;
+using MessagePool;
 namespace UPE100Client
 {
 	/// <summary>
@@ -99,7 +100,7 @@ namespace UPE100Client
 
 		private Req NewTxnReq(string TxnType)
 		{
-			Req req = NewReq("Txn");
+			Req req = NewReq(CmdPool.Txn);
 			req.Param.Txn = new Req_Txn { TxnType = TxnType };
 			return req;
 		}
@@ -179,7 +180,7 @@ namespace UPE100Client
 
 		public Req ToReq(FrmTxnVoid f)
 		{
-			Req req = NewTxnReq("Void");
+			Req req = NewTxnReq(CmdPool.TxnType_Void);
 			req.Param.Txn.TxnId = f.Txt_TransactionID.Text;
 			return req;
 		}
@@ -233,14 +234,14 @@ namespace UPE100Client
 				: (f.RBtn_GetSysTime.Checked || f.RBtn_SetSysTime.Checked) ? "SysTime"
 				: (f.RBtn_GetPeriTime.Checked || f.RBtn_SetPeriTime.Checked) ? "PeriTime"
 				: f.RBtn_GetPayProcInfo.Checked ? "PaymentProcessorInfo" : "DeviceConfig";
-			Req req = NewReq(IsSet ? "Set" : "Get");
+			Req req = NewReq(IsSet ? CmdPool.Set : CmdPool.Get);
 			req.Param.Info = new Req_Info(Id, IsSet ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : null);
 			return req;
 		}
 
 		public Req ToReq(FrmSystemMgmt f)
 		{
-			Req req = NewReq(f.RBtn_Reboot.Checked ? "Set" : "Upd");
+			Req req = NewReq(f.RBtn_Reboot.Checked ? CmdPool.Set : CmdPool.Upd);
 			req.Param.Sys = new Req_Sys { Id = f.RBtn_Reboot.Checked ? "Reboot" : f.RBtn_UpdateApp.Checked ? "UpdateApp" : "ForceUpdateApp" };
 			return req;
 		}
