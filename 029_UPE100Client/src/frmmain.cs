@@ -142,7 +142,7 @@ namespace UPE100Client
 
 		public Req ToReq(FrmTxnSale f)
 		{
-			Req req = NewTxnReq("Sale");
+			Req req = NewTxnReq(CmdPool.TxnType_Sale);
 			SetSale(req.Param.Txn, f.Txt_Currency, f.Num_Amount, f.Num_Tip, f.Txt_InvoiceNo);
 			req.Param.Txn.Healthcare = Healthcare(f.Chk_HealthCare, f.Cbo_AccType, f.Num_PrescriptionAmt, f.Num_VisionAmt, f.Num_DentalAmt, f.Num_ClinicAmt, f.Cbo_QualifiedIIAS, f.Txt_CustomerID);
 			return req;
@@ -153,7 +153,7 @@ namespace UPE100Client
 		/// </summary>
 		public Req ToReq(FrmTxnManualSale f)
 		{
-			Req req = NewTxnReq("Sale");
+			Req req = NewTxnReq(CmdPool.TxnType_Sale);
 			Req_Txn Txn = req.Param.Txn;
 			SetSale(Txn, f.Txt_Currency, f.Num_Amount, f.Num_Tip, f.Txt_InvoiceNo);
 			Txn.CardDataSource = f.rb_phone.Checked ? "Phone" : f.rb_mail.Checked ? "Mail" : "Manual";
@@ -168,7 +168,7 @@ namespace UPE100Client
 
 		public Req ToReq(FrmTxnTokenSale f)
 		{
-			Req req = NewTxnReq("Sale");
+			Req req = NewTxnReq(CmdPool.TxnType_Sale);
 			Req_Txn Txn = req.Param.Txn;
 			SetSale(Txn, f.Txt_Currency, f.Num_Amount, f.Num_Tip, f.Txt_InvoiceNo);
 			Txn.Token = f.txt_Token.Text;
@@ -187,7 +187,7 @@ namespace UPE100Client
 
 		public Req ToReq(FrmTxnTipAdj f)
 		{
-			Req req = NewTxnReq("TipAdj");
+			Req req = NewTxnReq(CmdPool.TxnType_TipAdj);
 			req.Param.Txn.TxnId = f.Txt_TransactionID.Text;
 			req.Param.Txn.TxnAmt = Amt(f.Num_Amount);
 			req.Param.Txn.TipAmt = Amt(f.Num_Tip);
@@ -197,7 +197,7 @@ namespace UPE100Client
 
 		public Req ToReq(FrmTxnForceSale f)
 		{
-			Req req = NewTxnReq("ForceSale");
+			Req req = NewTxnReq(CmdPool.TxnType_ForceSale);
 			SetSale(req.Param.Txn, f.Txt_Currency, f.Num_Amount, f.Num_Tip, f.Txt_InvoiceNo);
 			req.Param.Txn.AuthCode = f.Txt_AuthCode.Text;
 			req.Param.Txn.AuthTimestamp = f.Txt_AuthTimestamp.Text;
@@ -206,7 +206,7 @@ namespace UPE100Client
 
 		public Req ToReq(FrmTxnAdditionalAuth f)
 		{
-			Req req = NewTxnReq("AdditionalAuth");
+			Req req = NewTxnReq(CmdPool.TxnType_AdditionalAuth);
 			req.Param.Txn.TxnId = f.Txt_TransactionID.Text;
 			req.Param.Txn.TxnAmt = Amt(f.Num_Amount);
 			req.Param.Txn.InvoiceId = f.Txt_InvoiceNo.Text;
@@ -218,7 +218,7 @@ namespace UPE100Client
 		/// </summary>
 		public Req ToReq(FrmTxnConfigMgmt f)
 		{
-			Req req = NewReq("ConfigMgmt");
+			Req req = NewReq(CmdPool.ConfigMgmt);
 			req.Param.Config = new Req_Config("ProcessorInfo", new Req_FDRapidConnect(f.Txt_GroupId.Text, f.Txt_MerchantId.Text, f.Txt_TerminalId.Text, f.Txt_DatawireId.Text, f.Txt_TokenType.Text));
 			return req;
 		}
@@ -229,11 +229,11 @@ namespace UPE100Client
 		public Req ToReq(FrmTxnInfo f)
 		{
 			bool IsSet = f.RBtn_SetSysTime.Checked || f.RBtn_SetPeriTime.Checked;
-			string Id = f.RBtn_GetSysVer.Checked ? "SysVer"
-				: f.RBtn_GetPeriVer.Checked ? "PeriVer"
-				: (f.RBtn_GetSysTime.Checked || f.RBtn_SetSysTime.Checked) ? "SysTime"
-				: (f.RBtn_GetPeriTime.Checked || f.RBtn_SetPeriTime.Checked) ? "PeriTime"
-				: f.RBtn_GetPayProcInfo.Checked ? "PaymentProcessorInfo" : "DeviceConfig";
+			string Id = f.RBtn_GetSysVer.Checked ? CmdPool.Info_SysVer
+				: f.RBtn_GetPeriVer.Checked ? CmdPool.Info_PeriVer
+				: (f.RBtn_GetSysTime.Checked || f.RBtn_SetSysTime.Checked) ? CmdPool.Info_SysTime
+				: (f.RBtn_GetPeriTime.Checked || f.RBtn_SetPeriTime.Checked) ? CmdPool.Info_PeriTime
+				: f.RBtn_GetPayProcInfo.Checked ? CmdPool.Info_PaymentProcessorInfo : CmdPool.Info_DeviceConfig;
 			Req req = NewReq(IsSet ? CmdPool.Set : CmdPool.Get);
 			req.Param.Info = new Req_Info(Id, IsSet ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : null);
 			return req;
@@ -242,7 +242,7 @@ namespace UPE100Client
 		public Req ToReq(FrmSystemMgmt f)
 		{
 			Req req = NewReq(f.RBtn_Reboot.Checked ? CmdPool.Set : CmdPool.Upd);
-			req.Param.Sys = new Req_Sys { Id = f.RBtn_Reboot.Checked ? "Reboot" : f.RBtn_UpdateApp.Checked ? "UpdateApp" : "ForceUpdateApp" };
+			req.Param.Sys = new Req_Sys { Id = f.RBtn_Reboot.Checked ? CmdPool.Sys_Reboot : f.RBtn_UpdateApp.Checked ? CmdPool.Sys_UpdateApp : CmdPool.Sys_ForceUpdateApp };
 			return req;
 		}
 

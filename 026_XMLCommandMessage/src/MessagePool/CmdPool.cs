@@ -29,6 +29,8 @@ namespace MessagePool
         public const string Disp = "Disp";
         /// <summary>Request to retrieve general key entry data</summary>
         public const string KeyEntry = "KeyEntry";
+        /// <summary>Processor info update (Param.Config); answered "ConfigMgmtResp"</summary>
+        public const string ConfigMgmt = "ConfigMgmt";
         #endregion
 
         #region TxnType
@@ -43,6 +45,30 @@ namespace MessagePool
         public const string TxnType_Token = "Token";
         /// <summary>Initiating Payment Engine to get correct Acc Type</summary>
         public const string TxnType_ManualEntry = "ManualEntry";
+        /// <summary>Card sale; with CardNbr a keyed (manual) sale, with Token a token sale</summary>
+        public const string TxnType_Sale = "Sale";
+        public const string TxnType_AuthOnly = "AuthOnly";
+        public const string TxnType_AdditionalAuth = "AdditionalAuth";
+        /// <summary>Completion of an earlier AuthOnly</summary>
+        public const string TxnType_AuthCapture = "AuthCapture";
+        public const string TxnType_TipAdj = "TipAdj";
+        public const string TxnType_Reversal = "Reversal";
+        public const string TxnType_ForceSale = "ForceSale";
+        #endregion
+
+        #region Param.Info.Id (Get / Set)
+        public const string Info_SysVer = "SysVer";
+        public const string Info_PeriVer = "PeriVer";
+        public const string Info_SysTime = "SysTime";
+        public const string Info_PeriTime = "PeriTime";
+        public const string Info_PaymentProcessorInfo = "PaymentProcessorInfo";
+        public const string Info_DeviceConfig = "DeviceConfig";
+        #endregion
+
+        #region Param.Sys.Id (Set / Upd)
+        public const string Sys_Reboot = "Reboot";
+        public const string Sys_UpdateApp = "UpdateApp";
+        public const string Sys_ForceUpdateApp = "ForceUpdateApp";
         #endregion
     }
 }
