@@ -1,4 +1,4 @@
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// Values are ordinal codes starting at 1, not the bit rate; casting one to int gives 1 to 8,

@@ -1,4 +1,4 @@
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// The ElementType argument tells what kind of data the buffer holds.

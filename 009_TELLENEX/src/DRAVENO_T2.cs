@@ -2,7 +2,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Management;
 
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// Reader commands for the E-series plus the shared getters. Setters return 0 on success and

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Management;
 
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// Extends T2 with R-, Q- and numbered commands and replaces the certificate write with R13.

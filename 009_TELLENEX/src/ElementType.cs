@@ -1,6 +1,6 @@
 using System;
 
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// EMPTY is 0, so a default value means an empty queue.

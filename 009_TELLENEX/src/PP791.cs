@@ -4,7 +4,7 @@ using System.Text;
 using System.IO.Ports;
 using System.IO;
 
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     public class PP791 : Packagebase
     {
@@ -755,7 +755,7 @@ namespace TELLENEX
                 return false;
 
             // One stop bit is set on the local port before the rate and parity request goes out.
-            InstanceofVC.SerialPort.StopBits =StopBits.One ;
+            InstanceofVC.SerialPort.StopBits =System.IO.Ports.StopBits.One ;
 
             // The data is two digits, the baud code then the parity code. For example, baud 5 with
             // parity 2 is sent as "52".

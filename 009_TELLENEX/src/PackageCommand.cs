@@ -3,7 +3,7 @@
 using System;
 using System.Text;
 
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     public class PackageCommand : Packagebase
     {
@@ -29,7 +29,7 @@ namespace TELLENEX
         public int ppSetBaudRateSetting(Byte[] Buad_Mode_Parameter)
         {
             Byte[] receive;
-            return this.Getter(Packagebase.PktType.SI, Encoding.ASCII.GetBytes("13"), Buad_Mode_Parameter, out receive);
+            return this.Getter(PktType.SI, Encoding.ASCII.GetBytes("13"), Buad_Mode_Parameter, out receive);
         }
 
 
@@ -40,7 +40,7 @@ namespace TELLENEX
 
             // Sequence used throughout: write the command, then read one byte. EOT there means the
             // device refused the packet. Otherwise read the reply, ACK it, and return its length.
-            int rc = WritePacket(true, Packagebase.PktType.SI, Encoding.ASCII.GetBytes("18"), Encoding.ASCII.GetBytes(SndData));
+            int rc = WritePacket(true, PktType.SI, Encoding.ASCII.GetBytes("18"), Encoding.ASCII.GetBytes(SndData));
 
             rc = ReadByte();
             if (rc == Packagebase.EOT)
@@ -49,7 +49,7 @@ namespace TELLENEX
                 return rc;
             }
 
-            rc = ReadPacket(out RcvData, Packagebase.PktType.SI);
+            rc = ReadPacket(out RcvData, PktType.SI);
             if (rc < 0)
             {
                 // A failed read is followed by ErasePort(1), which always sends abort command 72.
@@ -75,14 +75,14 @@ namespace TELLENEX
 
         public int ppGetVersion(Byte[] keydata, out Byte[] version)
         {
-            return Getter(Packagebase.PktType.SI, "19", System.Text.Encoding.ASCII.GetString(keydata), out version);
+            return Getter(PktType.SI, "19", System.Text.Encoding.ASCII.GetString(keydata), out version);
         }
 
 
 
         public override bool AbortTransaction()
         {
-            if (WritePacket(true, Packagebase.PktType.STX, Encoding.ASCII.GetBytes("72"), Encoding.ASCII.GetBytes("")) != 0) return false;
+            if (WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("72"), Encoding.ASCII.GetBytes("")) != 0) return false;
             if (ReadByte() != Packagebase.EOT) return false;
             return true;
         }
@@ -94,7 +94,7 @@ namespace TELLENEX
         public override int GetBbParamHash(out Byte[] buffer)
         {
             int x;
-            x = Getter(Packagebase.PktType.STX, Encoding.ASCII.GetBytes("EB"), Encoding.ASCII.GetBytes(""), out buffer);
+            x = Getter(PktType.STX, Encoding.ASCII.GetBytes("EB"), Encoding.ASCII.GetBytes(""), out buffer);
             return x;
         }
         /// <summary>
@@ -105,12 +105,12 @@ namespace TELLENEX
         /// <returns></returns>
         public override int GetIdentityStr(out Byte[] buffer)
         {
-            return Getter(Packagebase.PktType.STX, Encoding.ASCII.GetBytes("EA"), Encoding.ASCII.GetBytes(""), out buffer);
+            return Getter(PktType.STX, Encoding.ASCII.GetBytes("EA"), Encoding.ASCII.GetBytes(""), out buffer);
         }
 
         public override int GetMitanixStatus(out Byte[] buffer)
         {
-            return Getter(Packagebase.PktType.STX, Encoding.ASCII.GetBytes("EC"), Encoding.ASCII.GetBytes(""), out buffer);
+            return Getter(PktType.STX, Encoding.ASCII.GetBytes("EC"), Encoding.ASCII.GetBytes(""), out buffer);
         }
         /// <summary>
         /// 寫入憑證
@@ -125,7 +125,7 @@ namespace TELLENEX
             string tempstr = "." + CertType + Convert.ToChar(0x1C) + Encoding.ASCII.GetString(x509CertBuf);
             int rc;
 
-            rc = SetParameters(Packagebase.PktType.STX, Encoding.ASCII.GetBytes("E7"), Encoding.ASCII.GetBytes(tempstr));
+            rc = SetParameters(PktType.STX, Encoding.ASCII.GetBytes("E7"), Encoding.ASCII.GetBytes(tempstr));
             if (rc < 0)
                 return rc;
 
@@ -186,7 +186,7 @@ namespace TELLENEX
             }
 
 
-            return Getter(Packagebase.PktType.STX, Encoding.ASCII.GetBytes("T05"), Encoding.ASCII.GetBytes(temp), out buffer);
+            return Getter(PktType.STX, Encoding.ASCII.GetBytes("T05"), Encoding.ASCII.GetBytes(temp), out buffer);
         }
         private void change_format(string input, out string output)
         {
@@ -318,7 +318,7 @@ namespace TELLENEX
                 temp = CombomBinaryArray(temp, (Byte)0x1A);
             }
 
-            ret = WritePacket(true, Packagebase.PktType.STX, Encoding.ASCII.GetBytes("Z3"), temp);
+            ret = WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("Z3"), temp);
             ReadByte();
             ret = ReadPacket(out RcvData);
 
@@ -543,7 +543,7 @@ namespace TELLENEX
         public int ppTestDESImplementation(Byte[] KeyData, out Byte[] RcvData)
         {
             RcvData = new Byte[0];
-            int rc = Getter(Packagebase.PktType.SI, Encoding.ASCII.GetBytes("07"), KeyData, out RcvData); //rc is length
+            int rc = Getter(PktType.SI, Encoding.ASCII.GetBytes("07"), KeyData, out RcvData); //rc is length
 
             return rc;
         }
@@ -781,7 +781,7 @@ namespace TELLENEX
             else
                 tempstr = "";
 
-            rc = WritePacket(true, Packagebase.PktType.STX, Encoding.ASCII.GetBytes("7C"), Encoding.ASCII.GetBytes(tempstr));
+            rc = WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("7C"), Encoding.ASCII.GetBytes(tempstr));
 
             rc = ReadByte();
             if (rc == Packagebase.EOT)
@@ -829,7 +829,7 @@ namespace TELLENEX
                 tempstr = ".2";
             }
 
-            rc = WritePacket(true, Packagebase.PktType.STX, Encoding.ASCII.GetBytes("7E"), Encoding.ASCII.GetBytes(tempstr));
+            rc = WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("7E"), Encoding.ASCII.GetBytes(tempstr));
 
             // For ".2" only one byte is read back and returned as is, with no reply packet.
             if (tempstr == ".2")
@@ -1262,7 +1262,7 @@ namespace TELLENEX
 
             RcvData = new Byte[0];
 
-            int rc = WritePacket(true, Packagebase.PktType.STX, Encoding.ASCII.GetBytes("98"), Encoding.ASCII.GetBytes(KeyID_GetKeyInfo));
+            int rc = WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("98"), Encoding.ASCII.GetBytes(KeyID_GetKeyInfo));
 
             rc = ReadByte();
             if (rc == Packagebase.EOT)
@@ -1295,7 +1295,7 @@ namespace TELLENEX
             if (GetKeyInfo != 0)
                 KeyIDstr += "1";
 
-            rc = WritePacket(true, Packagebase.PktType.SI, Encoding.ASCII.GetBytes("04"), Encoding.ASCII.GetBytes(KeyIDstr));
+            rc = WritePacket(true, PktType.SI, Encoding.ASCII.GetBytes("04"), Encoding.ASCII.GetBytes(KeyIDstr));
 
 
             rc = ReadByte();
@@ -1304,7 +1304,7 @@ namespace TELLENEX
                 return Packagebase.PacketNotAccepted;
             }
 
-            if ((rc = ReadPacket(out RcvData, Packagebase.PktType.SI)) < 0)
+            if ((rc = ReadPacket(out RcvData, PktType.SI)) < 0)
             {
                 ErasePort(1);
                 return rc;
@@ -1327,7 +1327,7 @@ namespace TELLENEX
             int rc;
             RcvData = new Byte[0];
 
-            rc = WritePacket(true, Packagebase.PktType.STX, Encoding.ASCII.GetBytes("EF"), Encoding.ASCII.GetBytes(""));
+            rc = WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("EF"), Encoding.ASCII.GetBytes(""));
 
 
             rc = ReadByte();
@@ -1354,7 +1354,7 @@ namespace TELLENEX
             int rc;
             RcvData = new Byte[0];
 
-            rc = WritePacket(true, Packagebase.PktType.STX, Encoding.ASCII.GetBytes("90"), Encoding.ASCII.GetBytes(KeyData));
+            rc = WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("90"), Encoding.ASCII.GetBytes(KeyData));
 
 
             rc = ReadByte();
@@ -1382,7 +1382,7 @@ namespace TELLENEX
             int rc;
             RcvData = new Byte[0];
 
-            rc = WritePacket(true, Packagebase.PktType.SI, Encoding.ASCII.GetBytes("02"), Encoding.ASCII.GetBytes(KeyData));
+            rc = WritePacket(true, PktType.SI, Encoding.ASCII.GetBytes("02"), Encoding.ASCII.GetBytes(KeyData));
 
             rc = ReadByte();
             if (rc == Packagebase.EOT)
@@ -1390,7 +1390,7 @@ namespace TELLENEX
                 return Packagebase.PacketNotAccepted;
             }
 
-            if ((rc = ReadPacket(out RcvData, Packagebase.PktType.SI)) < 0)
+            if ((rc = ReadPacket(out RcvData, PktType.SI)) < 0)
             {
                 ErasePort(1);
                 return rc;
@@ -1416,7 +1416,7 @@ namespace TELLENEX
             int rc;
             RcvData = new Byte[0];
 
-            rc = WritePacket(true, Packagebase.PktType.STX, Encoding.ASCII.GetBytes("94"), Encoding.ASCII.GetBytes(KeyData));
+            rc = WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("94"), Encoding.ASCII.GetBytes(KeyData));
 
             rc = ReadByte();
             if (rc == Packagebase.EOT)
@@ -1452,7 +1452,7 @@ namespace TELLENEX
             else
                 tempStr = "." + Convert.ToString(pkg_type) + Convert.ToString(seq_no) + strMAC + charStr(28) + strWhiteList;
 
-            rc = WritePacket(true, Packagebase.PktType.STX, Encoding.ASCII.GetBytes("ED"), Encoding.ASCII.GetBytes(tempStr));
+            rc = WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("ED"), Encoding.ASCII.GetBytes(tempStr));
 
             rc = ReadByte();
             if (rc == Packagebase.EOT)
@@ -1479,7 +1479,7 @@ namespace TELLENEX
             int rc;
             RcvData = new Byte[0];
 
-            rc = WritePacket(true, Packagebase.PktType.STX, Encoding.ASCII.GetBytes("76"), Encoding.ASCII.GetBytes(KeyData));
+            rc = WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("76"), Encoding.ASCII.GetBytes(KeyData));
 
             rc = ReadByte();
             if (rc == Packagebase.EOT)
@@ -1574,7 +1574,7 @@ namespace TELLENEX
                 int rc;
                 for (int i = 0; i < 3; i++)
                 {
-                    rc = PackageBase_Protocol.SioGetcT(200);
+                    rc = SioGetcT(200);
                     if (rc != -100)
                     {
 
@@ -1595,10 +1595,10 @@ namespace TELLENEX
             // The byte goes to the HID feature report unless the mode is VC, and to the serial
             // port in VC mode. Nothing is sent when the port is closed, and 0 is returned in every
             // case.
-            if (_CommMode != CommMode.VC && _IsOpen)
-                InstanceofHID.SetFeature(new string(inputarray));
+            if (_CommMode != UsbMode.ACM && _IsOpen)
+                InstanceofHID.SetFeature(new string(inputarray), (char)0);
 
-            if (_CommMode == CommMode.VC && _IsOpen)
+            if (_CommMode == UsbMode.ACM && _IsOpen)
                 InstanceofVC.SerialPort.Write(inputarray, 0, 1);
 
             return 0;

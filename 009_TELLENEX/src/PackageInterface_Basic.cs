@@ -1,6 +1,6 @@
 using System;
 
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// Most members return an int status code; the byte arrays come back through out parameters.

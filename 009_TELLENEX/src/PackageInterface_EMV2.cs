@@ -1,4 +1,4 @@
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// Each step returns an int status code; the order in which steps are called is left to the

@@ -1,4 +1,4 @@
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// AbortTransaction returns bool, unlike the int status codes returned by the other members.

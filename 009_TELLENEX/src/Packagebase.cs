@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Management;
 
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     abstract public class Packagebase : PackageBase_Protocol, PackageInterface_EMV2, PackageInterface_MSR
     {
@@ -21,7 +21,7 @@ namespace TELLENEX
         
        
 
-        protected void ErasePort(int Set)
+        protected virtual void ErasePort(int Set)
         {
             // Set 0 drains up to three bytes with a 200 ms wait each; any byte other than -100
             // means the reader is still sending, so the card service is switched off. Other values
@@ -46,325 +46,6 @@ namespace TELLENEX
             }
        
         }
-        /// <summary>
-        /// Check that the reader is alive
-        /// </summary>
-        /// <returns> 
-        ///        True , Packet sent <br/>
-        ///        False , Sending failed
-        /// </returns>
-        public virtual bool AliveTest()
-        {
-            if (WritePacket(true, PktType.SI, Encoding.ASCII.GetBytes("11"), Encoding.ASCII.GetBytes("")) != 0) return false;
-            return true;
-        }
-
-        /// <summary>
-        ///  Get FIRMWARE version
-        /// </summary>
-        /// <param name="version"> Return FIRMWARE version </param>
-        /// <returns> 如果失敗就回傳該值 </returns>
-        public virtual int GetFWVersion(out byte[] version)
-        {
-            return Getter(PktType.SI, Encoding.ASCII.GetBytes("19"), Encoding.ASCII.GetBytes(""), out version);
-       
-        }
-
-
-        /// <summary>
-        /// Get Reader serial number
-        /// </summary>
-        /// <param name="SN"> Return reader serial number </param>
-        /// <returns> int , 如果失敗回傳該值 </returns>
-        public virtual int GetReaderSN(out byte[] SN)
-        {
-            return Getter(PktType.SI, Encoding.ASCII.GetBytes("06"), Encoding.ASCII.GetBytes(""), out SN);
-        }
-
-        /// <summary>
-        /// Get reader current time
-        /// </summary>
-        /// <param name="time">return the value of time</param>
-        /// <returns>int value , if failed return the value</returns>
-        public virtual int GetReaderTime(out byte[] time)
-        {
-            time = new byte[0];
-            return Getter(PktType.SI, Encoding.ASCII.GetBytes("18"), Encoding.ASCII.GetBytes(""), out time);
-        }
-
-        public virtual int GetTamperEvidence(out byte[] buffer)
-        {
-            return Getter(PktType.SI, Encoding.ASCII.GetBytes("20"), Encoding.ASCII.GetBytes(""), out buffer);
-        }
-
-        /// <summary>
-        /// Get communication test
-        /// </summary>
-        /// <returns> 
-        ///        True , Test Success <br/>
-        ///        False , Test Failed
-        /// </returns>
-        public virtual bool PktCommTest()
-        {
-            if (WritePacket(true, PktType.SI, Encoding.ASCII.GetBytes("09"), Encoding.ASCII.GetBytes("")) != 0) return false;
-            int zData = ReadByte();
-            if (zData == EOT) return false;
-            byte[] buffer = null;
-            zData = ReadPacket(out buffer, PktType.SI);
-            if (zData < 0) return false;   //PACK_ERR_CONTENT 
-            // A one-second pause comes between reading the first reply and sending the echo.
-            System.Threading.Thread.Sleep(1000);
-           // The first two bytes of the reply (the echoed command) are dropped and the rest is
-           // sent back as the payload of the second test packet.
-           buffer  = new List<byte>(buffer).GetRange(2, buffer.Length-2).ToArray();
-
-
-
-            if (WritePacket(true, PktType.SI, Encoding.ASCII.GetBytes("09"), buffer) != 0) return false;
-            zData = ReadByte();
-            if (zData == EOT) return false;
-            buffer = null;
-            zData = ReadPacket(out buffer, PktType.SI);
-            if (zData < 0) return false;   //PACK_ERR_CONTENT 
-            if (!CheckEOT(2000)) return false;  //PACK_ERR_EOT
-            // The test passes only when the result byte after the two-character command is '0'.
-            return buffer[2] == '0';
-            
-           
-        }
-
-        /// <summary>
-        /// Make the Beeper Behavior "Disable" or "Default" 
-        /// </summary>
-        /// <param name="cmdbuffer"> the parameter of command </param>
-        /// <returns> int , if failed return the value </returns>
-        ///
-
-        public virtual int SendBeeperCmd(byte[] cmdbuffer)
-        {
-            int retVal = SetParameters(PktType.SI, Encoding.ASCII.GetBytes("1P"), cmdbuffer);
-            if (retVal < 0) return retVal;
-            return retVal == '0' ? 0 : ExecFail;
-        }
-
-        /// <summary>
-        /// Make the LED Behavior "Disable" or "Default" 
-        /// </summary>
-        /// <param name="cmdbuffer"> the parameter of command </param>
-        /// <returns>int , if failed return the value </returns>
-        public virtual int SendLedCmd(byte[] cmdbuffer)
-        {
-            int retVal = SetParameters(PktType.SI, Encoding.ASCII.GetBytes("1R"), cmdbuffer);
-            if (retVal < 0) return retVal;
-            return retVal == '0' ? 0 : ExecFail;
-        }
-
-        /// <summary>
-        /// Set Behavior for beeper
-        /// </summary>
-        /// <param name="EnableDefaultUIBehavior">
-        /// true , the buzzer follow "default".<br/>
-        /// false , the buzzer "never sound" </param> <returns> int, if success return 0 </returns> 
-        public virtual int SetBeeperBehavior(bool EnableDefaultUIBehavior)
-        {
-            return SetMode("1M", EnableDefaultUIBehavior ? 1 : 0);
-        }
-
-        /// <summary>
-        /// Set Behavior for LED
-        /// </summary>
-        /// <param name="EnableDefaultUIBehavior">
-        /// true , the LED follow "default".<br/>
-        /// false , the LED "never light" </param> 
-        /// <returns> int, if success return 0 </returns> 
-        public virtual int SetLedBehavior(bool EnableDefaultUIBehavior)
-        {
-            int TempTimeout;
-            // Setting the LED behavior can take longer to answer, so the read wait of whichever
-            // port is in use is raised to 10 seconds and restored afterwards, even on failure.
-            if (_CommMode == UsbMode.ACM) {
-                TempTimeout = InstanceofVC.ReadTimeout;
-                InstanceofVC.ReadTimeout = 10000;
-            }
-            else {
-                TempTimeout = InstanceofHID.ReadTimeout;
-                InstanceofHID.ReadTimeout = 10000;
-            }
-            int retVal = SetMode("1Q", EnableDefaultUIBehavior ? 1 : 0); ;
-            if (_CommMode == UsbMode.ACM) InstanceofVC.ReadTimeout = TempTimeout; else InstanceofHID.ReadTimeout = TempTimeout;
-            return retVal;
-        }
-
-        /// <summary>
-        ///  Set Reader Serial Number
-        /// </summary>
-        /// <param name="SN">
-        ///  Reader SN , Max length is 16 byte
-        /// </param>
-        /// <returns> int , if failed return the value </returns>
-        public virtual int SetReaderSN(byte[] SN)
-        {
-            // Serial numbers longer than 16 bytes or null are rejected with an exception rather
-            // than an error code.
-            if (SN == null || SN.Length > 16)
-            {
-               throw new ArgumentException(String.Format("SetReaderSN: SN length > 16 or SN is null"), "SN");
-            }
-        
-            int zData = WritePacket(true, PktType.SI, Encoding.ASCII.GetBytes("05"), SN);
-            if (zData != 0)
-                return zData;
-          
-            zData = ReadByte();
-            if (zData != EOT)
-            {
-                byte[] buffer = null;
-                zData = ReadPacket(out buffer, PktType.SI);
-                // A positive read result maps to 0; the trailing EOT must arrive within 2000 ms or
-                // ReadEOTTimeOut is returned.
-                return CheckEOT(2000) ? (zData > 0 ? 0 : zData) : ReadEOTTimeOut;
-            }
-            
-            // An EOT in place of a reply means the reader refused the packet.
-            return PacketNotAccepted;
-        }
-
-        /// <summary>
-        /// Set the reader's time
-        /// </summary>
-        /// <param name="time"> the time you want to set , format -> CCYYMMDD + (DW % 7) +HHMMSS, 
-        /// Put (DW % 7) cause .NET Sunday = 0 </param>
-        ///                                                                                           
-        /// <returns> int , if failed return the value </returns>
-        public virtual int SetReaderTime(DateTime time)
-        {
-            // Custom format: the weekday number is inserted as a literal digit between date and
-            // time, e.g. a Wednesday gives "20240103" + "3" + "HHmmss". DayOfWeek is already 0 to
-            // 6, so % 7 does not change it.
-            string zFormat = time.ToString("yyyyMMdd" + ((int)time.DayOfWeek % 7) + "HHmmss");
-            int zData = WritePacket(true, PktType.SI, Encoding.ASCII.GetBytes("18"), Encoding.ASCII.GetBytes(zFormat));
-            if (zData != 0)
-                return zData;
-
-            zData = ReadByte();
-            if (zData != EOT)
-            {
-                byte[] buffer = new byte[0];
-                zData = ReadPacket(out buffer, PktType.SI);
-                return CheckEOT(2000) ? (zData > 0 ? 0 : zData) : ReadEOTTimeOut;
-            }
-            return PacketNotAccepted;
-        }
-
-        /// <summary>
-        /// Set EMV package reset behavior
-        /// </summary>
-        /// <param name="cmdbuffer">
-        /// - 0x00 = Small Package (Default)<br/>
-        /// - 0x01 = Big Package(Only For EMV System Reset )
-        /// </param>
-        /// <returns> int, if failed return the value </returns>
-        public virtual int SetResetTime(byte[] cmdbuffer)
-        {
-            int retVal = SetParameters(PktType.SI, Encoding.ASCII.GetBytes("27"), cmdbuffer);
-            if (retVal < 0) return retVal;
-            return retVal == '0' ? 0 : ExecFail;     // Report Err
-        }
-
-        /// <summary>
-        /// Set USB Mode
-        /// </summary>
-        /// <param name="mode"> 
-        ///   USB Communication Mode ( ACM , HID ) </param>
-        /// <returns> int , if failed return the value </returns>
-        public int SetUsbMode(UsbMode mode)
-        {
-            int zData = WritePacket(true, PktType.SI, Encoding.ASCII.GetBytes("1S"),
-                Encoding.ASCII.GetBytes(((int)mode) + ""));
-            if (zData != 0)
-                return zData;
-       
-            zData = ReadByte();
-            if (zData == EOT) return PacketNotAccepted;
-            byte[] buffer = null;
-            zData = ReadPacket(out buffer, PktType.SI);
-            if (zData < 0) return zData;                                                                //PACK_ERR_CONTENT 
-            if (!CheckEOT(2000)) return ReadEOTTimeOut;
-            // Only the first three bytes are kept: the two-character command echo and the result
-            // byte.
-            buffer = new List<byte>(buffer).GetRange(0, 3).ToArray();
-            if(buffer == null || buffer.Length != 3 ) return ExecFail;
-            if (buffer[2] == '0') return zData > 0 ? 0 : zData;
-            return ExecFail;
-        }
-
-
-        /// <summary>
-        /// Common command used in Setting Behaviors
-        /// </summary>
-        /// <param name="type"> the type of packet </param>
-        /// <param name="cmd"> the command of packet </param>
-        /// <param name="parameters"> the parameter of command </param>
-        /// <returns> the result byte of the response, or a negative value if failed </returns>
-        protected int SetParameters(PktType type, byte[] cmd, byte[] parameters)
-        {
-            int zData = WritePacket(true, type, cmd, parameters);
-            if (zData != 0)
-                return zData;
-            zData = ReadByte();
-            if (zData == EOT) return PacketNotAccepted;     
-            byte[] buffer = null;
-            zData = ReadPacket(out buffer, type);
-            if (zData < 0) return zData;           //PACK_ERR_CONTENT 
-            // Only SI packets end with an EOT from the reader; STX replies are returned without
-            // waiting for one.
-            if (type == PktType.SI && !CheckEOT(2000)) return ReadEOTTimeOut;       //[!!!] EMV Doesn't Support ReadEOT Operation 
-            // The result byte sits right after the echoed command, at index 2 for two-character
-            // commands and 3 for three-character ones.
-            return cmd.Length == 2 ?buffer[2]:buffer[3];
-        }
-
-        /// <summary>
-        /// Common command used in Setting Beeper and LED
-        /// </summary>
-        /// <param name="cmd"> the command of packet </param>
-        /// <param name="mode"> the mode of Beeper or LED ( 0 , 1) </param>
-        /// <returns> int , if failed return the value </returns>
-        private int SetMode(string cmd, int mode)
-        {
-            int zData = WritePacket(true, PktType.SI,
-                 Encoding.ASCII.GetBytes(cmd), Encoding.ASCII.GetBytes(mode + ""));
-            if (zData != 0)
-                return zData;
-          
-            zData = ReadByte();
-            if (zData == EOT) return PacketNotAccepted;
-            byte[] buffer = null;
-            zData = ReadPacket(out buffer, PktType.SI);
-            if (zData < 0) return zData;                                                                      //PACK_ERR_CONTENT 
-            if (!CheckEOT(2000)) return ReadEOTTimeOut;
-            buffer = new List<byte>(buffer).GetRange(0, 3).ToArray();
-            // The reply must echo the command followed by the requested mode, e.g. "1Q1" for LEDs
-            // on default; any other echo is ExecFail.
-            if (Enumerable.SequenceEqual(buffer, Encoding.ASCII.GetBytes(cmd + mode))) return zData > 0 ? 0 : zData;
-            return ExecFail;
-
-
-        }
-
-
-
-
-
-
-        
-
-        
-
-        
-
-       
-
         /// <summary>
         /// Disable the card service to stop the current transaction
         /// </summary>
@@ -394,6 +75,16 @@ namespace TELLENEX
         public virtual int GetIdentityStr(out byte[] buffer)
         {
             return Getter(PktType.STX, Encoding.ASCII.GetBytes("EA"), Encoding.ASCII.GetBytes(""), out buffer);
+        }
+
+        public virtual int GetBbParamHash(out byte[] buffer)
+        {
+            return Getter(PktType.STX, Encoding.ASCII.GetBytes("EB"), Encoding.ASCII.GetBytes(""), out buffer);
+        }
+
+        public virtual int GetMitanixStatus(out byte[] buffer)
+        {
+            return Getter(PktType.STX, Encoding.ASCII.GetBytes("EC"), Encoding.ASCII.GetBytes(""), out buffer);
         }
 
         /// <summary>

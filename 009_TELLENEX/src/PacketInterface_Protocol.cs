@@ -1,4 +1,4 @@
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// BaudRate, DataBits, Parity and StopBits here are plain ints, separate from the BaudRate and

@@ -3,7 +3,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Text;
 
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     public class SCR215E_PT : Packagebase
     {

@@ -8,7 +8,7 @@ using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using TELLENEX;
 
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     public class SPad001 : Packagebase
     {

@@ -1,4 +1,4 @@
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// Fields are numbered 1 to 23, but the declaration order is not numeric, so rely on names, not

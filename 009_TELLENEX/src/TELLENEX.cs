@@ -7,7 +7,7 @@ using System.Management;
 using System.Diagnostics;
 using System.Security.Cryptography;
 using System.IO;
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     public class MCH200 : PackageBase_Protocol, PackageInterface_Basic
     {
@@ -92,12 +92,12 @@ namespace TELLENEX
 
         public virtual int GetFWVersion(out Byte[] version)
         {
-            return Getter(PackageBase_Protocol.PktType.SI, Encoding.ASCII.GetBytes("19"), Encoding.ASCII.GetBytes(""), out version);
+            return Getter(PktType.SI, Encoding.ASCII.GetBytes("19"), Encoding.ASCII.GetBytes(""), out version);
         }
 
         public virtual int GetReaderSN(out byte[] SN)
         {
-            return Getter(PackageBase_Protocol.PktType.SI, Encoding.ASCII.GetBytes("06"), Encoding.ASCII.GetBytes(""), out SN);
+            return Getter(PktType.SI, Encoding.ASCII.GetBytes("06"), Encoding.ASCII.GetBytes(""), out SN);
         }
 
         //Compose a packet
@@ -114,7 +114,7 @@ namespace TELLENEX
             }
             Byte[] buf = null;
             //Read packet, check the 3th byte is 0(SET:0)
-            result = ReadPacket(out buf, PackageBase_Protocol.PktType.SI);
+            result = ReadPacket(out buf, PktType.SI);
             if (result < 0)
                 return result;
             if (!this.CheckEOT(2000))
@@ -147,7 +147,7 @@ namespace TELLENEX
             if (Error_Code < 0)
                 return Error_Code;
 
-            if (type == PackageBase_Protocol.PktType.STX && !CheckEOT(2000))
+            if (type == PktType.STX && !CheckEOT(2000))
                 return PackageBase_Protocol.ReadEOTTimeOut;
 
             return cmd.Length == 2 ? buf[2] : buf[3];
@@ -158,7 +158,7 @@ namespace TELLENEX
             string data = "." + System.Text.Encoding.ASCII.GetString(signatureBuf) +
                "\u001C" + System.Text.Encoding.ASCII.GetString(tableBuf);
 
-            int Error_Code = SetParameters(PackageBase_Protocol.PktType.STX, System.Text.Encoding.ASCII.GetBytes("ED"), Encoding.ASCII.GetBytes(data));
+            int Error_Code = SetParameters(PktType.STX, System.Text.Encoding.ASCII.GetBytes("ED"), Encoding.ASCII.GetBytes(data));
             if (Error_Code < 0)
                 return Error_Code;
 
@@ -167,7 +167,7 @@ namespace TELLENEX
         public int ClearBinExceptionTbl()
         {
             string data = "."; 
-            int Error_Code = SetParameters(PackageBase_Protocol.PktType.STX, System.Text.Encoding.ASCII.GetBytes("ED"), Encoding.ASCII.GetBytes(data));
+            int Error_Code = SetParameters(PktType.STX, System.Text.Encoding.ASCII.GetBytes("ED"), Encoding.ASCII.GetBytes(data));
             if (Error_Code < 0)
                 return Error_Code;
 
@@ -337,99 +337,4 @@ namespace TELLENEX
 
         }
     }
-
-    internal class ConversionPID
-    {
-        //map VID=6352&PID=201C  prior PID, map VID=6352&PID=201C(new) PID
-        private Dictionary<string, string> MapVCOMPID = new Dictionary<string, string>();
-
-        private Dictionary<string, string> MapHIDPID = new Dictionary<string, string>();
-
-        public ConversionPID()
-        {
-            MapVCOMPID.Add("272A", "C100");
-            MapVCOMPID.Add("274A", "2E5A");
-            MapVCOMPID.Add("279A", "2E5A");
-            MapHIDPID.Add("274B", "2E5B");
-            MapHIDPID.Add("282B", "2E5B");
-            MapHIDPID.Add("274C", "2E5C");
-        }
-
-        /// <summary>
-        /// change HID new PID to Old (If user use new pid to draw)
-        /// </summary>
-        /// <param name="inPID"></param>
-        /// <param name="outPID"></param>
-        /// <returns></returns>
-        public virtual int HIDConversionPID(byte[] inPID, out byte[] outPID)
-        {
-            outPID = null;
-            string sInPID = ByteArrayToString(inPID);
-            string sOutPID = "";
-            if (MapHIDPID.TryGetValue(sInPID, out sOutPID))
-            {
-                outPID = HexStringToByteArray(sOutPID);
-                return OpStatus.OP_OK;
-            }
-            else
-            {
-                sOutPID = sInPID;
-                outPID = HexStringToByteArray(sOutPID);
-                return 1;
-            }
-        }
-        /// <summary>
-        /// check if VCom Prior PID is in Map
-        /// </summary>
-        /// <param name="sInPID"></param>
-        /// <returns></returns>
-        public bool VCOMcheckPID(string sInPID)
-        {
-            string sOutPID = "";
-            if (MapVCOMPID.TryGetValue(sInPID, out sOutPID))
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
-        }
-
-        public string[] OldPIDtoNewPID(string OldPID)
-        {
-            string[] aryNewPID = new string[MapVCOMPID.Count + 1];
-            int i = 0;
-            foreach (KeyValuePair<string, string> outPair in MapVCOMPID)
-            {
-                string key = outPair.Key;
-                string value = outPair.Value;
-                if (value == OldPID)
-                {
-                    aryNewPID[i] = key;
-                    i = i + 1;
-                }
-            }
-            aryNewPID[i + 1] = OldPID;
-            Debug.WriteLine("lib i = " + i + ", OldPID = " + OldPID + ",NewPID[0] = " + aryNewPID[0]);
-            return aryNewPID;
-        }
-
-        public static byte[] HexStringToByteArray(string hex)
-        {
-            return Enumerable.Range(0, hex.Length)
-                             .Where(x => x % 2 == 0)
-                             .Select(x => Convert.ToByte(hex.Substring(x, 2), 16))
-                             .ToArray();
-        }
-
-        public static string ByteArrayToString(byte[] ba)
-        {
-            StringBuilder hex = new StringBuilder(ba.Length * 2);
-            foreach (byte b in ba)
-                hex.AppendFormat("{0:X2}", b);
-            return hex.ToString();
-        }
-    }
-
 }

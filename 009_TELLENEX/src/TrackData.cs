@@ -1,4 +1,4 @@
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// The string array fields are per-track values; their sizes are not fixed here.
@@ -27,5 +27,11 @@ namespace TELLENEX
         public byte[] TrkLuhnResult;
 
         public string[] TrkMACs;
+
+        public int[] EncryptedTrksLen;
+
+        public int[] ObfuscatedTrksLen;
+
+        public int DualTrkLen;
     }
 }

@@ -1,6 +1,6 @@
 using System;
 
-namespace TELLENEX
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// Values start at 1; none of these options uses flow control.

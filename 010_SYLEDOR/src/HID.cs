@@ -8,9 +8,10 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
+using SYLEDOR.PacketCommand;
 namespace SYLEDOR
 {
-    class HID
+    public class HID
     {
         public bool hasHidInput, hasHidFeature;
         public ByteArrayDelegate DataReceived;
@@ -20,7 +21,7 @@ namespace SYLEDOR
 
         IntPtr FindHIDHandle = IntPtr.Zero;
         HidCaps FindHIDCapabilities = new HidCaps();
-        HIDD_ATTRIBUTES FindHIDDevice = new HIDD_ATTRIBUTES();
+        internal HIDD_ATTRIBUTES FindHIDDevice = new HIDD_ATTRIBUTES();
 
         AutoResetEvent GetACKorNACK = new AutoResetEvent(false),
             GetEOTAfterSendACK = new AutoResetEvent(false), ReadSignal = new AutoResetEvent(false);
@@ -693,6 +694,65 @@ namespace SYLEDOR
             FindHIDDevice.VendorID = VendorId;
         }
 
+        #region Settings and calls of PackageBase_Protocol
+        public bool IsOpen = false;
+        public bool AutoACK = true;
+        public int ACKDelayTime = 0;
+        public bool DebugMode = false;
+        public bool DebugLog = false;
+        public bool filter_null_pkt = false;
+        public List<VID_PID_Class> VID_PID_List = new List<VID_PID_Class>();
+
+        public void SetIsSync(bool IsSync)
+        {
+            lock (_IsSyncLock) { _IsSync = IsSync; }
+        }
+
+        /// <summary>
+        /// A single control byte (ACK, EOT, NAK) goes out bare in a feature report.
+        /// </summary>
+        public void SioPutc(char input)
+        {
+            SetFeature(input.ToString(), (char)0);
+        }
+
+        /// <summary>
+        /// With NeedLRC the data is framed as STX, data, ETX, LRC; otherwise it goes out bare.
+        /// </summary>
+        public bool Send(string data, bool NeedLRC)
+        {
+            return SetFeature(data, NeedLRC ? STX : (char)0);
+        }
+
+        /// <summary>
+        /// Lists the VID and PID of every present HID device of this vendor.
+        /// </summary>
+        public void GetReaderVIDPIDList()
+        {
+            VID_PID_List.Clear();
+            Guid gHid = new Guid();
+            HidD_GetHidGuid(ref gHid);
+            IntPtr DeviceInfoSet = SetupDiGetClassDevs(ref gHid, null, IntPtr.Zero, DIGCF_PRESENT | DIGCF_DEVICEINTERFACE);
+            DeviceInterfaceData oInterface = new DeviceInterfaceData();
+            oInterface.Size = Marshal.SizeOf(oInterface);
+            for (uint Idx = 0; SetupDiEnumDeviceInterfaces(DeviceInfoSet, IntPtr.Zero, ref gHid, Idx, ref oInterface); Idx++)
+            {
+                IntPtr DeviceHandle = CreateFile(GetDevicePath(DeviceInfoSet, ref oInterface), 0, 3, IntPtr.Zero, OPEN_EXISTING, 0, IntPtr.Zero);
+                if (DeviceHandle.ToInt32() == -1)
+                    continue;
+                HIDD_ATTRIBUTES Attributes = new HIDD_ATTRIBUTES();
+                Attributes.Size = (ushort)Marshal.SizeOf(Attributes);
+                if (HidD_GetAttributes(DeviceHandle, out Attributes) && Attributes.VendorID == FindHIDDevice.VendorID)
+                {
+                    VID_PID_Class item = new VID_PID_Class { VID = Attributes.VendorID, PID = Attributes.ProductID };
+                    if (!VID_PID_List.Contains(item)) VID_PID_List.Add(item);
+                }
+                CloseHandle(DeviceHandle);
+            }
+            SetupDiDestroyDeviceInfoList(DeviceInfoSet);
+        }
+        #endregion
+
         /// <summary>
         /// Threads are aborted before the handle is closed, so neither reader runs against a closed
         /// handle. BufferMaintainThread is not stopped here.
@@ -713,7 +773,7 @@ namespace SYLEDOR
         AutoResetEvent NeedtoBeAcked = new AutoResetEvent(false);
 
         //Write Feature Report
-        bool SetFeature(string data, char frame)
+        internal bool SetFeature(string data, char frame)
         {
             bool ret = false;
 

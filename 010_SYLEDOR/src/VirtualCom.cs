@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
+using SYLEDOR.PacketCommand;
 namespace SYLEDOR
 {
     /// <summary>
@@ -253,6 +254,63 @@ namespace SYLEDOR
             QueueInThread.Abort();
             PID = 0;
         }
+
+        #region Settings and calls of PackageBase_Protocol
+        public bool IsOpen = false;
+        public bool AutoACK = true;
+        public int ACKDelayTime = 0;
+        public bool DebugMode = false;
+        public bool DebugLog = false;
+
+        public void SetIsSync(bool IsSync)
+        {
+            lock (_IsSyncLock)
+            {
+                _IsSync = IsSync;
+            }
+        }
+
+        /// <summary>
+        /// A single control byte (ACK, EOT, NAK) goes out bare.
+        /// </summary>
+        public void SioPutc(char input)
+        {
+            Send(input.ToString(), (char)0);
+        }
+
+        /// <summary>
+        /// With NeedLRC the data is framed as STX, data, ETX, LRC; otherwise only one bare byte can
+        /// be sent. 0 when written, ExecFail otherwise.
+        /// </summary>
+        public int Send(string data, bool NeedLRC)
+        {
+            return Send(data, NeedLRC ? (char)STX : (char)0) ? 0 : ExecFail;
+        }
+
+        /// <summary>
+        /// Number of the COM port whose PNPDeviceID names VID_{VID}&amp;PID_{PID}, or -1 when none
+        /// does or WMI can't be asked.
+        /// </summary>
+        public int GetReaderPort(string VID, string PID)
+        {
+            try
+            {
+                ManagementObjectSearcher EntitySearch = new ManagementObjectSearcher(new ManagementScope(), new SelectQuery("SELECT * FROM Win32_SerialPort"));
+                foreach (ManagementObject device in EntitySearch.Get())
+                {
+                    string PnpId = device["PNPDeviceID"].ToString().ToUpper();
+                    string DeviceID = device["DeviceID"].ToString();
+                    if (PnpId.Contains("VID_" + VID.ToUpper()) && PnpId.Contains("PID_" + PID.ToUpper()) && DeviceID.StartsWith("COM"))
+                        return int.Parse(DeviceID.Substring(3));
+                }
+            }
+            catch (Exception ex) when (ex is ManagementException || ex is NotImplementedException || ex is PlatformNotSupportedException)
+            {
+                Debug.WriteLine("GetReaderPort: " + ex.Message);
+            }
+            return -1;
+        }
+        #endregion
 
         /// <summary>
         /// With frame 0 and a single character, that byte is written bare; this is used for ACK,

@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Diagnostics;
 
-namespace SYLEDOR.PacketCommand2
+namespace SYLEDOR.PacketCommand
 {
     public class A10 : Packagebase
     {
@@ -1050,7 +1050,7 @@ namespace SYLEDOR.PacketCommand2
 			if (parity < 1 || parity > 3)
 				return false;
 
-			InstanceofVC.SerialPort.StopBits = StopBits.One;
+			InstanceofVC.SerialPort.StopBits = System.IO.Ports.StopBits.One;
 			int ret =	Getter(PktType.SI, Encoding.ASCII.GetBytes("13"), Encoding.ASCII.GetBytes(baudrate.ToString() + parity.ToString()), out Result);
 			
 			if (ret == 0)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 
-namespace SYLEDOR.PacketCommand2
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// Class for controlling A10 device

@@ -1,7 +1,7 @@
 using System;
 
 
-namespace SYLEDOR.PacketCommand2
+namespace SYLEDOR.PacketCommand
 {
     public class A10_SYM : A10
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-namespace SYLEDOR.PacketCommand2
+namespace SYLEDOR.PacketCommand
 {
     
     /// <summary>

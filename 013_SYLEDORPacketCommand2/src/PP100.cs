@@ -3,7 +3,7 @@ using System.IO.Ports;
 using System.Management;
 using System.Text;
 
-namespace SYLEDOR.PacketCommand2
+namespace SYLEDOR.PacketCommand
 {
     public class PP100 : Packagebase
     {
@@ -40,7 +40,7 @@ namespace SYLEDOR.PacketCommand2
             if (parity < 1 || parity > 3) return false;
 
             // Stop bits are forced to One before the speed command is sent.
-            InstanceofVC.SerialPort.StopBits = StopBits.One;//將虛擬COM埠的停止位改為One
+            InstanceofVC.SerialPort.StopBits = System.IO.Ports.StopBits.One;//將虛擬COM埠的停止位改為One
             // The payload is the two option digits joined, e.g. baudrate 5 and parity 2 send "52".
             int status = Getter(PktType.SI, Encoding.ASCII.GetBytes("13"), Encoding.ASCII.GetBytes(baudrate.ToString() + parity.ToString()), out RcvData);
             if (status == 0)

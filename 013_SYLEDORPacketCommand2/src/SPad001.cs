@@ -8,7 +8,7 @@ using System.Text;
 using System.Diagnostics;
 using System.Threading;
 
-namespace SYLEDOR.PacketCommand2
+namespace SYLEDOR.PacketCommand
 {
 	public class SPad001 : Packagebase
 	{
@@ -52,7 +52,7 @@ namespace SYLEDOR.PacketCommand2
                 int c;
                 for (int i = 0; i < 3; i++)
                 {
-                    c = PackageBase_Protocol.SioGetcT(200);
+                    c = SioGetcT(200);
                     if (c != -100)
                     {
                         AbortTransaction();

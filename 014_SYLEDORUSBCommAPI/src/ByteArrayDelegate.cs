@@ -1,4 +1,4 @@
-namespace SYLEDOR.USBCommAPI
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// Despite the name, listeners receive the data as a string, not a byte array.

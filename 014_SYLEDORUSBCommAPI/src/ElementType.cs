@@ -1,4 +1,4 @@
-namespace SYLEDOR.USBCommAPI
+namespace SYLEDOR.PacketCommand
 {
     /// <summary>
     /// EMPTY comes first, so it is the zero value and the default for an unset element.

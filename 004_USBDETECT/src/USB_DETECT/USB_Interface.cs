@@ -11,7 +11,7 @@ namespace USB_DETECT
     /// Holds one HID handle for feature commands (setFeature and getFeature) and starts a thread
     /// with a second handle that waits for one swipe report.
     /// </summary>
-    public sealed class USB_Interface
+    public sealed partial class USB_Interface
     {
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct OVERLAPPED
@@ -37,7 +37,7 @@ namespace USB_DETECT
         /// Zero means no handle is open.
         /// </summary>
         private IntPtr OpenHIDHandle = IntPtr.Zero;
-        private GetHIDHandle.HidCaps OpenCapabilities;
+        private HidCaps OpenCapabilities;
         private GetHIDHandle DataHANDLE;
 
 
@@ -87,7 +87,7 @@ namespace USB_DETECT
 
                 getSerialNumber(OpenHIDHandle);
 
-                OpenCapabilities = (GetHIDHandle.HidCaps)getData[3];
+                OpenCapabilities = (HidCaps)getData[3];
 
                 // FeatureForm sizes buffer from OpenCapabilities, so it must run after the caps
                 // are assigned.
@@ -617,7 +617,7 @@ namespace USB_DETECT
 
             try
             {
-                GetHIDHandle.HidCaps caps = (GetHIDHandle.HidCaps)ar[1];
+                HidCaps caps = (HidCaps)ar[1];
                 isRead = false;
                 // The layout-0 copies end at 1073 + 3072 = 4145 bytes and the layout-1 copies end
                 // at 1083 + 3072 = 4155, so only a report longer than 4145 selects layout 1. Once

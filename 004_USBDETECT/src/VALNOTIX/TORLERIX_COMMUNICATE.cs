@@ -192,6 +192,14 @@ namespace VALNOTIX
         }
 
         /// <summary>
+        /// Without a wait time the plain send with its fixed retries is used.
+        /// </summary>
+        public int libTORLERIX_LINK_SendRcv(byte[] cmd, bool p_09, bool p_21, ref byte[] data)
+        {
+            return cmd_send_rec_1(cmd, p_09, p_21, ref data, 0);
+        }
+
+        /// <summary>
         /// 讀取資料(屬於Idle狀態)
         /// </summary>
         /// <returns>
