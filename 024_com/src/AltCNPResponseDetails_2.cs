@@ -1,3 +1,5 @@
+using com.fiserv.Merchant.gmfV10_02;
+using com.fiserv.ipg.ElementTypes_r13_0;
 /// <remarks/>
 [System.Serializable()]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]

@@ -1,5 +1,8 @@
 using System;
 using System.Xml.Serialization;
+using com.fiserv.Merchant.gmfV1002;
+using com.fiserv.Merchant.gmfV10_02;
+using com.fiserv.ipg.ElementTypes_r13_0;
 
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]

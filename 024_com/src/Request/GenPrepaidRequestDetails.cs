@@ -1,5 +1,8 @@
 namespace Request
 {
+    using Data_Interface.UPE_Support.MerchantInterface;
+    using com.fiserv.Merchant.gmfV10_02;
+    using com.fiserv.ipg.ElementTypes_r13_0;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

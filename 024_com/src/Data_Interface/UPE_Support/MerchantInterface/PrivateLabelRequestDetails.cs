@@ -1,5 +1,9 @@
 namespace Data_Interface.UPE_Support.MerchantInterface {
     using System.Xml.Serialization;
+    using PaymentServices.FiservAPI.LPS;
+    using com.fiserv.Merchant.gmfV1002;
+    using com.fiserv.Merchant.gmfV10_02;
+    using com.fiserv.ipg.ElementTypes_r13_0;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]

@@ -1,6 +1,10 @@
 namespace PaymentServices.FiservAPI.LPS
 {
     using System.Xml.Serialization;
+    using Data_Interface.UPE_Support.MerchantInterface;
+    using com.fiserv.Merchant.gmfV1002;
+    using com.fiserv.Merchant.gmfV10_02;
+    using com.fiserv.ipg.ElementTypes_r13_0;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]

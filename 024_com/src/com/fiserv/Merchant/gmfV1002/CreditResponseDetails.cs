@@ -1,5 +1,8 @@
 namespace com.fiserv.Merchant.gmfV1002 {
     using System.Xml.Serialization;
+    using PaymentServices.FiservAPI.LPS;
+    using com.fiserv.Merchant.gmfV10_02;
+    using com.fiserv.ipg.ElementTypes_r13_0;
     
     
     /// <remarks/>

@@ -1,5 +1,7 @@
 namespace com.fiserv.Merchant.gmfV1002 {
     using System.Xml.Serialization;
+    using com.fiserv.Merchant.gmfV10_02;
+    using com.fiserv.ipg.ElementTypes_r13_0;
     
     
     /// <remarks/>

@@ -1,5 +1,10 @@
 namespace com.fiserv.Merchant.gmfV10_02 {
     using System.Xml.Serialization;
+    using Data_Interface.UPE_Support.MerchantInterface;
+    using PaymentServices.FiservAPI.LPS;
+    using Request;
+    using com.fiserv.Merchant.gmfV1002;
+    using com.fiserv.ipg.ElementTypes_r13_0;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
