@@ -21,7 +21,7 @@ namespace UPE100.Tests
             probe.Start();
             port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            var parser = new clsStringParser_MINERO();
+            var parser = new clsStringParser_UPE();
             var server = new clsSocketServer { StringToByte = parser.StringToByte, ByteToString = parser.ByteToString, MoreReceive = true };
             server.ServerReadCallBack = (data, ip, ssl, state) => new SocketCallBackResult { Data = answer(data) };
             server.StartListening(port);
