@@ -16,12 +16,15 @@ namespace UPE_FileIO
         {
             try
             {
-                // Throws when the file holds no Authenticode signature.
-                X509Certificate cert = X509Certificate.CreateFromSignedFile(path);
-
-                // CreateFromSignedFile only reads the signer's certificate; the deformatter
-                // checks the signed hash against the file, the signature and the signer's chain.
+                // The deformatter checks the signed hash against the file, the signature and the
+                // signer's chain; CreateFromSignedFile reads the signer's certificate.
                 AuthenticodeDeformatter signature = new AuthenticodeDeformatter(path);
+                if (signature.Reason == 1)
+                {
+                    msg = "No digital signature";
+                    return false;
+                }
+                X509Certificate cert = X509Certificate.CreateFromSignedFile(path);
                 switch (signature.Reason)
                 {
                     case 0:
@@ -31,9 +34,6 @@ namespace UPE_FileIO
                         // Mono gives 6 both for a signer chain that ends in an untrusted root and
                         // for a signature that does not verify, so neither passes.
                         msg = "The signature of " + cert.Subject + " can't be traced back to a trusted root or does not verify";
-                        return false;
-                    case 1:
-                        msg = "No digital signature";
                         return false;
                     case 2:
                         msg = "The file was changed after it was signed";

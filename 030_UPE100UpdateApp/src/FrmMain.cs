@@ -7,6 +7,8 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Management;
+using UPE_FileIO;
+using UPE100ServiceTool;
 
 namespace UPE100UpdateApp
 {
@@ -165,6 +167,7 @@ namespace UPE100UpdateApp
             //檢查檔案數位簽章並覆蓋
             if (RebootOnly == false) {
                 //replace new file
+                BackupFiles();
                 ReplaceFiles();
                 ShowText(" ");
             }
@@ -288,8 +291,8 @@ namespace UPE100UpdateApp
 
             //Step 4. Copy the Files to the Backup Folder
             for (int i = 0; i < FileInfoList.Length; i++) {
-                string file_name = DstPath + "\\" + FileInfoList.GetValue(i).ToString();
-                string new_file_name = BakPath + "\\" + FileInfoList.GetValue(i).ToString();
+                string file_name = DstPath + "\\" + FileInfoList[i].Name;
+                string new_file_name = BakPath + "\\" + FileInfoList[i].Name;
                 string msg = (i + 1).ToString().PadLeft(3, ' ') + ". ";
 
                 try {
@@ -563,12 +566,12 @@ namespace UPE100UpdateApp
                 //Check Digit Signature for all files
                 for (int i = 0; i < FileInfoList.Length; i++) {
                     DigitSignature check_cert = new DigitSignature();
-                    string file_name = SrcPath + "\\" + FileInfoList.GetValue(i).ToString();
+                    string file_name = SrcPath + "\\" + FileInfoList[i].Name;
 
                     if (FileInfoList[i].Extension != ".bin" && FileInfoList[i].Extension != ".ini") {
-                        if (!check_cert.IsSigned(file_name, out strError)) {
+                        if (!DigitSignature.IsSigned(file_name, out strError)) {
                             fileCheckOk = false;
-                            ShowText("[ Verify Digit Signature ] Fail ( " + FileInfoList.GetValue(i).ToString() + " ) " + strError);
+                            ShowText("[ Verify Digit Signature ] Fail ( " + FileInfoList[i].Name + " ) " + strError);
                         }
                     }
                 }
@@ -582,14 +585,14 @@ namespace UPE100UpdateApp
 
                         bool err_replace_file = false;
 
-                        string src_file_name = SrcPath + "\\" + FileInfoList.GetValue(i).ToString();
-                        string dst_file_name = DstPath + "\\" + FileInfoList.GetValue(i).ToString();
+                        string src_file_name = SrcPath + "\\" + FileInfoList[i].Name;
+                        string dst_file_name = DstPath + "\\" + FileInfoList[i].Name;
                         string msg = (i + 1).ToString().PadLeft(3, ' ') + ". ";
 
                         try {
 
                             //不覆蓋 V-UPE_UpdateApp.exe
-                            if (FileInfoList.GetValue(i).ToString() == "V-UPE_UpdateApp.exe") {
+                            if (FileInfoList[i].Name == "V-UPE_UpdateApp.exe") {
                                 ShowText(msg + "Skip [ " + FileInfoList.GetValue(i) + " ]");
                                 continue;
                             }
@@ -609,7 +612,7 @@ namespace UPE100UpdateApp
                         if (err_replace_file) {
                             try {
                                 ShowText("   " + msg + "Move [ " + FileInfoList.GetValue(i) + " ] to " + BakPath);
-                                File.Move(dst_file_name, BakPath + "\\" + FileInfoList.GetValue(i).ToString());
+                                File.Move(dst_file_name, BakPath + "\\" + FileInfoList[i].Name);
 
                                 File.Copy(src_file_name, dst_file_name, true);
                                 ShowText("   " + msg + "Retry-Pass [ " + FileInfoList.GetValue(i) + " ]");
