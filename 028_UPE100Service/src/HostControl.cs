@@ -183,8 +183,9 @@ namespace UPE100Service
         }
 
         /// <summary>
-        /// VER.ini [Reader] Version names the reader firmware shipped with the service and
-        /// [Reader] FwFile its file; a reader reporting another version is updated.
+        /// VER.ini [SCH001FIRMWARE] VER names the reader firmware shipped beside the service (file
+        /// VER + ".bin", as the tool and the update app use it); a reader reporting another
+        /// version is updated.
         /// </summary>
         public void CheckAndUpdateFirmware()
         {
@@ -195,9 +196,9 @@ namespace UPE100Service
             try
             {
                 clsIniFile ini = new clsIniFile(AppDomain.CurrentDomain.BaseDirectory + "VER.ini", true);
-                string Version = ini.ReadString("Reader", "Version", "");
-                string FwFile = AppDomain.CurrentDomain.BaseDirectory + ini.ReadString("Reader", "FwFile", "");
-                if (Version == "" || ReaderVersion.Contains(Version) || !System.IO.File.Exists(FwFile))
+                string Version = ini.ReadString("SCH001FIRMWARE", "VER", "NULL");
+                string FwFile = AppDomain.CurrentDomain.BaseDirectory + Version + ".bin";
+                if (ReaderVersion.Contains(Version) || !System.IO.File.Exists(FwFile))
                 {
                     return;
                 }

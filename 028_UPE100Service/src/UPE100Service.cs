@@ -9,15 +9,11 @@ using System.Diagnostics;
 
 using SysInfo; 
 using FileIO;
-using CardReader;
 using TMS;
 using AsyncSocket;
 using System.IO.Ports;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
-using BS.Payment.MCH;
-using BS.Payment.MCH200;
-using BS.Payment.MCH200_TORLERIX;
 using System.Reflection;
 using System.Security.Cryptography;
 
@@ -558,7 +554,7 @@ namespace UPE100Service
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.ServiceName = "Service1";
+            this.ServiceName = "V-UPE-Service";
         }
     }
 }
