@@ -20,7 +20,7 @@ namespace UPE100Service
     /// Transactions run one at a time through the card reader that UPE100.ini CardReaderType names
     /// and the payment host that PaymentType names.
     /// </summary>
-    public class HostControl
+    public partial class HostControl
     {
         public TMS.TMS_Control TMS { get; set; }
 
@@ -210,18 +210,6 @@ namespace UPE100Service
             {
                 WriteLog("[Error] CheckAndUpdateFirmware : " + ex.Message);
             }
-        }
-
-        /// <summary>
-        /// Heartbeat to the cloud (UPE100.ini CloudHeartbeat); HeartbeatType "01" is the start.
-        /// </summary>
-        public void SendCloud_Heartbeat(string HeartbeatType)
-        {
-            if (!Info.CloudHbReport)
-            {
-                return;
-            }
-            WriteLog("Cloud heartbeat " + HeartbeatType);
         }
 
         #endregion
@@ -708,14 +696,6 @@ namespace UPE100Service
                     Txn_Resp.SetStatusCodeText(StatusCodePool.Parameter_Error_0019);
                     break;
             }
-        }
-
-        #endregion
-
-        #region Cloud
-
-        private void SendCloud_ReportTxn(Req Txn_Req, Resp Txn_Resp)
-        {
         }
 
         #endregion
