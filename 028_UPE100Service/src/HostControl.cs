@@ -234,7 +234,7 @@ namespace UPE100Service
 
             string Rest = Text.Substring(Used);
             string RestTrim = Rest.Trim();
-            if (RestTrim.Length > 0 && "<Req>".StartsWith(RestTrim.Length < 5 ? RestTrim : "<Req>") && RestTrim.StartsWith(RestTrim.Length < 5 ? RestTrim : "<Req>"))
+            if (RestTrim.Length > 0 && (RestTrim.StartsWith("<Req>") || "<Req>".StartsWith(RestTrim)))
             {
                 // The start of a request whose end comes with the next read.
                 Pending[RemoteIP] = Rest;
