@@ -11,6 +11,10 @@ using XML_Command_Message;
 
 using System.Security.Cryptography;
 using FileIO;
+using com.fiserv.Merchant.gmfV10_02;
+using com.fiserv.Merchant.gmfV1002;
+using com.fiserv.ipg.ElementTypes_r13_0;
+using Data_Interface.UPE_Support.MerchantInterface;
 
 namespace SysInfo
 {

@@ -85,7 +85,7 @@ namespace SysInfo
     /// <summary>
     /// System state shared by the service, the readers and the payment hosts.
     /// </summary>
-    public static class Info
+    public static partial class Info
     {
         public static bool SystemBusy { get; set; }
         public static string SystemBusy_FuncName { get; set; }
