@@ -1,6 +1,10 @@
 using FileIO;
 using LogLib;
 using System;
+using com.fiserv.Merchant.gmfV10_02;
+using com.fiserv.ipg.ElementTypes_r13_0;
+using Data_Interface.UPE_Support.MerchantInterface;
+using PaymentServices.FiservAPI.LPS;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,4 +1,8 @@
 using System;
+using com.fiserv.Merchant.gmfV10_02;
+using com.fiserv.ipg.ElementTypes_r13_0;
+using Data_Interface.UPE_Support.MerchantInterface;
+using PaymentServices.FiservAPI.LPS;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
