@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using FileIO;
+using TMS;
+using Xunit;
+
+namespace UPE100.Tests
+{
+    // 025 TMS against the TMS stand-in (stubs/TmsStandIn) on loopback. TMS_Control keeps its files
+    // beside the exe (AppDomain BaseDirectory + name), here the test bin folder; the certificates
+    // are made for the run by stubs/TmsStandIn/make-certs.sh.
+    public class TmsTests : IDisposable
+    {
+        internal static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+        private static readonly string[] BinFiles = { "TMS.ini", "Payment.ini", "UPE100.ini", "appl.ini", "CAcertSrv.pem", "tms.syvinex.Client.crt" };
+        private readonly string root = Path.Combine(Path.GetTempPath(), "vupe-tms-" + Guid.NewGuid().ToString("N"));
+
+        public TmsTests()
+        {
+            Directory.CreateDirectory(Path.Combine(root, "Parameter"));
+            foreach (string name in BinFiles)
+            {
+                File.Delete(Bin + name);
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (string name in BinFiles)
+            {
+                File.Delete(Bin + name);
+            }
+            if (Directory.Exists(Bin + "TMS"))
+            {
+                Directory.Delete(Bin + "TMS", true);
+            }
+            Directory.Delete(root, true);
+        }
+
+        /// <summary>
+        /// Makes the run's certificates, puts the two the engine loads beside it and starts the
+        /// stand-in on a free loopback port, serving root.
+        /// </summary>
+        internal static TmsStandIn.TmsServer StartStandIn(string root)
+        {
+            string dir = Path.GetFullPath(Bin);
+            while (!File.Exists(Path.Combine(dir, "stubs", "TmsStandIn", "make-certs.sh")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            string certs = Path.Combine(root, "certs");
+            var psi = new ProcessStartInfo("bash", "\"" + Path.Combine(dir, "stubs", "TmsStandIn", "make-certs.sh") + "\" \"" + certs + "\"") { UseShellExecute = false };
+            using (Process p = Process.Start(psi))
+            {
+                Assert.True(p.WaitForExit(60000));
+                Assert.Equal(0, p.ExitCode);
+            }
+            File.Copy(Path.Combine(certs, "CAcertSrv.pem"), Bin + "CAcertSrv.pem", true);
+            File.Copy(Path.Combine(certs, "tms.syvinex.Client.crt"), Bin + "tms.syvinex.Client.crt", true);
+            var server = new TmsStandIn.TmsServer(root, new X509Certificate2(Path.Combine(certs, "server.pfx"), "standin"));
+            server.Start(0);
+            return server;
+        }
+
+        [Fact]
+        public void ParameterDownloadFromStandInWritesMappedIniKeys()
+        {
+            File.WriteAllLines(Path.Combine(root, "Parameter", "T0000001.ini"), new[]
+            {
+                "cloud_sign=KEY-T1", "cloud_storeid=S0001", "cloud_customerid=C0001", "cloud_url=127.0.0.1:8443",
+                "processor_id=2", "fd_mrchid=RCTST0000001", "fd_termid=00000002", "hps_user=user1"
+            });
+            TmsStandIn.TmsServer server = StartStandIn(root);
+            try
+            {
+                var tms = new clsIniFile(Bin + "TMS.ini", true);
+                tms.WriteString("System", "IP", "127.0.0.1");
+                tms.WriteInt("System", "Port", server.Port);
+                tms.WriteString("System", "TerminalID", "T0000001");
+
+                Assert.True(new TMS_Control().ParameterDownload_http().Wait(60000));
+
+                var pay = new clsIniFile(Bin + "Payment.ini", true);
+                Assert.Equal("KEY-T1", pay.ReadString("Cloud", "ApiKey", ""));
+                Assert.Equal("S0001", pay.ReadString("Cloud", "StoreID", ""));
+                Assert.Equal("https://127.0.0.1:8443/API/Cloud/TxnReport", pay.ReadString("Cloud", "URL_Report", ""));
+                Assert.Equal("RCTST0000001", pay.ReadString("FirstData_Retail", "MerchID", ""));
+                Assert.Equal("00000002", pay.ReadString("FirstData_Restaurant", "TermID", ""));
+                Assert.Equal("user1", pay.ReadString("Retail", "UserName", ""));
+                Assert.Equal(2, new clsIniFile(Bin + "UPE100.ini", true).ReadInt("ServerPara", "PaymentType", -1));
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        // A terminal the TMS does not know gets the Error answer: nothing is downloaded or written.
+        [Fact]
+        public void ParameterDownloadForUnknownTerminalWritesNothing()
+        {
+            TmsStandIn.TmsServer server = StartStandIn(root);
+            try
+            {
+                var tms = new clsIniFile(Bin + "TMS.ini", true);
+                tms.WriteString("System", "IP", "127.0.0.1");
+                tms.WriteInt("System", "Port", server.Port);
+                tms.WriteString("System", "TerminalID", "T0000009");
+
+                Assert.True(new TMS_Control().ParameterDownload_http().Wait(60000));
+
+                Assert.False(File.Exists(Bin + "appl.ini"));
+                Assert.False(File.Exists(Bin + "Payment.ini"));
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        private static byte[] Ans(string text, int len)
+        {
+            return Encoding.ASCII.GetBytes(text.PadRight(len));
+        }
+
+        private static byte[] Hex(string hex, int len)
+        {
+            hex = hex.PadRight(len, '0');
+            return Enumerable.Range(0, len / 2).Select(i => Convert.ToByte(hex.Substring(i * 2, 2), 16)).ToArray();
+        }
+
+        /// <summary>
+        /// One table of a TMS parameter file: a 2-byte BCD length, the table id, the data.
+        /// </summary>
+        private static byte[] Table(int id, params byte[][] fields)
+        {
+            byte[] data = fields.SelectMany(f => f).ToArray();
+            string len = (data.Length + 1).ToString("D4");
+            return Hex(len, 4).Concat(new[] { (byte)id }).Concat(data).ToArray();
+        }
+
+        // A parameter file as ParameterDownload saves it (TMS\TMS_Para.txt): LoadParameterFile
+        // writes the ICC files the card readers load (TMS\Config\ICC, TMS\Config\CAPK) and the
+        // Heartland settings of its terminal table into Payment.ini.
+        [Fact]
+        public void LoadParameterFileWritesReaderConfigAndPaymentIni()
+        {
+            var terminal = new List<byte[]>
+            {
+                Ans("T0000001", 8), Ans("SHOP", 42), Ans("", 42), Ans("", 42),
+                Hex("E0F8C8", 6), Hex("F000F0A001", 10), Hex("0840", 4), Hex("0840", 4), Hex("02", 2), Hex("02", 2), Ans("0", 1),
+                Ans("pwd", 12), Ans("dev1", 12), Ans("2577", 12), Ans("clerk2", 12),
+                Ans("retailuser", 20), Ans("111", 12), Ans("222", 12), Ans("333", 12),
+                Ans("restuser", 20), Ans("444", 12), Ans("555", 12), Ans("666", 12),
+                Ans("30000", 12), Ans("https://127.0.0.1:9443/Hps.Exchange.PosGateway/PosGatewayService.asmx", 128),
+                Ans("01", 2), Ans("00", 2),
+            };
+            for (int i = 0; i < 10; i++)
+            {
+                terminal.Add(Ans(i == 0 ? "A0000000031010" : "", 32));
+            }
+            terminal.Add(Ans("05", 2));
+            terminal.Add(Ans("01", 2));
+
+            byte[] aid = Table(18,
+                Ans("A0000000031010", 32), Hex("01", 2), Hex("000000001000", 12), Hex("20", 2), Hex("50", 2),
+                Hex("DC4000A800", 10), Hex("0010000000", 10), Hex("DC4004F800", 10),
+                Hex("9F02", 256), Hex("", 256), Hex("", 256),
+                Ans("Y1", 4), Ans("Z1", 4), Ans("", 12), Hex("", 64), Hex("000000000001", 12),
+                Hex("A0000000031010", 32), Ans("008C", 12), Hex("00001388", 8), Hex("9F3704", 64));
+            byte[] key = Table(20,
+                Ans("A000000003.92", 20), Hex("92", 2), Hex("01", 2), Hex("429C954A3859CEF91295F663C963E582ED6EB253", 40),
+                Hex("01", 2), Hex("B0", 2), Hex("03", 6), Hex("996AF56F569187D09293C14810450ED8EE3357397B18A2458EFAA92DA3B6DF65", 496), Hex("1231", 4));
+
+            Directory.CreateDirectory(Bin + "TMS");
+            File.WriteAllBytes(Bin + "TMS/TMS_Para.txt", Table(1, terminal.ToArray()).Concat(aid).Concat(key).ToArray());
+
+            Assert.True(new TMS_Control().LoadParameterFile());
+
+            string icc = Bin + "TMS/Config/ICC/";
+            string[] term = File.ReadAllLines(icc + "ICC_Terminal.txt");
+            Assert.Contains("50000002 b 00", term);
+            Assert.Contains("9F1A n 0840", term);
+            Assert.Contains("9F33 b E0F8C8", term);
+            Assert.Contains("9F40 b F000F0A001", term);
+            string[] app = File.ReadAllLines(icc + "ICC_A0000000031010.txt");
+            Assert.Equal("A0000000031010", app[0]);
+            Assert.Contains("40000004 n 000000001000", app);
+            Assert.Contains("4000000A b 9F02", app);
+            Assert.Contains("97 b 00", app);
+            Assert.Contains("9F06 b A0000000031010", app);
+            Assert.Contains("9F1B b 00001388", app);
+            Assert.Contains("9F49 b 9F3704", app);
+            Assert.True(File.Exists(icc + "ICC_DataFormats.txt"));
+            string[] capk = File.ReadAllLines(Bin + "TMS/Config/CAPK/A00000000392.txt");
+            Assert.Equal("RID A000000003", capk[0]);
+            Assert.Contains("PKI 92", capk);
+            Assert.Contains("PKModulus 996AF56F569187D09293C14810450ED8EE3357397B18A2458EFAA92DA3B6DF65", capk);
+
+            var pay = new clsIniFile(Bin + "Payment.ini", true);
+            Assert.Equal("https://127.0.0.1:9443/Hps.Exchange.PosGateway/PosGatewayService.asmx", pay.ReadString("Main", "URL", ""));
+            Assert.Equal("retailuser", pay.ReadString("Retail", "UserName", ""));
+            Assert.Equal("666", pay.ReadString("Restaurant", "DeviceId", ""));
+            Assert.False(File.Exists(Bin + "TMS/TMS_Para.txt"));
+        }
+    }
+}
