@@ -17,7 +17,7 @@ namespace UPE100.Tests
     public class TmsTests : IDisposable
     {
         internal static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
-        private static readonly string[] BinFiles = { "TMS.ini", "Payment.ini", "UPE100.ini", "appl.ini", "CAcertSrv.pem", "tms.syvinex.Client.crt" };
+        private static readonly string[] BinFiles = { "TMS.ini", "Payment.ini", "UPE100.ini", "appl.ini", "CAcertSrv.pem", "tms.syvinex.Client.crt", "V-UPE_UpdateApp.exe" };
         private readonly string root = Path.Combine(Path.GetTempPath(), "vupe-tms-" + Guid.NewGuid().ToString("N"));
 
         public TmsTests()
@@ -116,6 +116,48 @@ namespace UPE100.Tests
 
                 Assert.False(File.Exists(Bin + "appl.ini"));
                 Assert.False(File.Exists(Bin + "Payment.ini"));
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        // UpdateApp: the newest program set of the TMS is downloaded, unpacked and handed to the
+        // update app (here a script in its place that notes its arguments).
+        [Fact]
+        public void ProgramDownloadUnpacksTheFileSetAndStartsTheUpdateApp()
+        {
+            File.WriteAllLines(Path.Combine(root, "Parameter", "T0000001.ini"), new[] { "processor_id=0" });
+            Directory.CreateDirectory(Path.Combine(root, "Application"));
+            using (var zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("V-UPE_1.2.3/V-UPE_Service.exe", "new service");
+                zip.Save(Path.Combine(root, "Application", "V-UPE_1.2.3.zip"));
+            }
+            string args = Path.Combine(root, "args.txt");
+            File.WriteAllText(Bin + "V-UPE_UpdateApp.exe", "#!/bin/sh\nprintf '%s\\n' \"$@\" > '" + args + "'\n");
+            Process.Start("chmod", "+x \"" + Bin + "V-UPE_UpdateApp.exe\"").WaitForExit();
+            TmsStandIn.TmsServer server = StartStandIn(root);
+            try
+            {
+                var tms = new clsIniFile(Bin + "TMS.ini", true);
+                tms.WriteString("System", "IP", "127.0.0.1");
+                tms.WriteInt("System", "Port", server.Port);
+                tms.WriteString("System", "TerminalID", "T0000001");
+
+                Assert.True(new TMS_Control().ProgramDownload_http().Wait(60000));
+
+                string unzipped = Bin + "TMS/ProgramDownload/UnZipFiles/V-UPE_1.2.3";
+                Assert.Equal("new service", File.ReadAllText(unzipped + "/V-UPE_Service.exe"));
+                for (int n = 0; n < 50 && !File.Exists(args); n++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+                string[] argv = File.ReadAllLines(args);
+                Assert.Equal(new[] { "-U", "-A", "Service", "-S" }, argv.Take(4));
+                Assert.Equal("new service", File.ReadAllText(argv[4] + "/V-UPE_Service.exe"));
+                Assert.Equal(new[] { "-D", Bin }, argv.Skip(5));
             }
             finally
             {
