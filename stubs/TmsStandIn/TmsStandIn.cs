@@ -4,6 +4,8 @@
 // It listens on 127.0.0.1 only and serves a folder:
 //   <folder>/Parameter/<TID>.ini   parameter file (key=value, read by UPE_FileIO.clsCfgFile) of one
 //                                  terminal; a TID without a file is an unknown terminal
+//   <folder>/Parameter/<TID>.txt   binary parameter tables of one terminal for the ISO 8583 download
+//                                  (TmsStandIn.Iso.cs)
 //   <folder>/Application/*.zip     program file sets; the newest is the one offered, its name without
 //                                  .zip is the application version
 // Paths:
@@ -47,7 +49,7 @@ namespace TmsStandIn
         public bool SignOk { get; set; }
     }
 
-    public class TmsServer
+    public partial class TmsServer
     {
         private readonly string Folder;
         private readonly X509Certificate2 Certificate;
@@ -81,6 +83,7 @@ namespace TmsStandIn
 
         public void Stop()
         {
+            IsoListener?.Stop();
             Listener?.Stop();
             AcceptThread?.Join(2000);
         }
@@ -419,17 +422,21 @@ namespace TmsStandIn
         }
 
         /// <summary>
-        /// mono TmsStandIn.exe &lt;folder&gt; &lt;port&gt; &lt;server.pfx&gt; [password]; stops on Ctrl-C.
+        /// mono TmsStandIn.exe &lt;folder&gt; &lt;port&gt; &lt;server.pfx&gt; [password] [iso-port]; stops on Ctrl-C.
         /// </summary>
         public static int Main(string[] args)
         {
             if (args.Length < 3)
             {
-                Console.WriteLine("usage: TmsStandIn.exe <folder> <port> <server.pfx> [password]");
+                Console.WriteLine("usage: TmsStandIn.exe <folder> <port> <server.pfx> [password] [iso-port]");
                 return 2;
             }
             TmsServer server = new TmsServer(args[0], new X509Certificate2(args[2], args.Length > 3 ? args[3] : "standin"));
             server.Start(int.Parse(args[1]));
+            if (args.Length > 4)
+            {
+                server.StartIso(int.Parse(args[4]));
+            }
             ManualResetEvent stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
             stop.WaitOne();

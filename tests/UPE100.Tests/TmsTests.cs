@@ -186,11 +186,12 @@ namespace UPE100.Tests
             return Hex(len, 4).Concat(new[] { (byte)id }).Concat(data).ToArray();
         }
 
-        // A parameter file as ParameterDownload saves it (TMS\TMS_Para.txt): LoadParameterFile
+        // The service tool's TMS download: ParameterDownload fetches the terminal's parameter tables
+        // from the stand-in over ISO 8583 in pieces (TMS\TMS_Para.txt), then LoadParameterFile
         // writes the ICC files the card readers load (TMS\Config\ICC, TMS\Config\CAPK) and the
         // Heartland settings of its terminal table into Payment.ini.
         [Fact]
-        public void LoadParameterFileWritesReaderConfigAndPaymentIni()
+        public void IsoParameterDownloadThenLoadWritesReaderConfigAndPaymentIni()
         {
             var terminal = new List<byte[]>
             {
@@ -219,10 +220,24 @@ namespace UPE100.Tests
                 Ans("A000000003.92", 20), Hex("92", 2), Hex("01", 2), Hex("429C954A3859CEF91295F663C963E582ED6EB253", 40),
                 Hex("01", 2), Hex("B0", 2), Hex("03", 6), Hex("996AF56F569187D09293C14810450ED8EE3357397B18A2458EFAA92DA3B6DF65", 496), Hex("1231", 4));
 
-            Directory.CreateDirectory(Bin + "TMS");
-            File.WriteAllBytes(Bin + "TMS/TMS_Para.txt", Table(1, terminal.ToArray()).Concat(aid).Concat(key).ToArray());
+            File.WriteAllBytes(Path.Combine(root, "Parameter", "T0000001.txt"), Table(1, terminal.ToArray()).Concat(aid).Concat(key).ToArray());
+            new ISO8583.clsParsingParameter(Path.Combine(Bin, "DataField.xml")).GetRuleSource();
+            TmsStandIn.TmsServer server = StartStandIn(root);
+            try
+            {
+                var tms = new clsIniFile(Bin + "TMS.ini", true);
+                tms.WriteString("System", "IP", "127.0.0.1");
+                tms.WriteInt("System", "Port", server.StartIso(0));
+                tms.WriteString("System", "TerminalID", "T0000001");
+                var control = new TMS_Control();
+                Assert.True(control.ParameterDownload());
 
-            Assert.True(new TMS_Control().LoadParameterFile());
+                Assert.True(control.LoadParameterFile());
+            }
+            finally
+            {
+                server.Stop();
+            }
 
             string icc = Bin + "TMS/Config/ICC/";
             string[] term = File.ReadAllLines(icc + "ICC_Terminal.txt");
