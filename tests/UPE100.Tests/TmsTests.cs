@@ -165,6 +165,38 @@ namespace UPE100.Tests
             }
         }
 
+        // With First Data as the payment (UPE100.ini PaymentType 2) the terminal table is First
+        // Data's, and its Datawire IDs and cloud keys go into Payment.ini.
+        [Fact]
+        public void LoadParameterFileForFirstDataWritesItsPaymentIni()
+        {
+            new clsIniFile(Bin + "UPE100.ini", true).WriteInt("ServerPara", "PaymentType", 2);
+            var terminal = new List<byte[]>
+            {
+                Ans("T0000001", 8), Ans("TPP001", 6), Ans("840", 3),
+                Ans("00012345678901234567", 20), Ans("RCTST0000001", 15), Ans("10001", 5), Ans("00000001", 8),
+                Ans("00098765432109876543", 20), Ans("RCTST0000002", 15), Ans("10002", 5), Ans("00000002", 8),
+                Hex("E0F8C8", 6), Hex("F000F0A001", 10), Hex("0840", 4), Ans("01", 2),
+            };
+            for (int i = 0; i < 12; i++)
+            {
+                terminal.Add(Ans(i == 0 ? "A0000000031010" : "", 32));
+            }
+            terminal.AddRange(new[] { Ans("05", 2), Ans("01", 2), Ans("S0001", 15), Ans("KEY-T1", 32), Ans("C0001", 15) });
+            Directory.CreateDirectory(Bin + "TMS");
+            File.WriteAllBytes(Bin + "TMS/TMS_Para.txt", Table(1, terminal.ToArray()));
+
+            Assert.True(new TMS_Control().LoadParameterFile());
+
+            var pay = new clsIniFile(Bin + "Payment.ini", true);
+            Assert.Equal("TPP001", pay.ReadString("FirstData_Main", "TPPID", ""));
+            Assert.Equal("RCTST0000001", pay.ReadString("FirstData_Retail", "MerchID", ""));
+            Assert.Equal("00098765432109876543", pay.ReadString("FirstData_Restaurant", "DID", ""));
+            Assert.Equal("KEY-T1", pay.ReadString("Cloud", "ApiKey", ""));
+            Assert.Equal("S0001", pay.ReadString("Cloud", "ShopID", ""));
+            Assert.Contains("9F1A n 0840", File.ReadAllLines(Bin + "TMS/Config/ICC/ICC_Terminal.txt"));
+        }
+
         private static byte[] Ans(string text, int len)
         {
             return Encoding.ASCII.GetBytes(text.PadRight(len));

@@ -279,7 +279,7 @@ namespace TMS
 		{
 			Encoding encoding = Encoding.GetEncoding(CodePage);
 			byte[] lengthBytes = new byte[2];
-			int paymentType = new clsIniFile(AppDomain.CurrentDomain.BaseDirectory + "MINERO100.ini", false).ReadInt("ServerPara", "PaymentType", 0);
+			int paymentType = new clsIniFile(AppDomain.CurrentDomain.BaseDirectory + "UPE100.ini", false).ReadInt("ServerPara", "PaymentType", 0);
 			CreateDataFormatFile(ICC_Folder);
 			using (StreamReader streamReader = new StreamReader(FileName))
 			{
