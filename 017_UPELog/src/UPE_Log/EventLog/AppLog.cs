@@ -37,8 +37,15 @@ namespace UPE_Log.EventLog
         ~AppLog()
         {
             // Finalizers run in no fixed order, so the writer may already be finalized; Close is
-            // not guaranteed to run before exit.
-            LogObj_Sys.Close();
+            // not guaranteed to run before exit, and a writer already closed is left as it is (an
+            // exception thrown here would end the process at exit).
+            try
+            {
+                LogObj_Sys.Close();
+            }
+            catch (ObjectDisposedException)
+            {
+            }
         }
         /// <summary>
         /// Log 物件初始值
