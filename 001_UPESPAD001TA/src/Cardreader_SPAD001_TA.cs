@@ -73,7 +73,7 @@ namespace UPE_SPAD001_TA
     class DLL_SPAD_TA : SCR215EBase, ISCR215E
     {
         public string PortName_Contactless;
-        public event BrataLio.ByteArrayDelegate DataReceived;
+        public event SYLEDOR.PacketCommand.ByteArrayDelegate DataReceived;
         private string DllUsbMode { get; set; }
 
         private SPad001 dev = new SPad001();
@@ -116,7 +116,7 @@ namespace UPE_SPAD001_TA
         /// The enum is cast by its number, so both PktType enums must keep the same values for a
         /// packet type to carry across.
         /// </summary>
-        public int WritePacket(bool IsSync, BrataLio.PktType type, byte[] DataIn)
+        public int WritePacket(bool IsSync, SYLEDOR.PacketCommand.PktType type, byte[] DataIn)
         {
             return dev.WritePacket(IsSync, (SYLEDOR.PacketCommand.PktType)type, DataIn);
         }
@@ -128,7 +128,7 @@ namespace UPE_SPAD001_TA
         {
             RetTrackData = new BrataLio.TrackData();
             SYLEDOR.PacketCommand.TrackData trackData = new SYLEDOR.PacketCommand.TrackData();
-            SPad001.ParseTrkData(IsTDES, type, data, ref trackData);
+            SPad001.ParseTrkData(IsTDES, (SYLEDOR.PacketCommand.SPad001.MSRDataType)type, data, out trackData);
             RetTrackData.KSN = trackData.KSN;
             RetTrackData.EncryptedTrks = trackData.EncryptedTrks;
             RetTrackData.ObfuscatedTrks = trackData.ObfuscatedTrks;
@@ -337,7 +337,7 @@ namespace UPE_SPAD001_TA
         public int SetResetTime(byte[] cmdbuffer) { return dev.SetResetTime(cmdbuffer); }
         public int SetUsbMode(BrataLio.UsbMode mode)
         {
-            return dev.SetUsbMode(mode);
+            return dev.SetUsbMode((SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)mode);
         }
         public void Write(byte[] buffer, int offset, int count)
         {
@@ -394,7 +394,7 @@ namespace UPE_SPAD001_TA
         public int SetExceptionTbl(byte[] SignatureBuf, byte[] bbParamBuf) { throw new Exception("No Support"); }
         public int WriteSignal(byte[] datain)
         {
-            return dev.SignalsToTerminal(datain);
+            return dev.SIG_Command(datain);
         }
         /// <summary>
         /// These TORLERIX and transaction hooks always report success and do nothing, so shared

@@ -386,7 +386,7 @@ namespace UPE_SCR215E_TA
             // An out parameter must be assigned before it can be passed by ref; the caller gets
             // null if base.EntryRequest leaves it unset.
             input = null;
-            return base.EntryRequest(echo, timeout, maxEntry, ref input);
+            return base.EntryRequest(echo, timeout, maxEntry, out input);
         }
 
     }

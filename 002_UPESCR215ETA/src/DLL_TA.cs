@@ -11,7 +11,7 @@ namespace UPE_SCR215E_TA
     /// </summary>
     public class DLL_TA : SCR215EBase, ISCR215E
     {
-        public event BrataLio.ByteArrayDelegate DataReceived;
+        public event SYLEDOR.PacketCommand.ByteArrayDelegate DataReceived;
 
         /// <summary>
         /// Each DLL_TA owns its own library instance; all port settings and commands below act on
@@ -51,7 +51,7 @@ namespace UPE_SCR215E_TA
             }
         }
 
-        public int WritePacket(bool IsSync, BrataLio.PktType type, byte[] DataIn)
+        public int WritePacket(bool IsSync, SYLEDOR.PacketCommand.PktType type, byte[] DataIn)
         {
             return dev.WritePacket(IsSync, type, DataIn);
         }
@@ -67,7 +67,7 @@ namespace UPE_SCR215E_TA
             // A ref argument must be definitely assigned, hence the default value before the
             // library fills it.
             SYLEDOR.PacketCommand.TrackData devRetTrackData = default(SYLEDOR.PacketCommand.TrackData);
-            SYLEDOR.PacketCommand.SCR215E_TA.ParseTrkData(IsTDES, type, data, ref devRetTrackData);
+            SYLEDOR.PacketCommand.SCR215E_TA.ParseTrkData(IsTDES, (SYLEDOR.PacketCommand.SCR215E_TA.MSRDataType)type, data, out devRetTrackData);
 
             RetTrackData.KSN = devRetTrackData.KSN;
             RetTrackData.EncryptedTrks = devRetTrackData.EncryptedTrks;
@@ -89,18 +89,18 @@ namespace UPE_SCR215E_TA
         public int GetReaderPID(out byte[] PID)
         {
             PID = null;
-            int ret = dev.GetReaderPID(ref PID);
+            int ret = dev.GetReaderPID(out PID);
             if (ret != 0)
             {
                 List<DevPair_VidTid> lstDevPair = null;
-                GetDevByVidPid(ref lstDevPair);
+                GetDevByVidPid(out lstDevPair);
                 // Clear any partial PID from the failed call so a scan that finds no port yields
                 // null.
                 PID = null;
                 int PortNo = 0;
                 for (int i = 0; i < lstDevPair.Count; i++)
                 {
-                    ret = dev.GetReaderPort(lstDevPair[i].VID, lstDevPair[i].PID, ref PortNo);
+                    ret = dev.GetReaderPort(lstDevPair[i].VID, lstDevPair[i].PID, out PortNo);
                     if (PortNo > 0)
                     {
                         PID = GetPortNameByPortNo(PortNo);
@@ -156,11 +156,11 @@ namespace UPE_SCR215E_TA
         {
             set
             {
-                dev.CommMode = value;
+                dev.CommMode = (SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)value;
             }
             get
             {
-                return dev.CommMode;
+                return (BrataLio.UsbMode)dev.CommMode;
             }
         }
 
@@ -291,7 +291,7 @@ namespace UPE_SCR215E_TA
         public int DelEmvConfData(int config, byte[] datain, out byte[] buffer)
         {
             buffer = null;
-            return dev.DelEmvConfData(config, datain, ref buffer);
+            return dev.DelEmvConfData(config, datain, out buffer);
         }
 
         public void DiscardInBuffer()
@@ -317,13 +317,13 @@ namespace UPE_SCR215E_TA
         public int EmvGetTagValues(byte[] datain, out byte[] buffer)
         {
             buffer = null;
-            return dev.EmvGetTagValues(datain, ref buffer);
+            return dev.EmvGetTagValues(datain, out buffer);
         }
 
         public int EmvGetTransactionData(byte[] datain, out byte[] buffer)
         {
             buffer = null;
-            return dev.EmvGetTransactionData(datain, ref buffer);
+            return dev.EmvGetTransactionData(datain, out buffer);
         }
 
         public int EmvOnlineProc(byte[] datain)
@@ -344,7 +344,7 @@ namespace UPE_SCR215E_TA
         public int EmvSndRuntimeData(byte[] datain, out byte[] buffer)
         {
             buffer = null;
-            return dev.EmvSndRuntimeData(datain, ref buffer);
+            return dev.EmvSndRuntimeData(datain, out buffer);
         }
 
         public int EmvTransactionInit()
@@ -360,31 +360,31 @@ namespace UPE_SCR215E_TA
         public int GetEmvConfList(int config, out byte[] buffer)
         {
             buffer = null;
-            return dev.GetEmvConfList(config, ref buffer);
+            return dev.GetEmvConfList(config, out buffer);
         }
 
         public int GetFWVersion(out byte[] version)
         {
             version = null;
-            return dev.GetFWVersion(ref version);
+            return dev.GetFWVersion(out version);
         }
 
         public int GetReaderSN(out byte[] SN)
         {
             SN = null;
-            return dev.GetReaderSN(ref SN);
+            return dev.GetReaderSN(out SN);
         }
 
         public int GetReaderTime(out byte[] time)
         {
             time = null;
-            return dev.GetReaderTime(ref time);
+            return dev.GetReaderTime(out time);
         }
 
         public int GetTamperEvidence(out byte[] buffer)
         {
             buffer = null;
-            return dev.GetTamperEvidence(ref buffer);
+            return dev.GetTamperEvidence(out buffer);
         }
 
         public int InsertCard(bool EnableMsr, bool EnableIcc)
@@ -438,7 +438,7 @@ namespace UPE_SCR215E_TA
         public int ReadPacket(out byte[] data)
         {
             data = null;
-            return dev.ReadPacket(ref data);
+            return dev.ReadPacket(out data);
         }
 
         public int SendBeeperCmd(byte[] cmdbuffer)
@@ -459,25 +459,25 @@ namespace UPE_SCR215E_TA
         public int SetEmvAppConf(string path, out byte[] buffer)
         {
             buffer = null;
-            return dev.SetEmvAppConf(path, ref buffer);
+            return dev.SetEmvAppConf(path, out buffer);
         }
 
         public int SetEmvCapk(string path, out byte[] buffer)
         {
             buffer = null;
-            return dev.SetEmvCapk(path, ref buffer);
+            return dev.SetEmvCapk(path, out buffer);
         }
 
         public int SetEmvDataFmtTbl(string path, out byte[] buffer)
         {
             buffer = null;
-            return dev.SetEmvDataFmtTbl(path, ref buffer);
+            return dev.SetEmvDataFmtTbl(path, out buffer);
         }
 
         public int SetEmvTermConf(string path, out byte[] buffer)
         {
             buffer = null;
-            return dev.SetEmvTermConf(path, ref buffer);
+            return dev.SetEmvTermConf(path, out buffer);
         }
 
         public int SetLedBehavior(bool EnableDefaultUIBehavior)
@@ -502,7 +502,7 @@ namespace UPE_SCR215E_TA
 
         public int SetUsbMode(BrataLio.UsbMode mode)
         {
-            return dev.SetUsbMode(mode);
+            return dev.SetUsbMode((SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)mode);
         }
 
         public void Write(byte[] buffer, int offset, int count)
@@ -513,19 +513,19 @@ namespace UPE_SCR215E_TA
         public int EmvGetTransArmorTrackData(int Mode, out byte[] GetTrackResp)
         {
             GetTrackResp = null;
-            return dev.EmvGetTransArmorTrackData(Mode, ref GetTrackResp);
+            return dev.EmvGetTransArmorTrackData(Mode, out GetTrackResp);
         }
 
         public int GetPublicKeyHash(out byte[] ByteKeyHash)
         {
             ByteKeyHash = null;
-            return dev.GetPublicKeyHash(ref ByteKeyHash);
+            return dev.GetPublicKeyHash(out ByteKeyHash);
         }
 
         public int GetTerminalID(out byte[] ByteTID)
         {
             ByteTID = null;
-            return dev.GetTerminalID(ref ByteTID);
+            return dev.GetTerminalID(out ByteTID);
         }
 
         /// <summary>
@@ -808,25 +808,25 @@ namespace UPE_SCR215E_TA
         int ISCR215E.GetFWVersion_MSR(out byte[] version)
         {
             version = null;
-            return base.GetFWVersion_MSR(ref version);
+            return base.GetFWVersion_MSR(out version);
         }
 
         int ISCR215E.GetFWVersion_EMV(out byte[] version)
         {
             version = null;
-            return base.GetFWVersion_EMV(ref version);
+            return base.GetFWVersion_EMV(out version);
         }
 
         int ISCR215E.GetReaderPID_MSR(out byte[] PID)
         {
             PID = null;
-            return base.GetReaderPID_MSR(ref PID);
+            return base.GetReaderPID_MSR(out PID);
         }
 
         int ISCR215E.GetReaderPID_EMV(out byte[] PID)
         {
             PID = null;
-            return base.GetReaderPID_EMV(ref PID);
+            return base.GetReaderPID_EMV(out PID);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Text;
 using SYLEDOR;
 using SYLEDOR.PacketCommand;
+using TrackData = BrataLio.TrackData;
 
 using VALNOTIX;
 
@@ -64,7 +65,7 @@ namespace BRALELIN
         {
             if (DataReceived != null)
             {
-                DataReceived(BrataLio.ElementType.ET_XML, BufferData);
+                DataReceived(SYLEDOR.PacketCommand.ElementType.ET_XML, BufferData);
             }
 
         }

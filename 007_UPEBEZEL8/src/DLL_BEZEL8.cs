@@ -9,7 +9,7 @@ namespace UPE_BEZEL8
 {
     public class DLL_BEZEL8 : ISCR215E
     {
-        private PacketDevice dev = new PacketDevice();
+        private A10 dev = new A10();
 
         public DLL_BEZEL8()
         {
@@ -61,7 +61,7 @@ namespace UPE_BEZEL8
         {
             RetTrackData = new BrataLio.TrackData();
             SYLEDOR.PacketCommand.TrackData td = default(SYLEDOR.PacketCommand.TrackData);
-            PacketDevice.ParseTrkData(type, data, ref td);
+            A10.ParseTrkData((A10.MSRDataType)type, data, out td);
             RetTrackData.TrkContents = td.TrkContents;
             RetTrackData.TrkDataLayout = td.TrkDataLayout;
             RetTrackData.TrkDecodeResult = td.TrkDecodeResult;
@@ -73,12 +73,12 @@ namespace UPE_BEZEL8
         }
 
         // Writes the packet
-        public int WritePacket(bool IsSync, BrataLio.PktType type, byte[] DataIn)
+        public int WritePacket(bool IsSync, SYLEDOR.PacketCommand.PktType type, byte[] DataIn)
         {
             return dev.WritePacket(IsSync, type, DataIn);
         }
 
-        public event BrataLio.ByteArrayDelegate DataReceived;
+        public event SYLEDOR.PacketCommand.ByteArrayDelegate DataReceived;
 
         // Writes log and console output
         protected void WriteLogAndConsole(string LogData)
@@ -207,18 +207,18 @@ namespace UPE_BEZEL8
 
         public UsbMode CommMode
         {
-            get { return dev.CommMode; }
-            set { dev.CommMode = value; }
+            get { return (BrataLio.UsbMode)dev.CommMode; }
+            set { dev.CommMode = (SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)value; }
         }
         public UsbMode CommMode_MSR
         {
-            get { return dev.CommMode; }
-            set { dev.CommMode = value; }
+            get { return (BrataLio.UsbMode)dev.CommMode; }
+            set { dev.CommMode = (SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)value; }
         }
         public UsbMode CommMode_EMV
         {
-            get { return dev.CommMode; }
-            set { dev.CommMode = value; }
+            get { return (BrataLio.UsbMode)dev.CommMode; }
+            set { dev.CommMode = (SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)value; }
         }
 
         public int DataBits
@@ -996,7 +996,7 @@ namespace UPE_BEZEL8
 
         public int SetUsbMode(UsbMode mode)
         {
-            return dev.SetUsbMode(mode);
+            return dev.SetUsbMode((SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)mode);
         }
 
         public void Write(byte[] buffer, int offset, int count)

@@ -4,7 +4,6 @@ namespace UPE_TELLENEX_TORLERIX
     using System.Text;
     using BrataLio;
     using SYLEDOR.PacketCommand;
-    using TELLENEX;
     using VALNOTIX;
     using FileIO;
     internal class DLL_TELLENEX_TORLERIX : ISCR215E
@@ -14,7 +13,7 @@ namespace UPE_TELLENEX_TORLERIX
         /// Raised for data from all three readers. Each handler checks for null first, so having no
         /// subscriber is allowed.
         /// </summary>
-        public event BrataLio.ByteArrayDelegate DataReceived;
+        public event SYLEDOR.PacketCommand.ByteArrayDelegate DataReceived;
         private TORLERIX_CMD_MODULE torlerix = new TORLERIX_CMD_MODULE();
         private DRAVENO_PT dev_EMV = new DRAVENO_PT();
         private bool syledor680open = false;
@@ -45,11 +44,11 @@ namespace UPE_TELLENEX_TORLERIX
         /// Forwards MSR data, casting its element type directly to the host's ElementType, so both
         /// enums must keep matching numeric values.
         /// </summary>
-        private void MCH200_Async_Handler(TELLENEX.ElementType type, byte[] BufferData)
+        private void MCH200_Async_Handler(SYLEDOR.PacketCommand.ElementType type, byte[] BufferData)
         {
             if (DataReceived != null)
             {
-                DataReceived((BrataLio.ElementType)type, BufferData);
+                DataReceived((SYLEDOR.PacketCommand.ElementType)type, BufferData);
             }
         }
 
@@ -61,7 +60,7 @@ namespace UPE_TELLENEX_TORLERIX
         {
             if (DataReceived != null)
             {
-                DataReceived((BrataLio.ElementType)type, BufferData);
+                DataReceived((SYLEDOR.PacketCommand.ElementType)type, BufferData);
             }
         }
 
@@ -78,7 +77,7 @@ namespace UPE_TELLENEX_TORLERIX
         {
             if (DataReceived != null)
             {
-                DataReceived(BrataLio.ElementType.EMV, BufferData);
+                DataReceived(SYLEDOR.PacketCommand.ElementType.EMV, BufferData);
             }
         }
 
@@ -235,11 +234,11 @@ namespace UPE_TELLENEX_TORLERIX
         {
             get
             {
-                return dev_MSR.CommMode;
+                return (BrataLio.UsbMode)dev_MSR.CommMode;
             }
             set
             {
-                dev_MSR.CommMode = value;
+                dev_MSR.CommMode = (SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)value;
             }
         }
 
@@ -247,11 +246,11 @@ namespace UPE_TELLENEX_TORLERIX
         {
             get
             {
-                return dev_EMV.CommMode;
+                return (BrataLio.UsbMode)dev_EMV.CommMode;
             }
             set
             {
-                dev_EMV.CommMode = value;
+                dev_EMV.CommMode = (SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)value;
             }
         }
 
@@ -897,10 +896,10 @@ namespace UPE_TELLENEX_TORLERIX
         {
             // The EMV module is switched first. If that fails, the MSR module is left in its
             // current mode.
-            int emvResult = dev_EMV.SetUsbMode(mode);
+            int emvResult = dev_EMV.SetUsbMode((SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)mode);
             if (emvResult != 0)
                 return emvResult;
-            return dev_MSR.SetUsbMode(mode);
+            return dev_MSR.SetUsbMode((SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)mode);
         }
 
         public void Write(byte[] buffer, int offset, int count)
@@ -960,7 +959,7 @@ namespace UPE_TELLENEX_TORLERIX
         {
             RetTrackData = new BrataLio.TrackData();
 
-            TELLENEX.TrackData stTrackData = new TELLENEX.TrackData();
+            SYLEDOR.PacketCommand.TrackData stTrackData = new SYLEDOR.PacketCommand.TrackData();
             
             // Reader.ini next to the executable selects the bb parameter file on every parse.
             // FileType 0 or a missing key uses the production file, 1 uses the test file, and any
@@ -1019,6 +1018,11 @@ namespace UPE_TELLENEX_TORLERIX
         public int SetBbParam(byte[] SignatureBuf, byte[] bbParamBuf)
         {
             return 0;
+        }
+
+        public int SetCerts(int CertType, byte[] x509CertBuf)
+        {
+            return dev_EMV.SetCerts(CertType, x509CertBuf);
         }
 
         public int SetExceptionTbl(byte[] SignatureBuf, byte[] bbParamBuf)

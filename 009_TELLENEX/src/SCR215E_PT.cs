@@ -204,6 +204,11 @@ namespace SYLEDOR.PacketCommand
 
         static public readonly string version = "v2.0.0";
 
+        /// <summary>
+        /// The track data the driver parsed last.
+        /// </summary>
+        public TrackData TrkData2;
+
         // parsing message
         public enum MSRDataType
         {

@@ -869,6 +869,10 @@ namespace SYLEDOR.PacketCommand
         public const int ReadEOTTimeOut = -100;
         static public Boolean _DebugMode = false;
 
+        public int ReadBufferSize { get; } = 2048;
+
+        public int WriteBufferSize { get; } = 2048;
+
         public UsbMode CommMode
         {
             get

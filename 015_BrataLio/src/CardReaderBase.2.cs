@@ -4,23 +4,14 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using LogLib;
-using ResponseCode;
 using System.Collections.Concurrent;
+
+using SYLEDOR.PacketCommand;
 
 namespace BrataLio
 {
     public partial class CardReaderBase
     {
-        public string DLLMode { get; set; }
-        protected ISCR215E dev { get; set; }
-        public eCardFlow CardFlowStatus { get; set; }
-        public eT12_Status T12_Status { get; set; }
-        protected string PaymentType { get; set; }
-
-        protected System.Threading.ManualResetEvent ManualEvent;
-
-        private static ConcurrentDictionary<string, string> CurrencyCodePool;
-
         protected static void CreateCurrencyCodePool()
         {
             List<KeyValuePair<string, string>> CurrencyCodeList = new List<KeyValuePair<string, string>>();

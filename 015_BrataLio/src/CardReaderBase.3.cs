@@ -10,6 +10,46 @@ namespace BrataLio
 {
     public partial class CardReaderBase
     {
+        /// <summary>
+        /// T21: gets the outcome data (the EMV tags of the transaction) from the reader.
+        /// </summary>
+        public bool T21_GetOutcomeData()
+        {
+            return T21_GetTagData_TA();
+        }
+
+        /// <summary>
+        /// T17 with only the online result and the authorization response code (no tag 91, no
+        /// host status).
+        /// </summary>
+        public bool T71_SendOnlineAuthCodeToReader(bool OnlineOK, string ARC_F39)
+        {
+            return T17_SendOnlineAuthCodeToReader(OnlineOK, ARC_F39, "", null, null);
+        }
+
+        /// <summary>
+        /// Asks the contactless reader (TRXN_TAG_GET) for the tags the cloud report carries and
+        /// keeps them, as hex, in CardInfo.Cloud_Contactless_Emv.
+        /// </summary>
+        public bool Get_TAG_Data()
+        {
+            byte[] tagarr;
+            byte[] cmd = HexToByte("959B9F3482849F10");
+            if (!dev.RetriveTagData(cmd, out tagarr) || tagarr == null)
+                return false;
+            CardInfo.Cloud_Contactless_Emv = BitConverter.ToString(tagarr).Replace("-", "");
+            return true;
+        }
+
+        /// <summary>
+        /// Answers a C5 container: the reader is sent the DET/DEK command, as the card handler does.
+        /// </summary>
+        public bool send_C5_command()
+        {
+            byte[] RspDataArray;
+            return dev.DET_DEK_command(null, out RspDataArray);
+        }
+
         public bool T21_GetTagData_TA()
         {
             List<string> tagname = new List<string>();

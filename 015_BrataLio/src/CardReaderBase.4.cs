@@ -1,3 +1,5 @@
+using SYLEDOR.PacketCommand;
+
 namespace BrataLio
 {
     using System;

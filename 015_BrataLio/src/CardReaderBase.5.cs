@@ -1,11 +1,10 @@
 using System;
 using System.Linq;
 using System.Text;
-using MINERO_FileIO;
 using System.Management;
 using System.Text.RegularExpressions;
-using Card_API_DLL;
-using MINERO_Log;
+
+using SYLEDOR.PacketCommand;
 
 namespace BrataLio
 {

@@ -6,9 +6,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Collections.Concurrent;
 
-using MINERO_FileIO;
 using BrataLio;
-using MINERO_Log;
 
 
 
@@ -17,18 +15,6 @@ namespace BrataLio
 {
     public partial class CardReaderBase
     {
-        // =================================================================
-        // PSDK Response
-        // =================================================================
-
-        private static string MaskForLog(string value)
-        {
-            if (string.IsNullOrEmpty(value) || value.Length <= 4)
-                return value;
-
-            return new string('*', value.Length - 4) + value.Substring(value.Length - 4);
-        }
-
         // =================================================================
         // WaitInsertCard
         // =================================================================

@@ -1148,7 +1148,7 @@ namespace BrataLio
             return dev.SetBbParam(aryB64Sig, aryParam);
         }
 
-        private int Load_Exception_tbl(byte[] SignatureBuf, byte[] bbParamBuf)
+        public int Load_Exception_tbl(byte[] SignatureBuf, byte[] bbParamBuf)
         {
             return dev.SetBinExceptionTbl(SignatureBuf, bbParamBuf);
         }

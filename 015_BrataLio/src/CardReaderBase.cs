@@ -6,6 +6,8 @@ using System.Management;
 using System.Text;
 using System.Collections.Concurrent;
 
+using SYLEDOR.PacketCommand;
+
 namespace BrataLio
 {
     public partial class CardReaderBase

@@ -190,7 +190,7 @@ namespace BrataLio
                     dev.SetUsbMode(UsbMode.MSR);
                 }
             }
-            else if (dev.CommMode is ConnectionMode.VCom)
+            else if (dev.CommMode == UsbMode.ACM)
             {
                 return true;
             }

@@ -3,21 +3,6 @@ using System.Collections.Concurrent;
 
 namespace BrataLio
 {
-    /// <summary>
-    /// Signature of ISCR215E.DataReceived. Each call pairs the raw bytes with the ElementType that
-    /// tags them.
-    /// </summary>
-    public delegate void ByteArrayDelegate(ElementType type, byte[] buffer);
-    public enum ElementType
-    {
-        EMPTY,
-        PKT_SI,
-        PKT_STX,
-        TRK,
-        PROC,
-        PKT_USI2
-    }
-
     public enum eTrackDataType
     {
         Unknown,
@@ -30,6 +15,9 @@ namespace BrataLio
         Obfuscated_CardIDAndExpireDate,
         Obfuscated_Track1,
         Obfuscated_Track2,
+
+        // The demo reader's encrypted track 2.
+        EncTrack = Encrypted_Track2,
     }
     /// <summary>
     /// Returns mix bool and int codes, so check each member's return type before testing a result.
@@ -210,7 +198,13 @@ namespace BrataLio
         EMV_Contactless_tr_completion_Pass = 55,
         EMV_Contactless_tr_completion_Fail = 56,
         WaitRemoveCard = 99,
-        Error = 100
+        Error = 100,
+
+        // States the demo reader (CardReader_NoDevice) names by its own terms.
+        T13_EMV_Card_Removed = Idle,
+        T18_Waiting_Swipe_Card = WaitInsertCard,
+        T21_Card_Swiped = GetMSR,
+        T31_ICC_Card_Inserted = GetEMV
     }
 
     /// <summary>
@@ -224,7 +218,12 @@ namespace BrataLio
         EMV = 2,
         Contactless = 3,
         Timeout = 4,
-        Manual = 5
+        Manual = 5,
+
+        // Names the demo reader uses: no card yet, magnetic stripe, chip.
+        RESERVED = Unknown,
+        MSD = MSR,
+        ICC = EMV
     }
 
     /// <summary>
@@ -245,7 +244,12 @@ namespace BrataLio
         See_Phone,
         Error,
         Transaction_Terminate,
-        Return_C5
+        Return_C5,
+
+        // Names the demo reader uses: the card asks to go online (ARQC), or refuses the
+        // transaction.
+        Emv_Authorization_Request_Cryptogram = Online_Auth_Required,
+        Emv_Card_Blocked = Transaction_Terminate
     }
 
     /// <summary>

@@ -1,5 +1,7 @@
 using System;
 
+using SYLEDOR.PacketCommand;
+
 namespace BrataLio
 {
     /// <summary>
@@ -14,16 +16,6 @@ namespace BrataLio
         Pkt81,
         SPAD_NonPayment_03 = 6,
         SPAD_ManualEntry_85 = 8,
-    }
-
-    /// <summary>
-    /// This enum is separate from ElementType: PktType.SI is 0 but ElementType.PKT_SI is 1, so
-    /// convert between them by name, not by casting.
-    /// </summary>
-    public enum PktType
-    {
-        SI,
-        STX
     }
 
     /// <summary>

@@ -4,6 +4,8 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 
 using BrataLio;
+using SYLEDOR.PacketCommand;
+using TrackData = BrataLio.TrackData;
 
 
 namespace UPE_SCR215E_PT
@@ -351,7 +353,7 @@ namespace UPE_SCR215E_PT
 #region DLL PT
     internal class DLL_PT : SCR215EBase, ISCR215E
     {
-        private SYLEDOR.PacketCommand.SCR215E dev = new SYLEDOR.PacketCommand.SCR215E();
+        private SYLEDOR.PacketCommand.SCR215E_PT dev = new SYLEDOR.PacketCommand.SCR215E_PT();
         public event ByteArrayDelegate DataReceived;
         public String version { get { return "None"; } }
         public String PortName_Contactless { get; set; }
@@ -443,7 +445,7 @@ namespace UPE_SCR215E_PT
                 int rPort = 0;
                 for (i = 0; i < RetVidPidArr.Count; i++)
                 {
-                    r = dev.GetReaderPort(RetVidPidArr[i].VID, RetVidPidArr[i].PID, ref rPort);
+                    r = dev.GetReaderPort(RetVidPidArr[i].VID, RetVidPidArr[i].PID, out rPort);
                     if (rPort > 0)
                     {
                         PID = GetPortNameByPortNo(rPort);
@@ -468,7 +470,7 @@ namespace UPE_SCR215E_PT
 
         #region ISCR215EBase 的部分
         public Int32 BaudRate { get { return dev.BaudRate; } set { dev.BaudRate = value; } }
-        public UsbMode CommMode { get { return dev.CommMode; } set { dev.CommMode = value; } }
+        public UsbMode CommMode { get { return (BrataLio.UsbMode)dev.CommMode; } set { dev.CommMode = (SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)value; } }
         public Int32 DataBits { get { return dev.DataBits; } set { dev.DataBits = value; } }
         public Boolean IsOpen { get { return dev.IsOpen; } }
         public Int32 LastError { get { return dev.LastError; } }
@@ -779,7 +781,7 @@ namespace UPE_SCR215E_PT
 
         public Int32 SetUsbMode(UsbMode mode)
         {
-            return dev.SetUsbMode(mode);
+            return dev.SetUsbMode((SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)mode);
         }
 
         public void Write(Byte[] buffer, Int32 offset, Int32 count)

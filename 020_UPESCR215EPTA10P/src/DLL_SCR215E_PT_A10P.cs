@@ -4,7 +4,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using SYLEDOR.PacketCommand;
-using SYLEDOR.PacketCommand2;
+using SYLEDOR.PacketCommand;
 using BrataLio;
 
 namespace UPE_SCR215E_PT_A10P
@@ -17,7 +17,7 @@ namespace UPE_SCR215E_PT_A10P
     /// </summary>
     internal class DLL_SCR215E_PT_A10P : BrataLio.ISCR215E
     {
-        SYLEDOR.PacketCommand2.SCR215E dev_SCR = new SYLEDOR.PacketCommand2.SCR215E();
+        SYLEDOR.PacketCommand.SCR215E_PT dev_SCR = new SYLEDOR.PacketCommand.SCR215E_PT();
         SYLEDOR.PacketCommand.A10 dev_A10P = new SYLEDOR.PacketCommand.A10();
 
         private ReaderType readerType = ReaderType.None;
@@ -34,14 +34,14 @@ namespace UPE_SCR215E_PT_A10P
         /// <summary>
         /// 非同步讀取資料事件
         /// </summary>
-        public event BrataLio.ByteArrayDelegate DataReceived;
+        public event SYLEDOR.PacketCommand.ByteArrayDelegate DataReceived;
 
         /// <summary>
         /// 建構子
         /// </summary>
         public DLL_SCR215E_PT_A10P()
         {
-            dev_SCR.DataReceived = new SYLEDOR.PacketCommand2.ByteArrayDelegate(SCR_Async_Handler);
+            dev_SCR.DataReceived = new SYLEDOR.PacketCommand.ByteArrayDelegate(SCR_Async_Handler);
             dev_A10P.DataReceived = new SYLEDOR.PacketCommand.ByteArrayDelegate(Async_Handler);
         }
 
@@ -50,7 +50,7 @@ namespace UPE_SCR215E_PT_A10P
         /// </summary>
         public void SetCallBack_DataReceived()
         {
-            dev_SCR.DataReceived = new SYLEDOR.PacketCommand2.ByteArrayDelegate(SCR_Async_Handler);
+            dev_SCR.DataReceived = new SYLEDOR.PacketCommand.ByteArrayDelegate(SCR_Async_Handler);
             dev_A10P.DataReceived = new SYLEDOR.PacketCommand.ByteArrayDelegate(Async_Handler);
         }
         /// <summary>
@@ -58,7 +58,7 @@ namespace UPE_SCR215E_PT_A10P
         /// </summary>
         /// <param name="type">回傳資料類型(ElementType.RecPacket)</param>
         /// <param name="BufferData">回傳的資料</param>
-        private void SCR_Async_Handler(SYLEDOR.PacketCommand2.ElementType type, byte[] BufferData)
+        private void SCR_Async_Handler(SYLEDOR.PacketCommand.ElementType type, byte[] BufferData)
         {
             if (DataReceived != null)
             {
@@ -72,7 +72,7 @@ namespace UPE_SCR215E_PT_A10P
             {
                 // A10P packets are cast to the PacketCommand2 element type, so subscribers see one
                 // event type from both devices.
-                DataReceived((SYLEDOR.PacketCommand2.ElementType)type, BufferData);
+                DataReceived((SYLEDOR.PacketCommand.ElementType)type, BufferData);
             }
 
             // An A10P packet containing "QK2" marks the A10P as the active reader. After that,
@@ -91,11 +91,11 @@ namespace UPE_SCR215E_PT_A10P
         /// <param name="type">資料類型</param>
         /// <param name="DataIn">寫入讀卡機的資料</param>
         /// <returns>回傳0為寫入成功</returns>
-        public int WritePacket(bool IsSync, BrataLio.PktType type, byte[] DataIn)
+        public int WritePacket(bool IsSync, SYLEDOR.PacketCommand.PktType type, byte[] DataIn)
         {
             // The same packet goes to both devices. Only the A10P result is returned, and the SCR
             // result is discarded.
-            dev_SCR.WritePacket(IsSync, (SYLEDOR.PacketCommand2.PktType)type, DataIn);
+            dev_SCR.WritePacket(IsSync, (SYLEDOR.PacketCommand.PktType)type, DataIn);
             return dev_A10P.WritePacket(IsSync, (SYLEDOR.PacketCommand.PktType)type, DataIn);
         }
 
@@ -124,7 +124,7 @@ namespace UPE_SCR215E_PT_A10P
             if (readerType == ReaderType.A10P)
             {
                 SYLEDOR.PacketCommand.TrackData ret_a10 = new SYLEDOR.PacketCommand.TrackData();
-                dev_A10P.ParseTrkData((SYLEDOR.PacketCommand.MSRDataType)type, data, out ret_a10);
+                SYLEDOR.PacketCommand.A10.ParseTrkData((SYLEDOR.PacketCommand.A10.MSRDataType)type, data, out ret_a10);
                 RetTrackData.TrkContents = ret_a10.TrkContents;
                 RetTrackData.TrkDataLayout = ret_a10.TrkDataLayout;
                 RetTrackData.TrkDecodeResult = ret_a10.TrkDecodeResult;
@@ -135,7 +135,7 @@ namespace UPE_SCR215E_PT_A10P
             }
             else
             {
-                SYLEDOR.PacketCommand2.TrackData ret_scr = new SYLEDOR.PacketCommand2.TrackData();
+                SYLEDOR.PacketCommand.TrackData ret_scr = new SYLEDOR.PacketCommand.TrackData();
                 // The SCR branch fills every array of ret_scr itself, sized to the layout the A10P
                 // branch copies from its parse call. Track entries that do not match stay null.
                 ret_scr.TrkDataLayout = new byte[2];
@@ -348,14 +348,14 @@ namespace UPE_SCR215E_PT_A10P
 
         public BrataLio.UsbMode CommMode_MSR
         {
-            get { return dev_SCR.CommMode; }
-            set { dev_SCR.CommMode = value; }
+            get { return (BrataLio.UsbMode)dev_SCR.CommMode; }
+            set { dev_SCR.CommMode = (SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)value; }
         }
 
         public BrataLio.UsbMode CommMode_EMV
         {
-            get { return dev_A10P.CommMode; }
-            set { dev_A10P.CommMode = value; }
+            get { return (BrataLio.UsbMode)dev_A10P.CommMode; }
+            set { dev_A10P.CommMode = (SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)value; }
         }
 
         public int DataBits { get; set; }
@@ -473,7 +473,7 @@ namespace UPE_SCR215E_PT_A10P
             dev_A10P.WritePacket(false, (SYLEDOR.PacketCommand.PktType)1, DataIn);            
             tempstr = "QK00";
             DataIn = Encoding.ASCII.GetBytes(tempstr);
-            dev_SCR.WritePacket(false, (SYLEDOR.PacketCommand2.PktType)1, DataIn);
+            dev_SCR.WritePacket(false, (SYLEDOR.PacketCommand.PktType)1, DataIn);
             dev_A10P.WritePacket(false, (SYLEDOR.PacketCommand.PktType)1, DataIn);
             return true;
         }
@@ -1271,14 +1271,14 @@ namespace UPE_SCR215E_PT_A10P
         {
             // The A10P is switched first. The SCR is switched only if the A10P succeeds, so a
             // failure leaves the two devices in different modes.
-            int ret = dev_A10P.SetUsbMode(mode);
+            int ret = dev_A10P.SetUsbMode((SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)mode);
             if (ret != 0)
             {
                 return ret;
             }
             else
             {
-                return dev_SCR.SetUsbMode(mode);
+                return dev_SCR.SetUsbMode((SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)mode);
             }
         }
         /// <summary>

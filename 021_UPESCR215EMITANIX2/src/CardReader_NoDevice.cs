@@ -416,6 +416,15 @@ namespace UPE_SCR215E_MITANIX2
             }
         }
 
+        /// <summary>
+        /// The quick chip start takes the amounts as T15_StartTxn does, so the same demo amount is
+        /// approved.
+        /// </summary>
+        public bool T33_StartTxn_QuickChip(String TxnAmt, String TxnCurrCode, String TipAmt, String TranType, String DataObecjts)
+        {
+            return T15_StartTxn(TxnAmt, TxnCurrCode, TipAmt, TranType);
+        }
+
         public bool T17_SendOnlineAuthCodeToReader(bool OnlineOK, string ARC_F39, string Tag91, string resstatus, string hoststatus)
         {
             return true;
@@ -594,6 +603,24 @@ namespace UPE_SCR215E_MITANIX2
 
         public void Load_TORLERIX_Terminal_Data()
         {
+        }
+
+        public void Load_A10P_Terminal_Data()
+        {
+        }
+
+        public void Load_A10P_CAC_Data()
+        {
+        }
+
+        public bool SIG_SelectAP(string ApName, bool Use_T33)
+        {
+            return true;
+        }
+
+        public int SetCerts(int CertType, byte[] x509CertBuf)
+        {
+            return 0;
         }
 
         public bool Transaction_Complete()

@@ -25,8 +25,8 @@ namespace UPE_SCR215E_MITANIX2
         /// Raised from Async_Handler for unsolicited reader data; nothing is raised when no
         /// subscriber is attached.
         /// </summary>
-        public event BrataLio.ByteArrayDelegate DataReceived;
-        private SYLEDOR.PacketCommand.SCR215E dev = new SYLEDOR.PacketCommand.SCR215E();
+        public event SYLEDOR.PacketCommand.ByteArrayDelegate DataReceived;
+        private SYLEDOR.PacketCommand.SCR215E_PT dev = new SYLEDOR.PacketCommand.SCR215E_PT();
         /// <summary>
         /// Hooks the device callback at construction so events can arrive before
         /// SetCallBack_DataReceived is called.
@@ -99,7 +99,7 @@ namespace UPE_SCR215E_MITANIX2
             //static method
             SYLEDOR.PacketCommand.TrackData TrkData = new SYLEDOR.PacketCommand.TrackData();
             // Static parser; it fills TrkData through the ref argument.
-            SYLEDOR.PacketCommand.SCR215E.ParseTrkData(type, data,  ref TrkData);
+            SYLEDOR.PacketCommand.SCR215E_PT.ParseTrkData((SYLEDOR.PacketCommand.SCR215E_PT.MSRDataType)type, data,  out TrkData);
 
             RetTrackData.EtbData = TrkData.EtbData;
             RetTrackData.EncryptedPans = TrkData.EncryptedPans;
@@ -137,7 +137,7 @@ namespace UPE_SCR215E_MITANIX2
                 int PortNo = 0;
                 for (int i = 0; i < Items.Count; i++)
                 {
-                    Lineno = dev.GetReaderPort(Items[i].VID, Items[i].PID, ref PortNo);
+                    Lineno = dev.GetReaderPort(Items[i].VID, Items[i].PID, out PortNo);
 
                     if (PortNo > 0)
                     {
@@ -158,11 +158,11 @@ namespace UPE_SCR215E_MITANIX2
         #region ISCR215E Interface
 
         /// <summary></summary>        
-        public string version { get { return SCR215E.version; } }
+        public string version { get { return SCR215E_PT.version; } }
         /// <summary></summary>
         public int BaudRate { get { return dev.BaudRate; } set { dev.BaudRate = value; } }
         /// <summary></summary>
-        public UsbMode CommMode { get { return dev.CommMode; } set { dev.CommMode = value; } }
+        public UsbMode CommMode { get { return (BrataLio.UsbMode)dev.CommMode; } set { dev.CommMode = (SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)value; } }
         /// <summary></summary>
         public int DataBits { get { return dev.DataBits; } set { dev.DataBits = value; } }
         /// <summary></summary>
@@ -442,7 +442,7 @@ namespace UPE_SCR215E_MITANIX2
         /// <summary></summary>
         public int SetUsbMode(BrataLio.UsbMode mode)
         {
-            return dev.SetUsbMode(mode);
+            return dev.SetUsbMode((SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)mode);
         }
 
         /// <summary></summary>
@@ -506,6 +506,11 @@ namespace UPE_SCR215E_MITANIX2
         {
             return dev.SetBbParam(SignatureBuf, bbParamBuf);
 
+        }
+
+        public int SetCerts(int CertType, byte[] x509CertBuf)
+        {
+            return dev.SetCerts(CertType, x509CertBuf);
         }
 
         /// <summary></summary>

@@ -27,7 +27,7 @@ namespace UPE_SPAD001
         private object DataLock = new object();
         private List<byte> BufferData = new List<byte>();
 
-        public event BrataLio.ByteArrayDelegate DataReceived;
+        public event SYLEDOR.PacketCommand.ByteArrayDelegate DataReceived;
 
         /// <summary>
         /// Exceptions are caught and logged, so construction always succeeds. If Load fails in
@@ -137,7 +137,7 @@ namespace UPE_SPAD001
 				this.DataReceived(type, BufferData);
 			}
 		}
-		public int WritePacket(bool IsSync, BrataLio.PktType type, byte[] DataIn)
+		public int WritePacket(bool IsSync, SYLEDOR.PacketCommand.PktType type, byte[] DataIn)
 		{
 			return dev.WritePacket(IsSync, type, DataIn);
 		}
@@ -152,7 +152,7 @@ namespace UPE_SPAD001
 			RetTrackData = default(BrataLio.TrackData);
             SYLEDOR.PacketCommand.TrackData RawTrackData = default(SYLEDOR.PacketCommand.TrackData);
 
-			SPad001.ParseTrkData(IsTDES, (SYLEDOR.PacketCommand.SCR215EBase.MSRDataType)((int)type), data, ref RawTrackData);
+			SPad001.ParseTrkData(IsTDES, (SYLEDOR.PacketCommand.SPad001.MSRDataType)((int)type), data, out RawTrackData);
 
             RetTrackData.KSN = RawTrackData.KSN;
             RetTrackData.EncryptedTrks = RawTrackData.EncryptedTrks;
@@ -210,7 +210,7 @@ namespace UPE_SPAD001
 		}
 		public UsbMode CommMode
         {
-            get { return dev.CommMode; }
+            get { return (BrataLio.UsbMode)dev.CommMode; }
             // Converted by cast, which relies on both UsbMode enums sharing numeric values.
             set { dev.CommMode = (PackageBase_Protocol.UsbMode)value; }
         }
@@ -546,7 +546,7 @@ namespace UPE_SPAD001
 
         public int SetUsbMode(UsbMode mode)
         {
-            return dev.SetUsbMode(mode);
+            return dev.SetUsbMode((SYLEDOR.PacketCommand.PackageBase_Protocol.UsbMode)mode);
         }
 
         public void Write(byte[] buffer, int offset, int count)
@@ -586,7 +586,7 @@ namespace UPE_SPAD001
 
         public int WriteSignal(byte[] datain)
         {
-            return dev.SignalsToTerminal(datain);
+            return dev.SIG_Command(datain);
         }
 
         /// <summary>
