@@ -365,7 +365,7 @@ namespace UPE_SPAD001_TA
         }
         public int SetBinExceptionTbl(byte[] SignBuf, byte[] TableBuf)
         {
-            return SetBinExceptionTbl(SignBuf, TableBuf);
+            return dev.SetBinExceptionTbl(SignBuf, TableBuf);
         }
         public int SetCerts(int CertType, byte[] x509CertBuf) { return dev.SetCerts(CertType, x509CertBuf); }
         /// <summary>

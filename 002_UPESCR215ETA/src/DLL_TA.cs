@@ -538,7 +538,7 @@ namespace UPE_SCR215E_TA
 
         public int SetBinExceptionTbl(byte[] SignBuf, byte[] TableBuf)
         {
-            return SetBinExceptionTbl(SignBuf, TableBuf);
+            return dev.SetBinExceptionTbl(SignBuf, TableBuf);
         }
 
         public int SetCerts(int CertType, byte[] x509CertBuf)

@@ -571,7 +571,7 @@ namespace UPE_SPAD001
 
         public int SetBinExceptionTbl(byte[] SignBuf, byte[] TableBuf)
         {
-            return SetBinExceptionTbl(SignBuf, TableBuf);
+            return dev.SetBinExceptionTbl(SignBuf, TableBuf);
         }
 
         public int SetBbParam(byte[] SignatureBuf, byte[] bbParamBuf)
