@@ -216,13 +216,13 @@ namespace BrataLio
         /// </summary>
         public static byte[] GetReaderPID()
         {
-            ManagementScope s = new ManagementScope();
-            SelectQuery q = new SelectQuery("SELECT * FROM Win32_SerialPort");
-            ManagementObjectSearcher mos = new ManagementObjectSearcher(s, q);
-
             byte[] ret = null;
             try
             {
+                ManagementScope s = new ManagementScope();
+                SelectQuery q = new SelectQuery("SELECT * FROM Win32_SerialPort");
+                ManagementObjectSearcher mos = new ManagementObjectSearcher(s, q);
+
                 foreach (ManagementObject item in mos.Get())
                 {
                     string PnpId = item["PNPDeviceID"].ToString();
@@ -241,6 +241,8 @@ namespace BrataLio
                 }
             }
             catch (ManagementException) { }
+            // Where WMI isn't served (Mono), no serial port can be listed: no reader is found.
+            catch (NotImplementedException) { }
 
             return ret;
         }
@@ -758,13 +760,13 @@ namespace BrataLio
         /// </summary>
         private byte[] GetSYLEDOR680ComName()
         {
-            ManagementScope s = new ManagementScope();
-            SelectQuery q = new SelectQuery("SELECT * FROM Win32_SerialPort");
-            ManagementObjectSearcher mos = new ManagementObjectSearcher(s, q);
-
             byte[] ret = null;
             try
             {
+                ManagementScope s = new ManagementScope();
+                SelectQuery q = new SelectQuery("SELECT * FROM Win32_SerialPort");
+                ManagementObjectSearcher mos = new ManagementObjectSearcher(s, q);
+
                 foreach (ManagementObject item in mos.Get())
                 {
                     string PnpId = item["PNPDeviceID"].ToString();
@@ -783,6 +785,8 @@ namespace BrataLio
                 }
             }
             catch (ManagementException) { }
+            // Where WMI isn't served (Mono), no serial port can be listed: no reader is found.
+            catch (NotImplementedException) { }
 
             return ret;
         }

@@ -69,7 +69,10 @@ namespace BrataLio
                     CardInfo.port_Contactless = portCont;
 
                     dev.SetCallBack_DataReceived();
-                    dev.Open();
+                    if (!dev.Open())
+                    {
+                        return false;
+                    }
                 }
             }
             catch (Exception)
