@@ -8,7 +8,7 @@ using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using TELLENEX;
 
-namespace SYLEDOR.PacketCommand
+namespace TELLENEX
 {
     public class SPad001 : Packagebase
     {

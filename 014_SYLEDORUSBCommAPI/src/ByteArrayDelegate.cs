@@ -1,4 +1,4 @@
-namespace SYLEDOR.PacketCommand
+namespace SYLEDOR.USBCommAPI
 {
     /// <summary>
     /// Despite the name, listeners receive the data as a string, not a byte array.

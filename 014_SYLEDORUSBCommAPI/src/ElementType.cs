@@ -1,4 +1,4 @@
-namespace SYLEDOR.PacketCommand
+namespace SYLEDOR.USBCommAPI
 {
     /// <summary>
     /// EMPTY comes first, so it is the zero value and the default for an unset element.
