@@ -28,6 +28,9 @@ public enum POSCondCodeType
     Item59,
     [XmlEnum("71")]
     Item71,
+    // The names clsTxn uses (00 normal presentment, 06 preauthorized request).
+    CardPresentMerchantPresent = Item00,
+    Preauthorization = Item06,
 }
 
 [Serializable]
@@ -49,6 +52,8 @@ public enum PartAuthrztnApprvlCapabltType
     Item0,
     [XmlEnum("1")]
     Item1,
+    // The name clsTxn uses (1: partial approval capable).
+    PartialReversalPartialApprovalVoidSale = Item1,
 }
 
 [Serializable]
@@ -219,6 +224,8 @@ public enum RPSType
     Item8,
     [XmlEnum("9")]
     Item9,
+    // Name clsTxn uses.
+    CardPresent,
 }
 
 [Serializable]
@@ -299,6 +306,10 @@ public enum ReversalIndType
     MACSync,
     EncrErr,
     SystErr,
+    // The names clsTxn uses for the reversals Payment_FirstData asks for.
+    full = Void,
+    partial = Partial,
+    isoreversal = Timeout,
 }
 
 [Serializable]
@@ -329,6 +340,8 @@ public enum SAMrktSpecificDataIndType
     G,
     H,
     Q,
+    // clsTxn: no indicator.
+    None,
 }
 
 [Serializable]
@@ -386,6 +399,9 @@ public enum SctyLvlType
 {
     Tknizatn,
     EncrptTknizatn,
+    // The names clsTxn uses.
+    Plaintext = Tknizatn,
+    Encrypted = EncrptTknizatn,
 }
 
 [Serializable]
@@ -453,6 +469,8 @@ public enum SettleIndType
     Item2,
     [XmlEnum("3")]
     Item3,
+    // Name clsTxn uses.
+    LeaveChargeToMerchantSettlementActivity,
 }
 
 [Serializable]
@@ -489,6 +507,8 @@ public enum SettleTxnTypeType
     Item13,
     [XmlEnum("14")]
     Item14,
+    // Name clsTxn uses.
+    Goods,
 }
 
 [Serializable]
@@ -709,6 +729,8 @@ public enum TaxAmtCapabltType
     VP,
     TX,
     NA,
+    // Name clsTxn uses.
+    Use_txA_Fields,
 }
 
 [Serializable]
@@ -723,6 +745,8 @@ public enum TaxIndType
     Item1,
     [XmlEnum("2")]
     Item2,
+    // Name clsTxn uses.
+    NotDefined,
 }
 
 [Serializable]
@@ -753,6 +777,9 @@ public enum TermCatCodeType
     Item17,
     [XmlEnum("18")]
     Item18,
+    // Names clsTxn uses.
+    Attended,
+    SelfServiceCustomerActivated,
 }
 
 [Serializable]
