@@ -10,6 +10,7 @@ using AsyncSocket;
 using StringParser;
 using XML_Command_Message;
 using XML_Event;
+using MessagePool;
 namespace UPE100Client
 {
 	/// <summary>
@@ -99,7 +100,7 @@ namespace UPE100Client
 
 		private Req NewTxnReq(string TxnType)
 		{
-			Req req = NewReq("Txn");
+			Req req = NewReq(CmdPool.Txn);
 			req.Param.Txn = new Req_Txn { TxnType = TxnType };
 			return req;
 		}
@@ -141,7 +142,7 @@ namespace UPE100Client
 
 		public Req ToReq(FrmTxnSale f)
 		{
-			Req req = NewTxnReq("Sale");
+			Req req = NewTxnReq(CmdPool.TxnType_Sale);
 			SetSale(req.Param.Txn, f.Txt_Currency, f.Num_Amount, f.Num_Tip, f.Txt_InvoiceNo);
 			req.Param.Txn.Healthcare = Healthcare(f.Chk_HealthCare, f.Cbo_AccType, f.Num_PrescriptionAmt, f.Num_VisionAmt, f.Num_DentalAmt, f.Num_ClinicAmt, f.Cbo_QualifiedIIAS, f.Txt_CustomerID);
 			return req;
@@ -152,7 +153,7 @@ namespace UPE100Client
 		/// </summary>
 		public Req ToReq(FrmTxnManualSale f)
 		{
-			Req req = NewTxnReq("Sale");
+			Req req = NewTxnReq(CmdPool.TxnType_Sale);
 			Req_Txn Txn = req.Param.Txn;
 			SetSale(Txn, f.Txt_Currency, f.Num_Amount, f.Num_Tip, f.Txt_InvoiceNo);
 			Txn.CardDataSource = f.rb_phone.Checked ? "Phone" : f.rb_mail.Checked ? "Mail" : "Manual";
@@ -167,7 +168,7 @@ namespace UPE100Client
 
 		public Req ToReq(FrmTxnTokenSale f)
 		{
-			Req req = NewTxnReq("Sale");
+			Req req = NewTxnReq(CmdPool.TxnType_Sale);
 			Req_Txn Txn = req.Param.Txn;
 			SetSale(Txn, f.Txt_Currency, f.Num_Amount, f.Num_Tip, f.Txt_InvoiceNo);
 			Txn.Token = f.txt_Token.Text;
@@ -179,14 +180,14 @@ namespace UPE100Client
 
 		public Req ToReq(FrmTxnVoid f)
 		{
-			Req req = NewTxnReq("Void");
+			Req req = NewTxnReq(CmdPool.TxnType_Void);
 			req.Param.Txn.TxnId = f.Txt_TransactionID.Text;
 			return req;
 		}
 
 		public Req ToReq(FrmTxnTipAdj f)
 		{
-			Req req = NewTxnReq("TipAdj");
+			Req req = NewTxnReq(CmdPool.TxnType_TipAdj);
 			req.Param.Txn.TxnId = f.Txt_TransactionID.Text;
 			req.Param.Txn.TxnAmt = Amt(f.Num_Amount);
 			req.Param.Txn.TipAmt = Amt(f.Num_Tip);
@@ -196,7 +197,7 @@ namespace UPE100Client
 
 		public Req ToReq(FrmTxnForceSale f)
 		{
-			Req req = NewTxnReq("ForceSale");
+			Req req = NewTxnReq(CmdPool.TxnType_ForceSale);
 			SetSale(req.Param.Txn, f.Txt_Currency, f.Num_Amount, f.Num_Tip, f.Txt_InvoiceNo);
 			req.Param.Txn.AuthCode = f.Txt_AuthCode.Text;
 			req.Param.Txn.AuthTimestamp = f.Txt_AuthTimestamp.Text;
@@ -205,7 +206,7 @@ namespace UPE100Client
 
 		public Req ToReq(FrmTxnAdditionalAuth f)
 		{
-			Req req = NewTxnReq("AdditionalAuth");
+			Req req = NewTxnReq(CmdPool.TxnType_AdditionalAuth);
 			req.Param.Txn.TxnId = f.Txt_TransactionID.Text;
 			req.Param.Txn.TxnAmt = Amt(f.Num_Amount);
 			req.Param.Txn.InvoiceId = f.Txt_InvoiceNo.Text;
@@ -217,7 +218,7 @@ namespace UPE100Client
 		/// </summary>
 		public Req ToReq(FrmTxnConfigMgmt f)
 		{
-			Req req = NewReq("ConfigMgmt");
+			Req req = NewReq(CmdPool.ConfigMgmt);
 			req.Param.Config = new Req_Config("ProcessorInfo", new Req_FDRapidConnect(f.Txt_GroupId.Text, f.Txt_MerchantId.Text, f.Txt_TerminalId.Text, f.Txt_DatawireId.Text, f.Txt_TokenType.Text));
 			return req;
 		}
@@ -228,20 +229,20 @@ namespace UPE100Client
 		public Req ToReq(FrmTxnInfo f)
 		{
 			bool IsSet = f.RBtn_SetSysTime.Checked || f.RBtn_SetPeriTime.Checked;
-			string Id = f.RBtn_GetSysVer.Checked ? "SysVer"
-				: f.RBtn_GetPeriVer.Checked ? "PeriVer"
-				: (f.RBtn_GetSysTime.Checked || f.RBtn_SetSysTime.Checked) ? "SysTime"
-				: (f.RBtn_GetPeriTime.Checked || f.RBtn_SetPeriTime.Checked) ? "PeriTime"
-				: f.RBtn_GetPayProcInfo.Checked ? "PaymentProcessorInfo" : "DeviceConfig";
-			Req req = NewReq(IsSet ? "Set" : "Get");
+			string Id = f.RBtn_GetSysVer.Checked ? CmdPool.Info_SysVer
+				: f.RBtn_GetPeriVer.Checked ? CmdPool.Info_PeriVer
+				: (f.RBtn_GetSysTime.Checked || f.RBtn_SetSysTime.Checked) ? CmdPool.Info_SysTime
+				: (f.RBtn_GetPeriTime.Checked || f.RBtn_SetPeriTime.Checked) ? CmdPool.Info_PeriTime
+				: f.RBtn_GetPayProcInfo.Checked ? CmdPool.Info_PaymentProcessorInfo : CmdPool.Info_DeviceConfig;
+			Req req = NewReq(IsSet ? CmdPool.Set : CmdPool.Get);
 			req.Param.Info = new Req_Info(Id, IsSet ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : null);
 			return req;
 		}
 
 		public Req ToReq(FrmSystemMgmt f)
 		{
-			Req req = NewReq(f.RBtn_Reboot.Checked ? "Set" : "Upd");
-			req.Param.Sys = new Req_Sys { Id = f.RBtn_Reboot.Checked ? "Reboot" : f.RBtn_UpdateApp.Checked ? "UpdateApp" : "ForceUpdateApp" };
+			Req req = NewReq(f.RBtn_Reboot.Checked ? CmdPool.Set : CmdPool.Upd);
+			req.Param.Sys = new Req_Sys { Id = f.RBtn_Reboot.Checked ? CmdPool.Sys_Reboot : f.RBtn_UpdateApp.Checked ? CmdPool.Sys_UpdateApp : CmdPool.Sys_ForceUpdateApp };
 			return req;
 		}
 
