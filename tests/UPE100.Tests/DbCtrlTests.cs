@@ -15,29 +15,32 @@ namespace UPE100.Tests
 {
     public class DbCtrlTests
     {
+        // The store's files, named as DbCtrl names them (base directory + name); each run starts
+        // from fresh files.
+        private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+
+        static DbCtrlTests()
+        {
+            foreach (string name in new[] { "V-UPE_HL.db", "V-UPE_FD.db", "V-UPE_TS.db" })
+                File.Delete(Dir + name);
+        }
+
         private static string PayloadOf(object gmfItem)
         {
             return new UPE_XML.Convert().ToXML(new GMFMessageVariants { Item = gmfItem });
         }
 
-        [Fact]
-        public void FirstDataTxnIsStoredWithTrack2EncryptedAndReadBackDecryptedFromTheFile()
+        /// <summary>
+        /// Stores a Visa sale as Payment_FirstData does after the host approved it.
+        /// </summary>
+        private static void StoreSale(string stan, string track2)
         {
-            // The store's files, named as DbCtrl names them (base directory + name).
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string name in new[] { "V-UPE_HL.db", "V-UPE_FD.db", "V-UPE_TS.db" })
-                File.Delete(dir + name);
-
-            Info.PaymentType = ePaymentType.FirstData;
-            Info.CardReaderType = eCardReaderType.A10P;
-
-            // The Datawire request and response that Payment_FirstData hands to the store.
             var credit = new CreditRequestDetails
             {
                 CommonGrp = new CommonGrp
                 {
                     TxnType = TxnTypeType.Sale, TxnTypeSpecified = true,
-                    STAN = "000123", TxnAmt = "1250", POSEntryMode = "802",
+                    STAN = stan, TxnAmt = "1250", POSEntryMode = "901",
                     LocalDateTime = "20261213101500", TrnmsnDateTime = "20261213101500"
                 },
                 CardGrp = new CardGrp { CardType = CardTypeType.Visa, CardTypeSpecified = true },
@@ -52,11 +55,22 @@ namespace UPE100.Tests
             };
             var req = new Req("Sale", "T1");
             req.Param.Txn.InvoiceId = "INV1";
-            Info.db.AddTxn_FirstData(req, request, response, "", ";4111111111111111D27121011234567890F?", "", false);
+
+            Info.db.AddTxn_FirstData(req, request, response, "", track2, "", false);
+        }
+
+        [Fact]
+        public void FirstDataTxnIsStoredWithTrack2EncryptedAndReadBackDecryptedFromTheFile()
+        {
+            Info.PaymentType = ePaymentType.FirstData;
+            Info.CardReaderType = eCardReaderType.A10P;
+
+            StoreSale("000123", ";4111111111111111D27121011234567890F?");
+
             // At rest: track 2 (card number and expiry only) is not in the file in plain text.
-            var file = new clsDbCtrl(dir + "V-UPE_FD");
+            var file = new clsDbCtrl(Dir + "V-UPE_FD");
             file.OpenDB();
-            DataTable raw = file.RunQueryCommand("Select STAN, Track2Data From Tbl_TxnData");
+            DataTable raw = file.RunQueryCommand("Select Track2Data From Tbl_TxnData Where STAN = '000123'");
             file.CloseDB();
             Assert.Equal(1, raw.Rows.Count);
             Assert.DoesNotContain("4111", raw.Rows[0]["Track2Data"].ToString());
@@ -68,6 +82,19 @@ namespace UPE100.Tests
             Assert.Equal("1250", row.Rows[0]["TxnAmt"].ToString());
             Assert.Equal("A12345", row.Rows[0]["AuthID"].ToString());
             Assert.Contains("000123", Info.db.QueryList_STAN());
+        }
+
+        [Fact]
+        public void DemoReaderTxnKeepsNoTrack2AndReadsBackEmpty()
+        {
+            Info.PaymentType = ePaymentType.FirstData;
+            Info.CardReaderType = eCardReaderType.None;
+
+            StoreSale("000124", ";4111111111111111=27121011234567890?");
+
+            DataTable row = Info.db.QueryTxn("000124");
+            Assert.Equal(1, row.Rows.Count);
+            Assert.Equal("", row.Rows[0]["Track2Data"].ToString());
         }
     }
 }
