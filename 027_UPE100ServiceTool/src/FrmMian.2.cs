@@ -9,9 +9,7 @@ using System.Management;
 using System.IO;
 using System.Text;
 using SYLEDOR.PacketCommand;        //for draveno
-using TELLENEX;     //for mch200
 using System.Configuration;
-using SYLEDOR.USBCommAPI;
 using System.Threading;
 
 namespace UPE100ServiceTool
@@ -181,7 +179,7 @@ namespace UPE100ServiceTool
                 Thread.Sleep(5000);
             }
 
-            TELLENEX.MCH200 mch200 = new TELLENEX.MCH200();
+            SYLEDOR.PacketCommand.MCH200 mch200 = new SYLEDOR.PacketCommand.MCH200();
             byte[] port = null;
 
             mch200.GetReaderPID(out port);
@@ -390,7 +388,7 @@ namespace UPE100ServiceTool
                 lbl_load_bbparam_DRAVENO_result.Text = "open device.";
                 lbl_load_bbparam_DRAVENO_result.BackColor = System.Drawing.Color.Yellow;
 
-                TELLENEX.DRAVENO_T2 mydevice = new TELLENEX.DRAVENO_T2();
+                SYLEDOR.PacketCommand.DRAVENO_T2 mydevice = new SYLEDOR.PacketCommand.DRAVENO_T2();
                 byte[] port = null;
 
                 mydevice.GetReaderPID(out port);
@@ -562,7 +560,7 @@ namespace UPE100ServiceTool
 
             try
             {
-                TELLENEX.DRAVENO_T2 mydevice = new TELLENEX.DRAVENO_T2();
+                SYLEDOR.PacketCommand.DRAVENO_T2 mydevice = new SYLEDOR.PacketCommand.DRAVENO_T2();
                 byte[] port = null;
 
                 mydevice.GetReaderPID(out port);
@@ -594,7 +592,7 @@ namespace UPE100ServiceTool
 
                 // U8 is sent as a MANUAL packet and the reader reboots after receiving it.
                 string update_start = "U8";
-                if (mydevice.WritePacket(true, TELLENEX.PktType.MANUAL, System.Text.Encoding.ASCII.GetBytes(update_start)) == 0)
+                if (mydevice.WritePacket(true, SYLEDOR.PacketCommand.PktType.MANUAL, System.Text.Encoding.ASCII.GetBytes(update_start)) == 0)
                 {
                     lbl_Rebootres.Text = "U8 command ok";
                     lbl_Rebootres.BackColor = System.Drawing.Color.LightGreen;

@@ -32,8 +32,8 @@ namespace UPE100ServiceTool
             dev.PortName = detectedport;
             dev.BaudRate = 115200;
             dev.DataBits = 8;
-            dev.Parity = Parity.None;
-            dev.StopBits = StopBits.One;
+            dev.Parity = (int)Parity.None;
+            dev.StopBits = (int)StopBits.One;
 
             byte[] data;
             data = new byte[] { };
@@ -107,8 +107,8 @@ namespace UPE100ServiceTool
                 dev.PortName = detectedport;
                 dev.BaudRate = 115200;
                 dev.DataBits = 8;
-                dev.Parity = Parity.None;
-                dev.StopBits = StopBits.One;
+                dev.Parity = (int)Parity.None;
+                dev.StopBits = (int)StopBits.One;
 
 
                 dev.Open();
@@ -352,8 +352,8 @@ namespace UPE100ServiceTool
                     dev.PortName = detectedport;
                     dev.BaudRate = 115200;
                     dev.DataBits = 8;
-                    dev.Parity = Parity.None;
-                    dev.StopBits = StopBits.One;
+                    dev.Parity = (int)Parity.None;
+                    dev.StopBits = (int)StopBits.One;
 
                     recv_data = new byte[0];
                     try
@@ -491,8 +491,8 @@ namespace UPE100ServiceTool
             dev.PortName = detectedport;
             dev.BaudRate = 115200;
             dev.DataBits = 8;
-            dev.Parity = Parity.None;
-            dev.StopBits = StopBits.One;
+            dev.Parity = (int)Parity.None;
+            dev.StopBits = (int)StopBits.One;
             dev.Open();
             write_log("dev.Open(); ");
 

@@ -17,7 +17,7 @@ namespace UPE100ServiceTool
 
         private int MerchantMode_FD;
         private int MerchantMode_HL;
-        private SYLEDOR.USBCommAPI.UsbManagement DLL;
+        private SYLEDOR.PacketCommand.PackageBase_Protocol DLL;
         private string detectedport;
         private byte[] port;
 
