@@ -18,6 +18,10 @@ namespace BrataLio
 
         // The demo reader's encrypted track 2.
         EncTrack = Encrypted_Track2,
+
+        // Names the payment hosts (018) use: keyed card number and expiry, clear track 1.
+        ManualEntry = ClearText_CardIDAndExpireDate,
+        Track1 = ClearText_Track1,
     }
     /// <summary>
     /// Returns mix bool and int codes, so check each member's return type before testing a result.
@@ -223,7 +227,16 @@ namespace BrataLio
         // Names the demo reader uses: no card yet, magnetic stripe, chip.
         RESERVED = Unknown,
         MSD = MSR,
-        ICC = EMV
+        ICC = EMV,
+
+        // Names the payment hosts (018) use: chip, contactless, stripe; Fallback is a chip card
+        // read by its stripe.
+        ChipCard = EMV,
+        Contact = EMV,
+        ICC_INSERT = EMV,
+        RF_TAP = Contactless,
+        Swipe = MSR,
+        Fallback = 6
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using FileIO;
 using LogLib;
 using System;
 using com.fiserv.Merchant.gmfV10_02;
+using com.fiserv.Merchant.gmfV1002;
 using com.fiserv.ipg.ElementTypes_r13_0;
 using Data_Interface.UPE_Support.MerchantInterface;
 using PaymentServices.FiservAPI.LPS;
