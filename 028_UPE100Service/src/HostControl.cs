@@ -454,6 +454,9 @@ namespace UPE100Service
         {
             string Pan = !string.IsNullOrEmpty(Txn.CardNbr) ? Txn.CardNbr : (Txn.Token ?? "");
             CardInfo.CardInsertMode = eCardInsertMode.Manual;
+            CardInfo.TrackDataType = eTrackDataType.ManualEntry;
+            CardInfo.AID = "";
+            CardInfo.AID_Full = "";
             CardInfo.ManualKeyIn = true;
             CardInfo.ismanaual = true;
             CardInfo.CardID = Pan;
@@ -521,9 +524,10 @@ namespace UPE100Service
                     {
                         // The card declined offline (or the EMV steps failed).
                         WriteLog("EMV declined : " + CardInfo.Emv_Result + " " + ErrMsg);
+                        // The host is told of the decline; the answer stays the card's decline.
+                        Payment.ChipCardDecline(Txn_Req, ref Txn_Resp);
                         Txn_Resp.SetTxnResult("01");
                         Txn_Resp.SetStatusCodeText(StatusCodePool.Txn_Terminate_0007);
-                        Payment.ChipCardDecline(Txn_Req, ref Txn_Resp);
                         return;
                     }
                 }
@@ -582,7 +586,6 @@ namespace UPE100Service
                 case CmdPool.Info_SysVer:
                     RespInfo.SysVer = Info.SysVer;
                     RespInfo.PaymentEngineVer = Info.PaymentEngineVer;
-                    RespInfo.PaymentAppVer = Info.PaymentAppVer;
                     break;
                 case CmdPool.Info_PeriVer:
                     if (!ReaderReady)

@@ -21,6 +21,15 @@ namespace UPE100Service
         /// </summary>
         static void Main()
         {
+            // Mono's service host names the exe folder without a trailing separator, while every
+            // file here is opened as BaseDirectory + name: the domain's setup gets the separator.
+            string BaseDir = AppDomain.CurrentDomain.BaseDirectory;
+            var SetupProperty = typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            if (!BaseDir.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()) && SetupProperty != null)
+            {
+                ((AppDomainSetup)SetupProperty.GetValue(AppDomain.CurrentDomain)).ApplicationBase = BaseDir + System.IO.Path.DirectorySeparatorChar;
+            }
+
             // True when launched from a desktop or console, false when started by the service
             // control manager.
             if (Environment.UserInteractive)

@@ -1,0 +1,206 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using AsyncSocket;
+using MessagePool;
+using XML_Command_Message;
+using Xunit;
+
+namespace UPE100.Tests
+{
+    /// <summary>
+    /// The service as it starts: UPE100Service reads the ini files the fixture writes beside the
+    /// test assembly (demo reader in chip mode, demo host), listens on a free loopback port and
+    /// answers over TCP.
+    /// </summary>
+    public class ServiceFixture : IDisposable
+    {
+        public int Port;
+        private readonly UPE100Service.UPE100Service Service;
+        private readonly UPE_XML.Convert Conv = new UPE_XML.Convert();
+        private readonly StringParser.clsStringParser_UPE Parser = new StringParser.clsStringParser_UPE();
+
+        public ServiceFixture()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            // The code names its files as BaseDirectory + name; the tests write them the same way.
+            string b = AppDomain.CurrentDomain.BaseDirectory;
+            File.WriteAllText(b + "UPE100.ini", "[ServerPara]\r\nListenPort=" + Port + "\r\nCardReaderType=0\r\nPaymentType=0\r\n");
+            File.WriteAllText(b + "Payment.ini", "[Main]\r\nDemoInsertMode=1\r\nDemoCardType=1\r\n");
+            File.WriteAllText(b + "TMS.ini", "[System]\r\nEnableDownload=0\r\n");
+
+            Service = new UPE100Service.UPE100Service();
+            Service.StartService(new string[0]);
+            for (int i = 0; i < 200 && (SysInfo.Info.SystemBusy || !CanConnect()); i++)
+            {
+                Thread.Sleep(100);
+            }
+        }
+
+        private bool CanConnect()
+        {
+            try
+            {
+                using (var c = new TcpClient("127.0.0.1", Port)) { return true; }
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        public string SendRaw(string Text)
+        {
+            var client = new clsSocketClient(10000) { ByteToString = Parser.ByteToString, StringToByte = Parser.StringToByte };
+            try
+            {
+                Assert.True(client.Open("127.0.0.1", Port));
+                Assert.True(client.Send(Text));
+                Assert.True(client.Receive());
+                return string.Join("", client.ReadDataList);
+            }
+            finally
+            {
+                client.Close();
+            }
+        }
+
+        public Resp Send(Req Request)
+        {
+            return Conv.ToObject<Resp>(SendRaw(Conv.ToXML(Request)));
+        }
+
+        public void Dispose()
+        {
+            Service.StopService();
+        }
+    }
+
+    public class ServiceTests : IClassFixture<ServiceFixture>
+    {
+        private readonly ServiceFixture Service;
+
+        public ServiceTests(ServiceFixture fixture)
+        {
+            Service = fixture;
+        }
+
+        private static Req Txn(string TxnType, string Amt = null, string TxnId = null)
+        {
+            var req = new Req(TxnType, TxnId) { Cmd = new Req_Cmd(CmdPool.Txn, "60") };
+            req.Param.Txn.TxnAmt = Amt;
+            return req;
+        }
+
+        [Fact]
+        public void ChipSaleOfTheDemoAmountIsApprovedWithTheMaskedPan()
+        {
+            Resp resp = Service.Send(Txn(CmdPool.TxnType_Sale, "5.00"));
+            Assert.Equal("TxnResp", resp.Cmd.CmdId);
+            Assert.Equal("0000", resp.Cmd.StatusCode);
+            Assert.Equal("02", resp.Data.Txn.TxnResult);
+            Assert.Equal("5.00", resp.Data.Txn.TxnAmt);
+            // DemoCardType 1: the first demo card, 4761530001111118.
+            Assert.Equal("************1118", resp.Data.Txn.PAN);
+        }
+
+        [Fact]
+        public void ChipCardDeclinesOtherAmountsOffline()
+        {
+            Resp resp = Service.Send(Txn(CmdPool.TxnType_AuthOnly, "7.00"));
+            Assert.Equal("0007", resp.Cmd.StatusCode);
+            Assert.Equal("01", resp.Data.Txn.TxnResult);
+        }
+
+        [Fact]
+        public void KeyedSaleTakesTheCardFromTheRequest()
+        {
+            Req req = Txn(CmdPool.TxnType_Sale, "12.34");
+            req.Param.Txn.CardNbr = "5413330000000011";
+            req.Param.Txn.ExpireMonth = "12";
+            req.Param.Txn.ExpireYear = "30";
+            Resp resp = Service.Send(req);
+            Assert.Equal("02", resp.Data.Txn.TxnResult);
+            Assert.Equal("************0011", resp.Data.Txn.PAN);
+        }
+
+        [Theory]
+        [InlineData(CmdPool.TxnType_Return, "5.00")]
+        [InlineData(CmdPool.TxnType_Void, null)]
+        [InlineData(CmdPool.TxnType_TipAdj, "1.00")]
+        [InlineData(CmdPool.TxnType_AdditionalAuth, "2.00")]
+        [InlineData(CmdPool.TxnType_AuthCapture, "5.00")]
+        [InlineData(CmdPool.TxnType_Reversal, null)]
+        public void HostTransactionsAreApproved(string TxnType, string Amt)
+        {
+            Resp resp = Service.Send(Txn(TxnType, Amt, "T001"));
+            Assert.Equal("0000", resp.Cmd.StatusCode);
+            Assert.Equal("02", resp.Data.Txn.TxnResult);
+            Assert.StartsWith("T00", resp.Data.Txn.TxnId);
+        }
+
+        [Fact]
+        public void BatchCloseSettles()
+        {
+            Resp resp = Service.Send(new Req { Cmd = new Req_Cmd(CmdPool.TxnSettlement, "60") });
+            Assert.Equal("TxnSettlementResp", resp.Cmd.CmdId);
+            Assert.Equal("02", resp.Data.Txn.TxnResult);
+        }
+
+        [Theory]
+        [InlineData(CmdPool.Info_SysVer)]
+        [InlineData(CmdPool.Info_SysTime)]
+        [InlineData(CmdPool.Info_DeviceConfig)]
+        public void GetInfoAnswersItsItem(string Id)
+        {
+            Resp resp = Service.Send(new Req { Cmd = new Req_Cmd(CmdPool.Get, ""), Param = new Req_Param { Info = new Req_Info(Id, null) } });
+            Assert.Equal("GetResp", resp.Cmd.CmdId);
+            Assert.Equal("0000", resp.Cmd.StatusCode);
+            Assert.Equal(Id, resp.Data.Info.Id);
+            Assert.False(string.IsNullOrEmpty(resp.Data.Info.SysVer ?? resp.Data.Info.DateTime ?? resp.Data.Info.DeviceVer));
+        }
+
+        [Fact]
+        public void SetReaderTimeAndRebootReachTheReader()
+        {
+            Resp set = Service.Send(new Req { Cmd = new Req_Cmd(CmdPool.Set, ""), Param = new Req_Param { Info = new Req_Info(CmdPool.Info_PeriTime, "2026-12-13 10:00:00") } });
+            Assert.Equal("0000", set.Cmd.StatusCode);
+            Resp reboot = Service.Send(new Req { Cmd = new Req_Cmd(CmdPool.Set, ""), Param = new Req_Param { Sys = new Req_Sys { Id = CmdPool.Sys_Reboot } } });
+            Assert.Equal("0000", reboot.Cmd.StatusCode);
+        }
+
+        [Theory]
+        [InlineData("<Req><Cmd><CmdId>Txn</CmdId></Cmd><Param><Txn><TxnType>Sale</TxnType><TxnAmt>abc</TxnAmt></Txn></Param></Req>", "TxnResp", "0015")]
+        [InlineData("<Req><Cmd><CmdId>Txn</CmdId></Cmd><Param><Txn><TxnType>Sale</TxnType></Txn></Param></Req>", "TxnResp", "0015")]
+        [InlineData("<Req><Cmd><CmdId>Txn</CmdId></Cmd><Param><Txn><TxnType>Gift</TxnType></Txn></Param></Req>", "TxnResp", "0012")]
+        [InlineData("<Req><Cmd><CmdId>Dance</CmdId></Cmd></Req>", "DanceResp", "001A")]
+        [InlineData("<Req><Cmd><CmdId>Txn</Cmd></Req>", "UnknownResp", "0017")]
+        [InlineData("hello", "UnknownResp", "0017")]
+        public void BadRequestsAnswerTheirErrorStatus(string Text, string CmdId, string Status)
+        {
+            var resp = new UPE_XML.Convert().ToObject<Resp>(Service.SendRaw(Text));
+            Assert.Equal(CmdId, resp.Cmd.CmdId);
+            Assert.Equal(Status, resp.Cmd.StatusCode);
+        }
+
+        [Fact]
+        public void BusySystemAnswersNotReady()
+        {
+            SysInfo.Info.SystemBusy = true;
+            try
+            {
+                Assert.Equal("0001", Service.Send(Txn(CmdPool.TxnType_Sale, "5.00")).Cmd.StatusCode);
+            }
+            finally
+            {
+                SysInfo.Info.SystemBusy = false;
+            }
+        }
+    }
+}
