@@ -286,7 +286,7 @@ namespace UPE100Service
                 }
             }
 
-            if (Info.CloudTrReport && Txn_Req.Cmd.CmdId == CmdPool.Txn)
+            if (Info.CloudTrReport && Txn_Req.Cmd != null && Txn_Req.Cmd.CmdId == CmdPool.Txn)
             {
                 SendCloud_ReportTxn(Txn_Req, Txn_Resp);
             }

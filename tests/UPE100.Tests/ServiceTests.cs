@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Threading;
 using AsyncSocket;
 using MessagePool;
+using UPE100Client;
 using XML_Command_Message;
 using Xunit;
 
@@ -182,11 +183,37 @@ namespace UPE100.Tests
         [InlineData("<Req><Cmd><CmdId>Dance</CmdId></Cmd></Req>", "DanceResp", "001A")]
         [InlineData("<Req><Cmd><CmdId>Txn</Cmd></Req>", "UnknownResp", "0017")]
         [InlineData("hello", "UnknownResp", "0017")]
+        [InlineData("<Req></Req>", "UnknownResp", "001A")]
         public void BadRequestsAnswerTheirErrorStatus(string Text, string CmdId, string Status)
         {
             var resp = new UPE_XML.Convert().ToObject<Resp>(Service.SendRaw(Text));
             Assert.Equal(CmdId, resp.Cmd.CmdId);
             Assert.Equal(Status, resp.Cmd.StatusCode);
+        }
+
+        [Fact]
+        public void TestClientDialogsAreAnsweredByTheService()
+        {
+            using (var main = new FrmMain())
+            using (var sale = new FrmTxnSale())
+            using (var manual = new FrmTxnManualSale())
+            using (var tip = new FrmTxnTipAdj())
+            using (var info = new FrmTxnInfo())
+            using (var sys = new FrmSystemMgmt())
+            {
+                sale.Num_Amount.Value = 5.00m;
+                sale.Num_Tip.Value = 0m;
+                manual.Num_Amount.Value = 3.00m;
+                manual.txt_CardNo.Text = "5413330000000011";
+                tip.Txt_TransactionID.Text = "T001";
+                tip.Num_Tip.Value = 1.00m;
+                foreach (Req req in new[] { main.ToReq(sale), main.ToReq(manual), main.ToReq(tip), main.ToReq(info), main.ToReq(sys) })
+                {
+                    main.SendReq(req, "127.0.0.1", Service.Port);
+                    Assert.Equal("0000 Successful", main.Grid_Txn.Rows[main.Grid_Txn.Rows.Count - 1].Cells["Col_Status"].Value);
+                }
+                Assert.Contains("<PAN>************0011</PAN>", main.Txt_Log.Text);
+            }
         }
 
         [Fact]
