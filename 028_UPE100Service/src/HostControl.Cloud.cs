@@ -101,7 +101,7 @@ namespace UPE100Service
         /// <summary>
         /// Report of one transaction: what the request asked and the host answered.
         /// </summary>
-        internal void SendCloud_ReportTxn(Req Txn_Req, Resp Txn_Resp)
+        private void SendCloud_ReportTxn(Req Txn_Req, Resp Txn_Resp)
         {
             try
             {

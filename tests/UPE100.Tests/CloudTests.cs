@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using FileIO;
+using MessagePool;
 using SysInfo;
 using TmsStandIn;
 using UPE100Service;
@@ -14,13 +15,12 @@ using Xunit;
 
 namespace UPE100.Tests
 {
-    // 028 HostControl's cloud part against the cloud stand-in (stubs/TmsStandIn) on loopback. The
-    // service project does not build yet, so HostControl.Cloud.cs is compiled into the tests (see
-    // the csproj) and the report is sent as HostControl sends it after a transaction.
+    // 028 HostControl's cloud part against the cloud stand-in (stubs/TmsStandIn) on loopback: a sale
+    // through HostControl with the demo reader and the demo host, and the heartbeat.
     public class CloudTests : IDisposable
     {
         private static readonly string Bin = TmsTests.Bin;
-        private static readonly string[] BinFiles = { "TMS.ini", "Payment.ini", "CAcertSrv.pem", "tms.syvinex.Client.crt" };
+        private static readonly string[] BinFiles = { "TMS.ini", "Payment.ini", "UPE100.ini", "CAcertSrv.pem", "tms.syvinex.Client.crt" };
         private readonly string root = Path.Combine(Path.GetTempPath(), "vupe-cloud-" + Guid.NewGuid().ToString("N"));
         private readonly TmsServer server;
 
@@ -32,6 +32,8 @@ namespace UPE100.Tests
             server = TmsTests.StartStandIn(root);
             new clsIniFile(Bin + "TMS.ini", true).WriteString("System", "TerminalID", "T0000001");
             var pay = new clsIniFile(Bin + "Payment.ini", true);
+            pay.WriteInt("Main", "DemoInsertMode", 1);
+            pay.WriteInt("Main", "DemoCardType", 1);
             pay.WriteString("Cloud", "ApiKey", "KEY-T1");
             pay.WriteString("Cloud", "StoreID", "S0001");
             pay.WriteString("Cloud", "CustomerID", "C0001");
@@ -69,31 +71,37 @@ namespace UPE100.Tests
             }
         }
 
-        private static Resp ApprovedSale(out Req req)
+        /// <summary>
+        /// A card-present sale of the demo amount through HostControl (demo reader, demo host), as
+        /// the service hands it a request.
+        /// </summary>
+        private static Resp Sale()
         {
-            req = new Req("Sale", null);
-            req.Param.Txn.TxnAmt = "12.50";
+            Info.CardReaderType = eCardReaderType.None;
+            Info.PaymentType = ePaymentType.SYLEDOR;
+            Info.CloudTrReport = true;
+            var host = new HostControl();
+            host.Init();
+            Info.SystemBusy = false;
+            var req = new Req(CmdPool.TxnType_Sale, null) { Cmd = new Req_Cmd(CmdPool.Txn, "60") };
+            req.Param.Txn.TxnAmt = "5.00";
             req.Param.Txn.InvoiceId = "INV7";
-            var resp = new Resp(req);
-            resp.Data = new Resp_Data { Txn = new Resp_Txn { TxnResult = "02", RspCode = "00", RspText = "Success", AuthCode = "A1B2C3", TxnId = "T001213101500", TxnAmt = "12.50", PAN = "4111111111111111" } };
-            return resp;
+            return host.Handle(new UPE_XML.Convert().ToXML(req));
         }
 
         [Fact]
-        public void SaleReportReachesTheCloudWithAmountAndValidSign()
+        public void SaleIsReportedToTheCloudWithItsAmountAndSign()
         {
-            Req req;
-            Resp resp = ApprovedSale(out req);
-
-            new HostControl().SendCloud_ReportTxn(req, resp);
+            Resp resp = Sale();
+            Assert.Equal("02", resp.Data.Txn.TxnResult);
 
             CloudPost post = WaitPosts(1).Single();
             Assert.Equal("/API/Cloud/TxnReport", post.Path);
             Assert.True(post.SignOk);
-            Assert.Equal(12.50m, (decimal)post.Body["Amount"]);
+            Assert.Equal(5.00m, (decimal)post.Body["Amount"]);
             Assert.Equal("Sale", (string)post.Body["TxnType"]);
-            Assert.Equal("T001213101500", (string)post.Body["TransactionID"]);
-            Assert.Equal("************1111", (string)post.Body["MaskedPAN"]);
+            Assert.Equal(resp.Data.Txn.TxnId, (string)post.Body["TransactionID"]);
+            Assert.Equal("************1118", (string)post.Body["MaskedPAN"]);
             Assert.Equal("T0000001", (string)post.Body["DeviceID"]);
         }
 
@@ -102,12 +110,33 @@ namespace UPE100.Tests
         public void ReportSignedWithWrongKeyFailsTheCloudCheck()
         {
             new clsIniFile(Bin + "Payment.ini", true).WriteString("Cloud", "ApiKey", "OTHER");
-            Req req;
-            Resp resp = ApprovedSale(out req);
 
-            new HostControl().SendCloud_ReportTxn(req, resp);
+            Sale();
 
             Assert.False(WaitPosts(1).Single().SignOk);
+        }
+
+        // A cloud that takes the connection and never answers costs the sale nothing: the report
+        // waits in the background.
+        [Fact]
+        public void SilentCloudDoesNotHoldUpTheSale()
+        {
+            var silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            try
+            {
+                new clsIniFile(Bin + "Payment.ini", true).WriteString("Cloud", "URL_Report", "https://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/API/Cloud/TxnReport");
+
+                var watch = Stopwatch.StartNew();
+                Resp resp = Sale();
+
+                Assert.Equal("02", resp.Data.Txn.TxnResult);
+                Assert.True(watch.ElapsedMilliseconds < 8000, watch.ElapsedMilliseconds + " ms");
+            }
+            finally
+            {
+                silent.Stop();
+            }
         }
 
         // The heartbeat at start, then on the schedule (here CloudIntervalTimeSec, hour and min 0).
@@ -127,23 +156,6 @@ namespace UPE100.Tests
             Assert.All(posts, p => Assert.Equal("/API/Cloud/Heartbeat", p.Path));
             Assert.All(posts, p => Assert.True(p.SignOk));
             Assert.Equal(new[] { "01", "02", "02" }, posts.Take(3).Select(p => (string)p.Body["HeartbeatType"]));
-        }
-
-        // A cloud that can't be reached costs the transaction nothing: the call returns at once.
-        [Fact]
-        public void UnreachableCloudDoesNotHoldUpTheTransaction()
-        {
-            var closed = new TcpListener(IPAddress.Loopback, 0);
-            closed.Start();
-            int port = ((IPEndPoint)closed.LocalEndpoint).Port;
-            closed.Stop();
-            new clsIniFile(Bin + "Payment.ini", true).WriteString("Cloud", "URL_Report", "https://127.0.0.1:" + port + "/API/Cloud/TxnReport");
-            Req req;
-            Resp resp = ApprovedSale(out req);
-
-            var watch = Stopwatch.StartNew();
-            new HostControl().SendCloud_ReportTxn(req, resp);
-            Assert.True(watch.ElapsedMilliseconds < 1000);
         }
     }
 }
