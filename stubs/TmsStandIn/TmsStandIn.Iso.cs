@@ -22,6 +22,11 @@ namespace TmsStandIn
 
         private TcpListener IsoListener;
 
+        /// <summary>
+        /// Open ISO 8583 connections (TMS_Control keeps its socket open): closed by Stop.
+        /// </summary>
+        private readonly List<TcpClient> IsoClients = new List<TcpClient>();
+
         public int IsoPort { get; private set; }
 
         /// <summary>
@@ -44,6 +49,10 @@ namespace TmsStandIn
                     catch (Exception)
                     {
                         return;
+                    }
+                    lock (IsoClients)
+                    {
+                        IsoClients.Add(client);
                     }
                     new Thread(() => ServeIso(client)) { IsBackground = true }.Start();
                 }
@@ -80,6 +89,22 @@ namespace TmsStandIn
             catch (Exception ex)
             {
                 Log("ISO connection error: " + ex.Message);
+            }
+            lock (IsoClients)
+            {
+                IsoClients.Remove(client);
+            }
+        }
+
+        private void StopIso()
+        {
+            IsoListener?.Stop();
+            lock (IsoClients)
+            {
+                foreach (TcpClient client in IsoClients)
+                {
+                    client.Close();
+                }
             }
         }
 

@@ -83,7 +83,7 @@ namespace TmsStandIn
 
         public void Stop()
         {
-            IsoListener?.Stop();
+            StopIso();
             Listener?.Stop();
             AcceptThread?.Join(2000);
         }
