@@ -69,7 +69,10 @@ namespace BrataLio
                     CardInfo.port_Contactless = portCont;
 
                     dev.SetCallBack_DataReceived();
-                    dev.Open();
+                    if (!dev.Open())
+                    {
+                        return false;
+                    }
                 }
             }
             catch (Exception)
@@ -190,7 +193,7 @@ namespace BrataLio
                     dev.SetUsbMode(UsbMode.MSR);
                 }
             }
-            else if (dev.CommMode is ConnectionMode.VCom)
+            else if (dev.CommMode == UsbMode.ACM)
             {
                 return true;
             }
