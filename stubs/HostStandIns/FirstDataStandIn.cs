@@ -17,8 +17,9 @@
 //   the original by OrigAuthGrp.OrigSTAN (and OrigAuthID when sent): not an approved, not voided,
 //   not settled transaction of this stand-in -> RespCode "914" (original not found). A void marks
 //   the original voided and echoes its amount.
-// - BatchRequest BeginBatch opens a batch; each BeginSession record (one stored STAN) must name an
-//   approved, not voided original ("914" else) and adds its CommonGrp.TxnAmt; EndBatchCapture
+// - BatchRequest BeginBatch opens a batch; each BeginSession record (one stored STAN) must name a
+//   transaction this stand-in answered (approved, or declined: the terminal uploads every answered
+//   one), not voided nor settled ("914" else), and adds its CommonGrp.TxnAmt; EndBatchCapture
 //   answers BatchGrp with the count and amount of the records taken, "000" when the request's
 //   BatchCt equals that count, else "500" OUT OF BALANCE.
 // - TransArmorRequest: TAResponse "000" with a token computed from CardGrp.AcctNum (last 4 kept).
@@ -49,6 +50,7 @@ namespace HostStandIns
             public string AuthID;
             public bool Voided;
             public bool Settled;
+            public bool Declined;
         }
 
         readonly object Lock = new object();
@@ -70,6 +72,7 @@ namespace HostStandIns
             GMFMessageVariants answer;
             lock (Lock)
                 answer = new GMFMessageVariants { Item = Gmf(gmf.Item) };
+            Console.WriteLine("FirstData: " + Describe(gmf.Item) + " -> " + Describe(answer.Item));
 
             StringWriter sw = new StringWriter();
             using (XmlWriter w = XmlWriter.Create(sw, new XmlWriterSettings { OmitXmlDeclaration = true }))
@@ -97,10 +100,13 @@ namespace HostStandIns
                 long cents = Amount(g.TxnAmt);
                 RespGrp r;
                 Txn o = null;
-                if (g.TxnType == TxnTypeType.Preauth_Completion_Response && !Original(c.OrigAuthGrp, out o))
+                if (g.TxnType == TxnTypeType.Preauth_Completion_Response && !Original(c.OrigAuthGrp, false, out o))
                     r = Resp("914", "ORIGINAL NOT FOUND");
                 else if ((g.TxnType == TxnTypeType.Sale || g.TxnType == TxnTypeType.Preauth) && cents % 100 == 13)
+                {
                     r = Resp("500", "DECLINE");
+                    Txns[g.STAN] = new Txn { Type = g.TxnType, Cents = cents, Declined = true };
+                }
                 else
                 {
                     bool partial = (g.TxnType == TxnTypeType.Sale || g.TxnType == TxnTypeType.Preauth) && cents % 100 == 22;
@@ -127,7 +133,7 @@ namespace HostStandIns
                 VoidTOReversalRequestDetails v = (VoidTOReversalRequestDetails)item;
                 Txn o;
                 RespGrp r;
-                if (!Original(v.OrigAuthGrp, out o))
+                if (!Original(v.OrigAuthGrp, false, out o))
                     r = Resp("914", "ORIGINAL NOT FOUND");
                 else
                 {
@@ -160,7 +166,7 @@ namespace HostStandIns
                     resp.RespGrp = balanced ? Resp("000", "BATCH ACCEPTED") : Resp("500", "OUT OF BALANCE");
                     resp.BatchGrp = new BatchGrp { BatchID = (BatchId++).ToString(), BatchCt = BatchCt.ToString(), BatchAmt = BatchCents.ToString() };
                 }
-                else if (!Original(b.OrigAuthGrp, out o))
+                else if (!Original(b.OrigAuthGrp, true, out o))
                     resp.RespGrp = Resp("914", "ORIGINAL NOT FOUND");
                 else
                 {
@@ -189,11 +195,24 @@ namespace HostStandIns
             return new RejectResponseDetails { RespGrp = Resp("902", "UNSUPPORTED MESSAGE " + (item == null ? "" : item.GetType().Name)) };
         }
 
-        /// <summary>The approved, not voided, not settled original that OrigAuthGrp names.</summary>
-        bool Original(OrigAuthGrp a, out Txn o)
+        static string Describe(object item)
+        {
+            System.Reflection.PropertyInfo p;
+            CommonGrp g = (p = item.GetType().GetProperty("CommonGrp")) == null ? null : (CommonGrp)p.GetValue(item, null);
+            RespGrp r = (p = item.GetType().GetProperty("RespGrp")) == null ? null : (RespGrp)p.GetValue(item, null);
+            OrigAuthGrp o = (p = item.GetType().GetProperty("OrigAuthGrp")) == null ? null : (OrigAuthGrp)p.GetValue(item, null);
+            return item.GetType().Name + (g == null ? "" : " " + g.TxnType + " STAN=" + g.STAN + " TxnAmt=" + g.TxnAmt)
+                + (o == null ? "" : " OrigSTAN=" + o.OrigSTAN) + (r == null ? "" : " RespCode=" + r.RespCode + " " + r.AddtlRespData + " AuthID=" + r.AuthID);
+        }
+
+        /// <summary>
+        /// The not voided, not settled original that OrigAuthGrp names; a declined one only for a
+        /// settlement record (the terminal uploads every answered transaction).
+        /// </summary>
+        bool Original(OrigAuthGrp a, bool declinedToo, out Txn o)
         {
             o = null;
-            if (a == null || a.OrigSTAN == null || !Txns.TryGetValue(a.OrigSTAN, out o) || o.Voided || o.Settled)
+            if (a == null || a.OrigSTAN == null || !Txns.TryGetValue(a.OrigSTAN, out o) || o.Voided || o.Settled || o.Declined && !declinedToo)
                 return false;
             return string.IsNullOrEmpty(a.OrigAuthID) || a.OrigAuthID == o.AuthID;
         }

@@ -162,6 +162,9 @@ namespace HostStandIns
                         Fail(h, 1, "Unsupported transaction " + t.ItemElementName);
                         break;
                 }
+                AuthRspStatusType a = r.Transaction == null ? null : r.Transaction.Item as AuthRspStatusType;
+                Console.WriteLine("Heartland: " + t.ItemElementName + " -> GatewayTxnId=" + h.GatewayTxnId + " GatewayRspCode=" + h.GatewayRspCode + " " + h.GatewayRspMsg
+                    + (a == null ? "" : " RspCode=" + a.RspCode + " " + a.RspText + " AuthCode=" + a.AuthCode));
                 return new PosResponse { Item = r };
             }
         }
