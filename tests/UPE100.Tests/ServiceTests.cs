@@ -19,11 +19,15 @@ namespace UPE100.Tests
     public class ServiceFixture : IDisposable
     {
         public int Port;
-        private readonly UPE100Service.UPE100Service Service;
+        private UPE100Service.UPE100Service Service;
         private readonly UPE_XML.Convert Conv = new UPE_XML.Convert();
         private readonly StringParser.clsStringParser_UPE Parser = new StringParser.clsStringParser_UPE();
 
-        public ServiceFixture()
+        public ServiceFixture() : this("")
+        {
+        }
+
+        protected ServiceFixture(string ExtraSettings)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -32,7 +36,7 @@ namespace UPE100.Tests
 
             // The code names its files as BaseDirectory + name; the tests write them the same way.
             string b = AppDomain.CurrentDomain.BaseDirectory;
-            File.WriteAllText(b + "UPE100.ini", "[ServerPara]\r\nListenPort=" + Port + "\r\nCardReaderType=0\r\nPaymentType=0\r\n");
+            File.WriteAllText(b + "UPE100.ini", "[ServerPara]\r\nListenPort=" + Port + "\r\nCardReaderType=0\r\nPaymentType=0\r\n" + ExtraSettings);
             File.WriteAllText(b + "Payment.ini", "[Main]\r\nDemoInsertMode=1\r\nDemoCardType=1\r\n");
             File.WriteAllText(b + "TMS.ini", "[System]\r\nEnableDownload=0\r\n");
 
@@ -80,6 +84,101 @@ namespace UPE100.Tests
         public void Dispose()
         {
             Service.StopService();
+        }
+    }
+
+    /// <summary>
+    /// UPE100.ini EnableSSL: the listener takes TLS with the certificate beside the exe, which
+    /// the fixture makes with openssl.
+    /// </summary>
+    public class SslServiceFixture : ServiceFixture
+    {
+        public SslServiceFixture() : base(MakeCertificate())
+        {
+        }
+
+        private static string MakeCertificate()
+        {
+            string Dir = AppDomain.CurrentDomain.BaseDirectory;
+            string Pfx = Path.Combine(Dir, GetCertificate.CertificateSocket.FileName);
+            string Cmd = "cd '" + Dir + "' && openssl req -x509 -newkey rsa:2048 -nodes -keyout ssl_key.pem -out ssl_cert.pem -days 2 -subj /CN=localhost"
+                + " && openssl pkcs12 -export -legacy -inkey ssl_key.pem -in ssl_cert.pem -out '" + Pfx + "' -passout pass:";
+            using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sh", "-c \"" + Cmd + "\"") { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+            }
+            return "EnableSSL=1\r\n";
+        }
+
+        public Resp SendSsl(Req Request)
+        {
+            var conv = new UPE_XML.Convert();
+            using (var tcp = new TcpClient("127.0.0.1", Port))
+            using (var ssl = new System.Net.Security.SslStream(new Tls12RecordStream(tcp.GetStream()), false, (s, c, ch, e) => true))
+            {
+                ssl.AuthenticateAsClient("localhost", null, System.Security.Authentication.SslProtocols.Tls12, false);
+                byte[] Out = System.Text.Encoding.ASCII.GetBytes(conv.ToXML(Request));
+                ssl.Write(Out);
+                string Text = "";
+                var Buffer = new byte[4096];
+                while (!Text.EndsWith("</Resp>"))
+                {
+                    int n = ssl.Read(Buffer, 0, Buffer.Length);
+                    if (n <= 0) break;
+                    Text += System.Text.Encoding.ASCII.GetString(Buffer, 0, n);
+                }
+                return conv.ToObject<Resp>(Text);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The listener admits a client whose first TLS record says version 3.3 (TLS 1.2), as a
+    /// Windows client's does; Mono's client writes 3.1 there, which this stream rewrites.
+    /// </summary>
+    internal class Tls12RecordStream : Stream
+    {
+        private readonly Stream Inner;
+        private bool First = true;
+
+        public Tls12RecordStream(Stream inner) { Inner = inner; }
+
+        public override void Write(byte[] buffer, int offset, int count)
+        {
+            if (First && count >= 3 && buffer[offset] == 0x16)
+            {
+                buffer[offset + 2] = 0x03;
+            }
+            First = false;
+            Inner.Write(buffer, offset, count);
+        }
+
+        public override int Read(byte[] buffer, int offset, int count) { return Inner.Read(buffer, offset, count); }
+        public override void Flush() { Inner.Flush(); }
+        public override bool CanRead { get { return true; } }
+        public override bool CanWrite { get { return true; } }
+        public override bool CanSeek { get { return false; } }
+        public override long Length { get { throw new NotSupportedException(); } }
+        public override long Position { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+        public override long Seek(long offset, SeekOrigin origin) { throw new NotSupportedException(); }
+        public override void SetLength(long value) { throw new NotSupportedException(); }
+    }
+
+    public class SslServiceTests : IClassFixture<SslServiceFixture>
+    {
+        private readonly SslServiceFixture Service;
+
+        public SslServiceTests(SslServiceFixture fixture)
+        {
+            Service = fixture;
+        }
+
+        [Fact]
+        public void SslListenerAnswersOverTls()
+        {
+            Resp resp = Service.SendSsl(new Req { Cmd = new Req_Cmd(CmdPool.Get, ""), Param = new Req_Param { Info = new Req_Info(CmdPool.Info_SysVer, null) } });
+            Assert.Equal("0000", resp.Cmd.StatusCode);
+            Assert.Equal("S/W ID: UPESV21A Ver: 1.2.2", resp.Data.Info.SysVer);
         }
     }
 

@@ -36,9 +36,15 @@ namespace UPE_Log.EventLog
         /// </summary>
         ~AppLog()
         {
-            // Finalizers run in no fixed order, so the writer may already be finalized; Close is
-            // not guaranteed to run before exit.
-            LogObj_Sys.Close();
+            // Finalizers run in no fixed order, so the writer may already be finalized, and
+            // closing it then throws: on the finalizer thread that would end the process.
+            try
+            {
+                LogObj_Sys.Close();
+            }
+            catch (ObjectDisposedException)
+            {
+            }
         }
         /// <summary>
         /// Log 物件初始值
