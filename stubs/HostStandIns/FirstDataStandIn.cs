@@ -19,9 +19,10 @@
 //   the original voided and echoes its amount.
 // - BatchRequest BeginBatch opens a batch; each BeginSession record (one stored STAN) must name a
 //   transaction this stand-in answered (approved, or declined: the terminal uploads every answered
-//   one), not voided nor settled ("914" else), and adds its CommonGrp.TxnAmt; EndBatchCapture
-//   answers BatchGrp with the count and amount of the records taken, "000" when the request's
-//   BatchCt equals that count, else "500" OUT OF BALANCE.
+//   one), not voided nor settled ("914" else), and adds its CommonGrp.TxnAmt (a refund subtracts);
+//   EndBatchCapture answers BatchGrp with the count and net amount of the records taken, "000"
+//   when the request's BatchCt equals that count, else "500" OUT OF BALANCE. (The terminal uploads
+//   its batch only with [FirstData_Main] SettlementMethod=0; 1, host capture, is answered locally.)
 // - TransArmorRequest: TAResponse "000" with a token computed from CardGrp.AcctNum (last 4 kept).
 // - Any other GMF message: RejectResponse "902".
 using System;
@@ -172,7 +173,7 @@ namespace HostStandIns
                 {
                     o.Settled = true;
                     BatchCt++;
-                    BatchCents += Amount(b.CommonGrp.TxnAmt);
+                    BatchCents += o.Type == TxnTypeType.Ret ? -Amount(b.CommonGrp.TxnAmt) : Amount(b.CommonGrp.TxnAmt);
                     resp.RespGrp = Resp("000", "APPROVAL");
                 }
                 return resp;

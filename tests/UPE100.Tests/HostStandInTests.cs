@@ -20,6 +20,13 @@ namespace UPE100.Tests
     {
         private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
 
+        static HostStandInTests()
+        {
+            // The transaction store (Info.db) is one per process; DbCtrlTests deletes its files in
+            // its static constructor, which must so run before this class opens the store.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DbCtrlTests).TypeHandle);
+        }
+
         private static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
@@ -152,6 +159,8 @@ namespace UPE100.Tests
             var gateway = new FirstDataStandIn();
             int gatewayPort = FreePort();
             gateway.Start(gatewayPort);
+            // First Data's STAN counter (clsTxn) lives in TermPara_<TermID>.ini: each run starts at 1.
+            File.Delete(Dir + "TermPara_00000001.ini");
             try
             {
                 WithService(2, "[Main]\r\nDemoInsertMode=0\r\nDemoCardType=1\r\n"
