@@ -36,9 +36,8 @@ namespace UPE_Log.EventLog
         /// </summary>
         ~AppLog()
         {
-            // Finalizers run in no fixed order, so the writer may already be finalized; Close is
-            // not guaranteed to run before exit, and a writer already closed is left as it is (an
-            // exception thrown here would end the process at exit).
+            // Finalizers run in no fixed order, so the writer may already be finalized, and
+            // closing it then throws: on the finalizer thread that would end the process.
             try
             {
                 LogObj_Sys.Close();
