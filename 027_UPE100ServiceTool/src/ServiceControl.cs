@@ -227,10 +227,17 @@ namespace UPE100ServiceTool
             foreach (Process p in ps)
             {
                 // ProcessName has no ".exe" suffix. The comparison is exact and case-sensitive, so
-                // any process with this name blocks a start.
-                if (p.ProcessName == "V-UPE_Service")
+                // any process with this name blocks a start. A process that has exited since the
+                // listing has no name any more and is passed over.
+                try
                 {
-                    return true;
+                    if (p.ProcessName == "V-UPE_Service")
+                    {
+                        return true;
+                    }
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
             return false;
