@@ -133,6 +133,9 @@ namespace UPE100Service
 
             HostCtrl.readreaderinfo();
 
+            Load_bbprams();
+            Load_Exception_Table();
+
             //
             // Parameter Download : TMS Connection
             //

@@ -39,6 +39,10 @@ namespace UPE100.Tests
             File.WriteAllText(b + "UPE100.ini", "[ServerPara]\r\nListenPort=" + Port + "\r\nCardReaderType=0\r\nPaymentType=0\r\n" + ExtraSettings);
             File.WriteAllText(b + "Payment.ini", "[Main]\r\nDemoInsertMode=1\r\nDemoCardType=1\r\n");
             File.WriteAllText(b + "TMS.ini", "[System]\r\nEnableDownload=0\r\n");
+            // A custom bbParams pair for the reader, loaded once at start.
+            File.WriteAllText(b + "bb.sign", "S");
+            File.WriteAllText(b + "bb.dat", "P");
+            File.WriteAllText(b + "Reader.ini", "[Load_DRAVENO_bbprams]\r\nEnable=1\r\nFileType=2\r\nSignatureFile=" + b + "bb.sign\r\nbbParamFile=" + b + "bb.dat\r\n");
 
             Service = new UPE100Service.UPE100Service();
             Service.StartService(new string[0]);
@@ -196,6 +200,13 @@ namespace UPE100.Tests
             var req = new Req(TxnType, TxnId) { Cmd = new Req_Cmd(CmdPool.Txn, "60") };
             req.Param.Txn.TxnAmt = Amt;
             return req;
+        }
+
+        [Fact]
+        public void StartLoadsTheReaderBbParamsOnce()
+        {
+            var ini = new FileIO.clsIniFile(AppDomain.CurrentDomain.BaseDirectory + "Reader.ini", true);
+            Assert.False(ini.ReadBool("Load_DRAVENO_bbprams", "Enable", true));
         }
 
         [Fact]
