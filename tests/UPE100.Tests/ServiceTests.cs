@@ -38,7 +38,7 @@ namespace UPE100.Tests
             string b = AppDomain.CurrentDomain.BaseDirectory;
             File.WriteAllText(b + "UPE100.ini", "[ServerPara]\r\nListenPort=" + Port + "\r\nCardReaderType=0\r\nPaymentType=0\r\n" + ExtraSettings);
             File.WriteAllText(b + "Payment.ini", "[Main]\r\nDemoInsertMode=1\r\nDemoCardType=1\r\n");
-            File.WriteAllText(b + "TMS.ini", "[System]\r\nEnableDownload=0\r\n");
+            File.WriteAllText(b + "TMS.ini", "[System]\r\nEnableDownload=0\r\nIP=127.0.0.1\r\n");
             // A custom bbParams pair for the reader, loaded once at start.
             File.WriteAllText(b + "bb.sign", "S");
             File.WriteAllText(b + "bb.dat", "P");
@@ -239,6 +239,36 @@ namespace UPE100.Tests
             Resp resp = Service.Send(req);
             Assert.Equal("02", resp.Data.Txn.TxnResult);
             Assert.Equal("************0011", resp.Data.Txn.PAN);
+        }
+
+        [Fact]
+        public void TokenSaleTakesTheTokenFromTheRequest()
+        {
+            Req req = Txn(CmdPool.TxnType_Sale, "8.00");
+            req.Param.Txn.Token = "4000100011112224";
+            Resp resp = Service.Send(req);
+            Assert.Equal("02", resp.Data.Txn.TxnResult);
+            Assert.Equal("************2224", resp.Data.Txn.PAN);
+        }
+
+        [Theory]
+        [InlineData(CmdPool.Txn, CmdPool.TxnType_ForceSale)]
+        [InlineData(CmdPool.Txn, CmdPool.TxnType_Token)]
+        [InlineData(CmdPool.ConfigMgmt, null)]
+        public void RequestsTheDemoHostTakesAreAnswered(string CmdId, string TxnType)
+        {
+            var req = new Req { Cmd = new Req_Cmd(CmdId, "60"), Param = new Req_Param() };
+            if (TxnType != null)
+            {
+                req.Param.Txn = new Req_Txn { TxnType = TxnType, TxnAmt = "3.00", CardNbr = "5413330000000011", AuthCode = "123456" };
+            }
+            else
+            {
+                req.Param.Config = new Req_Config("ProcessorInfo", null);
+            }
+            Resp resp = Service.Send(req);
+            Assert.Equal(CmdId + "Resp", resp.Cmd.CmdId);
+            Assert.Equal("0000", resp.Cmd.StatusCode);
         }
 
         [Theory]
