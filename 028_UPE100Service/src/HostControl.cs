@@ -381,12 +381,6 @@ namespace UPE100Service
                 case CmdPool.TxnType_AuthOnly:
                 case CmdPool.TxnType_Return:
                 case CmdPool.TxnType_ForceSale:
-                    if (!AmountOK(Txn))
-                    {
-                        Txn_Resp.SetStatusCodeText(StatusCodePool.Amount_Incorrect_0015);
-                        return;
-                    }
-                    break;
                 case CmdPool.TxnType_AdditionalAuth:
                 case CmdPool.TxnType_AuthCapture:
                 case CmdPool.TxnType_TipAdj:
