@@ -419,18 +419,16 @@ namespace UPE100Service
                     Payment.Reversal(Txn_Req, ref Txn_Resp);
                     break;
                 case CmdPool.TxnType_Token:
-                    if (string.IsNullOrEmpty(Txn.CardNbr))
-                    {
-                        if (!ReadCard(ref Txn_Resp))
-                        {
-                            return;
-                        }
-                    }
-                    else
+                    if (!string.IsNullOrEmpty(Txn.CardNbr))
                     {
                         KeyedCardData(Txn);
+                        Payment.TokenRequest(Txn_Req, ref Txn_Resp);
                     }
-                    Payment.TokenRequest(Txn_Req, ref Txn_Resp);
+                    else if (ReadCard(ref Txn_Resp))
+                    {
+                        Payment.TokenRequest(Txn_Req, ref Txn_Resp);
+                        CardReader.WaitRemoveCard();
+                    }
                     break;
                 case CmdPool.TxnType_BatchClose:
                     Payment.Settlement(Txn_Req, ref Txn_Resp);
