@@ -29,6 +29,11 @@ namespace UPE100Service
         private IPayment Payment { get; set; }
 
         /// <summary>
+        /// The Info.PaymentType that Payment was built for.
+        /// </summary>
+        private ePaymentType PaymentBuiltFor;
+
+        /// <summary>
         /// False when the reader could not be created or opened: card requests then answer FF00.
         /// </summary>
         private bool ReaderReady { get; set; }
@@ -119,6 +124,7 @@ namespace UPE100Service
 
         private void CreatePayment()
         {
+            PaymentBuiltFor = Info.PaymentType;
             try
             {
                 switch (Info.PaymentType)
@@ -347,6 +353,11 @@ namespace UPE100Service
 
         private bool HasPayment(ref Resp Txn_Resp)
         {
+            if (PaymentBuiltFor != Info.PaymentType)
+            {
+                // UPE100.ini named another processor after the host was built (TMS download).
+                CreatePayment();
+            }
             if (Payment == null)
             {
                 Txn_Resp.SetStatusCodeText(StatusCodePool.Txn_Type_Not_Support_0012);

@@ -35,6 +35,8 @@ namespace UPE100.Tests
             var client = new clsSocketClient(3000) { ByteToString = parser.ByteToString, StringToByte = parser.StringToByte };
             try
             {
+                // A host name is not an IP address: Open fails without throwing.
+                Assert.False(client.Open("localhost", port));
                 bool open = false;
                 for (int i = 0; i < 50 && !open; i++)
                 {

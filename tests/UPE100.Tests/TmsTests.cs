@@ -82,10 +82,24 @@ namespace UPE100.Tests
                 tms.WriteString("System", "IP", "127.0.0.1");
                 tms.WriteInt("System", "Port", server.Port);
                 tms.WriteString("System", "TerminalID", "T0000001");
+                // The service builds its payment host (demo) before the download, reloads
+                // Payment.ini after it and reads UPE100.ini PaymentType last.
+                SysInfo.Info.CardReaderType = SysInfo.eCardReaderType.None;
+                SysInfo.Info.PaymentType = SysInfo.ePaymentType.SYLEDOR;
+                var host = new UPE100Service.HostControl();
+                host.Init();
 
                 Assert.True(new TMS_Control().ParameterDownload_http().Wait(60000));
 
                 var pay = new clsIniFile(Bin + "Payment.ini", true);
+                host.ReadIni_Default(ref pay);
+                SysInfo.Info.PaymentType = (SysInfo.ePaymentType)new clsIniFile(Bin + "UPE100.ini", true).ReadInt("ServerPara", "PaymentType", 0);
+                SysInfo.Info.SystemBusy = false;
+                var req = new XML_Command_Message.Req { Cmd = new XML_Command_Message.Req_Cmd(MessagePool.CmdPool.Get, "") };
+                req.Param = new XML_Command_Message.Req_Param { Info = new XML_Command_Message.Req_Info(MessagePool.CmdPool.Info_PaymentProcessorInfo, "") };
+                var info = host.Handle(new UPE_XML.Convert().ToXML(req)).Data.Info;
+                Assert.Equal("FirstData", info.PaymentProcessorId);
+                Assert.Equal("RCTST0000001", info.MerchantId);
                 Assert.Equal("KEY-T1", pay.ReadString("Cloud", "ApiKey", ""));
                 Assert.Equal("S0001", pay.ReadString("Cloud", "StoreID", ""));
                 Assert.Equal("https://127.0.0.1:8443/API/Cloud/TxnReport", pay.ReadString("Cloud", "URL_Report", ""));

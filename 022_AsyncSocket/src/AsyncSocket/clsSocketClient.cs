@@ -135,7 +135,7 @@ namespace AsyncSocket
             }
             catch (Exception ex)
             {
-                Debug("[Socket : " + ClientSocket.Handle.ToString() + "] Open Exception : " + ex.ToString());
+                Debug("[Socket : " + ClientSocket?.Handle.ToString() + "] Open Exception : " + ex.ToString());
                 Error(ex.ToString());
                 Status = false;
             }
