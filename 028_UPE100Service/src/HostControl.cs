@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 
 using AsyncSocket;
@@ -640,9 +641,17 @@ namespace UPE100Service
             Txn_Resp.Data.Info = RespInfo;
         }
 
+        [StructLayout(LayoutKind.Sequential)]
+        private struct SYSTEMTIME
+        {
+            public ushort wYear, wMonth, wDayOfWeek, wDay, wHour, wMinute, wSecond, wMilliseconds;
+        }
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool SetLocalTime(ref SYSTEMTIME lpSystemTime);
+
         /// <summary>
-        /// Set time: the reader's clock (PeriTime). The system clock (SysTime) is the host
-        /// computer's, which the service does not set.
+        /// Set time: the reader's clock (PeriTime) or the computer's clock (SysTime).
         /// </summary>
         private void SetInfo(Req_Param Param, ref Resp Txn_Resp)
         {
@@ -658,6 +667,26 @@ namespace UPE100Service
                     if (!ReaderReady || CardReader.SetReaderTime(NewTime) < 0)
                     {
                         Txn_Resp.SetStatusCodeText(StatusCodePool.Peripheral_Comm_Problem_FF00);
+                    }
+                    break;
+                case CmdPool.Info_SysTime:
+                    try
+                    {
+                        SYSTEMTIME Time = new SYSTEMTIME
+                        {
+                            wYear = (ushort)NewTime.Year, wMonth = (ushort)NewTime.Month, wDay = (ushort)NewTime.Day,
+                            wHour = (ushort)NewTime.Hour, wMinute = (ushort)NewTime.Minute, wSecond = (ushort)NewTime.Second
+                        };
+                        if (!SetLocalTime(ref Time))
+                        {
+                            Txn_Resp.SetStatusCodeText(StatusCodePool.Fatal_Error_FFFF);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        // No kernel32 (not Windows).
+                        WriteLog("[Error] SetLocalTime : " + ex.Message);
+                        Txn_Resp.SetStatusCodeText(StatusCodePool.Fatal_Error_FFFF);
                     }
                     break;
                 default:

@@ -252,38 +252,33 @@ namespace UPE100.Tests
         }
 
         [Theory]
-        [InlineData(CmdPool.Txn, CmdPool.TxnType_ForceSale)]
-        [InlineData(CmdPool.Txn, CmdPool.TxnType_Token)]
-        [InlineData(CmdPool.ConfigMgmt, null)]
-        public void RequestsTheDemoHostTakesAreAnswered(string CmdId, string TxnType)
-        {
-            var req = new Req { Cmd = new Req_Cmd(CmdId, "60"), Param = new Req_Param() };
-            if (TxnType != null)
-            {
-                req.Param.Txn = new Req_Txn { TxnType = TxnType, TxnAmt = "3.00", CardNbr = "5413330000000011", AuthCode = "123456" };
-            }
-            else
-            {
-                req.Param.Config = new Req_Config("ProcessorInfo", null);
-            }
-            Resp resp = Service.Send(req);
-            Assert.Equal(CmdId + "Resp", resp.Cmd.CmdId);
-            Assert.Equal("0000", resp.Cmd.StatusCode);
-        }
-
-        [Theory]
         [InlineData(CmdPool.TxnType_Return, "5.00")]
         [InlineData(CmdPool.TxnType_Void, null)]
         [InlineData(CmdPool.TxnType_TipAdj, "1.00")]
         [InlineData(CmdPool.TxnType_AdditionalAuth, "2.00")]
         [InlineData(CmdPool.TxnType_AuthCapture, "5.00")]
         [InlineData(CmdPool.TxnType_Reversal, null)]
+        [InlineData(CmdPool.TxnType_ForceSale, "3.00")]
+        [InlineData(CmdPool.TxnType_Token, null)]
         public void HostTransactionsAreApproved(string TxnType, string Amt)
         {
-            Resp resp = Service.Send(Txn(TxnType, Amt, "T001"));
+            Req req = Txn(TxnType, Amt, "T001");
+            req.Param.Txn.AuthCode = "123456";
+            Resp resp = Service.Send(req);
             Assert.Equal("0000", resp.Cmd.StatusCode);
             Assert.Equal("02", resp.Data.Txn.TxnResult);
             Assert.StartsWith("T00", resp.Data.Txn.TxnId);
+            if (TxnType == CmdPool.TxnType_ForceSale)
+            {
+                Assert.Equal("3.00", resp.Data.Txn.TxnAmt);
+                Assert.Equal("123456", resp.Data.Txn.AuthCode);
+            }
+            if (TxnType == CmdPool.TxnType_Token)
+            {
+                // A token for the demo card 4761530001111118, not its number.
+                Assert.Matches("^[0-9]{12}1118$", resp.Data.TxnPreprocess.Token);
+                Assert.NotEqual("4761530001111118", resp.Data.TxnPreprocess.Token);
+            }
         }
 
         [Fact]
@@ -324,6 +319,7 @@ namespace UPE100.Tests
         [InlineData("<Req><Cmd><CmdId>Txn</Cmd></Req>", "UnknownResp", "0017")]
         [InlineData("hello", "UnknownResp", "0017")]
         [InlineData("<Req></Req>", "UnknownResp", "001A")]
+        [InlineData("<Req><Cmd><CmdId>ConfigMgmt</CmdId></Cmd><Param><Config><Id>ProcessorInfo</Id></Config></Param></Req>", "ConfigMgmtResp", "0012")]
         public void BadRequestsAnswerTheirErrorStatus(string Text, string CmdId, string Status)
         {
             var resp = new UPE_XML.Convert().ToObject<Resp>(Service.SendRaw(Text));

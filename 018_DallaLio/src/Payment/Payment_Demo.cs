@@ -17,7 +17,7 @@ namespace Payment
     /// Demo implementation of IPayment: every transaction is answered locally with an approved
     /// result and no gateway is contacted, so credentials and IDs are all empty strings.
     /// </summary>
-    public class Payment_Demo : IPayment
+    public class Payment_Demo : Payment_Base, IPayment
     {
         /// <summary>
         /// Identity and credential properties exist only to satisfy the interface and always return
@@ -223,9 +223,25 @@ namespace Payment
             return true;
         }
 
+        /// <summary>
+        /// Approved demo response with a demo token for the card (keyed or read): digits made
+        /// from a hash of the card number, then its last four digits. A token sale takes it in
+        /// place of the card number.
+        /// </summary>
         public void TokenRequest(Req Txn_Req, ref Resp Txn_Resp)
         {
-
+            Demo_SaleAuthRefund(Txn_Req, ref Txn_Resp);
+            string Pan = !string.IsNullOrEmpty(CardInfo.CardID) ? CardInfo.CardID : (CardInfo.MaskCardID ?? "");
+            if (Pan.Length > 4)
+            {
+                byte[] Hash = System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.ASCII.GetBytes(Pan));
+                string Token = "9";
+                for (int i = 0; Token.Length < Pan.Length - 4; i++)
+                {
+                    Token += (Hash[i] % 10).ToString();
+                }
+                Txn_Resp.Data.TxnPreprocess = new Resp_TxnPreprocess(Txn_Resp.Data.Txn.RspCode, Txn_Resp.Data.Txn.RspText, Token + Pan.Substring(Pan.Length - 4), null);
+            }
         }
 
         /// <summary>
@@ -236,12 +252,21 @@ namespace Payment
             get { return null; } 
             set { } }
 
+        /// <summary>
+        /// Answered as a sale of the request's amount, with the request's authorization code.
+        /// </summary>
         public void ForceSale(Req Txn_Req, ref Resp Txn_Resp)
         {
+            Demo_SaleAuthRefund(Txn_Req, ref Txn_Resp);
+            Txn_Resp.Data.Txn.AuthCode = Txn_Req.Param.Txn.AuthCode;
         }
 
+        /// <summary>
+        /// The demo host keeps no processor settings.
+        /// </summary>
         public void UpdateConfigSetting(Req Txn_Req, ref Resp Txn_Resp)
         {
+            SetTxnResp_NoSupport(Txn_Req, ref Txn_Resp);
         }
     }
 }
