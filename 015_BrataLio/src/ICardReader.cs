@@ -19,9 +19,9 @@ namespace BrataLio
         // The demo reader's encrypted track 2.
         EncTrack = Encrypted_Track2,
 
-        // Names the payment hosts (018) use: keyed card number and expiry, clear track 1.
+        // Names the payment hosts (018) use for the keyed card number and expiry (clsTxn: "Track1").
         ManualEntry = ClearText_CardIDAndExpireDate,
-        Track1 = ClearText_Track1,
+        Track1 = ClearText_CardIDAndExpireDate,
     }
     /// <summary>
     /// Returns mix bool and int codes, so check each member's return type before testing a result.

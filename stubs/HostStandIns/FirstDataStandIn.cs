@@ -6,6 +6,8 @@
 // The Datawire envelope answers Status "OK", ReturnCode "000", RespClientID with the request's DID
 // and ClientRef (the client takes its TxnId, the STAN, from ClientRef). The GMF message in the
 // Payload is read and the GMF answer computed from it and from what this stand-in approved:
+// - CreditRequest with no card (no CardGrp AcctNum, Track1Data or Track2Data, no TAGrp
+//   EncrptBlock): RespCode "111" INVALID CARD NUMBER.
 // - CreditRequest Sale / Preauth: by the cents of CommonGrp.TxnAmt:
 //     cents 13 -> RespCode "500" DECLINE;
 //     cents 22 -> RespCode "002" PARTIAL APPROVAL, CommonGrp.TxnAmt half the amount (rounded down);
@@ -101,11 +103,13 @@ namespace HostStandIns
                 long cents = Amount(g.TxnAmt);
                 RespGrp r;
                 Txn o = null;
+                CardGrp card = c.CardGrp ?? new CardGrp();
+                bool noCard = string.IsNullOrEmpty(card.AcctNum + card.Track1Data + card.Track2Data + (c.TAGrp == null ? null : c.TAGrp.EncrptBlock));
                 if (g.TxnType == TxnTypeType.Preauth_Completion_Response && !Original(c.OrigAuthGrp, false, out o))
                     r = Resp("914", "ORIGINAL NOT FOUND");
-                else if ((g.TxnType == TxnTypeType.Sale || g.TxnType == TxnTypeType.Preauth) && cents % 100 == 13)
+                else if (noCard || (g.TxnType == TxnTypeType.Sale || g.TxnType == TxnTypeType.Preauth) && cents % 100 == 13)
                 {
-                    r = Resp("500", "DECLINE");
+                    r = noCard ? Resp("111", "INVALID CARD NUMBER") : Resp("500", "DECLINE");
                     Txns[g.STAN] = new Txn { Type = g.TxnType, Cents = cents, Declined = true };
                 }
                 else

@@ -4,6 +4,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Xml;
+using System.Xml.Serialization;
 using AsyncSocket;
 using HostStandIns;
 using MessagePool;
@@ -153,10 +155,22 @@ namespace UPE100.Tests
             }
         }
 
-        [Fact]
-        public void FirstDataSaleThenVoid()
+        /// <summary>The First Data stand-in, keeping the text of the requests it was sent.</summary>
+        private class FirstDataSeen : FirstDataStandIn
         {
-            var gateway = new FirstDataStandIn();
+            public string Seen = "";
+
+            protected override object Answer(XmlElement Body, out XmlRootAttribute Root)
+            {
+                Seen += Body.InnerText;
+                return base.Answer(Body, out Root);
+            }
+        }
+
+        [Fact]
+        public void FirstDataKeyedSaleThenVoid()
+        {
+            var gateway = new FirstDataSeen();
             int gatewayPort = FreePort();
             gateway.Start(gatewayPort);
             // First Data's STAN counter (clsTxn) lives in TermPara_<TermID>.ini: each run starts at 1.
@@ -166,7 +180,12 @@ namespace UPE100.Tests
                 WithService(2, "[Main]\r\nDemoInsertMode=0\r\nDemoCardType=1\r\n"
                     + "[FirstData_Main]\r\nPaymentURL=http://127.0.0.1:" + gatewayPort + "/rc\r\nGetDID=0\r\nEmvKeyDownload=0\r\nSettlementMethod=0\r\nIndustryType=0\r\n"
                     + "[FirstData_Retail]\r\nDID=00011111111111111111\r\nGroupID=10001\r\nMerchID=RCTST0000000001\r\nTermID=00000001\r\n",
-                    send => SaleThenVoid(send, Txn(CmdPool.TxnType_Sale, "12.00")));
+                    send =>
+                    {
+                        // The stand-in declines a request with no card: the keyed number must reach it.
+                        SaleThenVoid(send, KeyedSale("12.00"));
+                        Assert.Contains("<AcctNum>4111111111111111</AcctNum>", gateway.Seen);
+                    });
             }
             finally
             {
