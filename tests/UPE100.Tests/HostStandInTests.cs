@@ -168,7 +168,7 @@ namespace UPE100.Tests
         }
 
         [Fact]
-        public void FirstDataKeyedSaleThenVoid()
+        public void FirstDataKeyedSaleThenVoidAndTwoBatchCloses()
         {
             var gateway = new FirstDataSeen();
             int gatewayPort = FreePort();
@@ -185,6 +185,17 @@ namespace UPE100.Tests
                         // The stand-in declines a request with no card: the keyed number must reach it.
                         SaleThenVoid(send, KeyedSale("12.00"));
                         Assert.Contains("<AcctNum>4111111111111111</AcctNum>", gateway.Seen);
+
+                        // Start from an empty batch (DbCtrlTests stores sales), then two closes, each
+                        // with a new sale: the first close's records are not uploaded again.
+                        SysInfo.Info.db.QueryList_STAN().ForEach(SysInfo.Info.db.DelTxn_settlement);
+                        for (int i = 0; i < 2; i++)
+                        {
+                            Assert.Equal("02", send(KeyedSale("12.00")).Data.Txn.TxnResult);
+                            Resp close = send(new Req { Cmd = new Req_Cmd(CmdPool.TxnSettlement, "60") });
+                            Assert.Equal("02", close.Data.Txn.TxnResult);
+                            Assert.Equal("BATCH ACCEPTED", close.Data.Txn.RspText);
+                        }
                     });
             }
             finally

@@ -2022,6 +2022,13 @@ namespace Payment
             }
 
             DoTransaction_Settlement(TxnTypeType.CompleteBatchUpload, "", Txn_Req, ref Txn_Resp, ref DataPool);
+
+            // An accepted batch is settled: its STANs leave the batch table. (A close the host did
+            // not answer leaves the last record's result 02, with status 1003.)
+            if (Txn_Resp.Cmd.StatusCode == "0000" && Txn_Resp.Data.Txn.TxnResult == "02")
+            {
+                List_STAN.ForEach(SysInfo.Info.db.DelTxn_settlement);
+            }
         }
 
         public bool RejectReversal(string TxnId)
