@@ -131,6 +131,7 @@ namespace UPE100Service
                     CardType = Result.CardType,
                     PaymentProcessor = Info.PaymentType.ToString(),
                     PaymentType = Txn.AccType,
+                    DeferTxnIndicator = Result.TxnResult == TxnResult_Deferred ? "Y" : "N",
                     BatchNo = Result.BatchId,
                     EntryMode = Result.TxnInterface,
                     TxnDateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),

@@ -306,6 +306,7 @@ namespace UPE100Service
                 case CmdPool.TxnSettlement:
                     if (HasPayment(ref Txn_Resp))
                     {
+                        SendPending();
                         Payment.Settlement(Txn_Req, ref Txn_Resp);
                     }
                     return;
@@ -392,6 +393,7 @@ namespace UPE100Service
                     break;
             }
 
+            SendPending();
             switch (Txn.TxnType)
             {
                 case CmdPool.TxnType_Sale:
@@ -495,6 +497,7 @@ namespace UPE100Service
             {
                 KeyedCardData(Txn);
                 HostCall(Txn_Req, ref Txn_Resp, false);
+                DeferTxn(Txn_Req, ref Txn_Resp, false);
                 return;
             }
 
@@ -525,6 +528,7 @@ namespace UPE100Service
                 }
 
                 HostCall(Txn_Req, ref Txn_Resp, IsFallback);
+                DeferTxn(Txn_Req, ref Txn_Resp, IsFallback);
 
                 if (IsChip)
                 {
