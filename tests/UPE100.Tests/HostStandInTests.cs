@@ -47,10 +47,10 @@ namespace UPE100.Tests
         /// Starts the service on the ini files written beside the test assembly, hands a sender to
         /// Body, and stops the service.
         /// </summary>
-        private static void WithService(int PaymentType, string PaymentIni, Action<Func<Req, Resp>> Body)
+        private static void WithService(int PaymentType, string PaymentIni, Action<Func<Req, Resp>> Body, string ServerPara = "")
         {
             int port = FreePort();
-            File.WriteAllText(Dir + "UPE100.ini", "[ServerPara]\r\nListenPort=" + port + "\r\nCardReaderType=0\r\nPaymentType=" + PaymentType + "\r\n");
+            File.WriteAllText(Dir + "UPE100.ini", "[ServerPara]\r\nListenPort=" + port + "\r\nCardReaderType=0\r\nPaymentType=" + PaymentType + "\r\n" + ServerPara);
             File.WriteAllText(Dir + "Payment.ini", PaymentIni);
             File.WriteAllText(Dir + "TMS.ini", "[System]\r\nEnableDownload=0\r\n");
 
@@ -183,6 +183,39 @@ namespace UPE100.Tests
                 Resp sale = send(KeyedSale("12.00"));
                 Assert.Equal(StatusCodePool.Comm_Error_1003, sale.Cmd.StatusCode);
             });
+        }
+
+        [Fact]
+        public void PendingSaleDeferredThenSent()
+        {
+            int gatewayPort = FreePort();
+            var gateway = new HeartlandStandIn();
+            WithService(1, HeartlandIni(gatewayPort), send =>
+            {
+                SysInfo.Info.db.DelTxn_Pending_ALL();
+                // The stand-in is stopped: the sale is stored and answered deferred.
+                Resp sale = send(KeyedSale("5.00"));
+                Assert.Equal("0000", sale.Cmd.StatusCode);
+                Assert.Equal("04", sale.Data.Txn.TxnResult);
+                Assert.Equal("AUTHORIZATION DEFERRED", sale.Data.Txn.RspText);
+                Assert.Equal(1, SysInfo.Info.db.QueryTxn_PendingCnt());
+                // Past the count limit.
+                Assert.Equal(StatusCodePool.Comm_Error_1003, send(KeyedSale("5.00")).Cmd.StatusCode);
+
+                gateway.Start(gatewayPort);
+                try
+                {
+                    // The pending sale goes first, so the batch holds it.
+                    Resp close = send(new Req { Cmd = new Req_Cmd(CmdPool.TxnSettlement, "60") });
+                    Assert.Equal("1", close.Data.Txn.TxnCnt);
+                    Assert.Equal(5m, decimal.Parse(close.Data.Txn.TotalAmt, System.Globalization.CultureInfo.InvariantCulture));
+                    Assert.Equal(0, SysInfo.Info.db.QueryTxn_PendingCnt());
+                }
+                finally
+                {
+                    gateway.Stop();
+                }
+            }, "EnablePendingMode=1\r\nDA_AmtLimit=10\r\nDA_TxnCntLimit=1\r\n");
         }
     }
 }
