@@ -313,6 +313,7 @@ namespace UPE100Service
                 case CmdPool.TxnSettlement:
                     if (HasPayment(ref Txn_Resp))
                     {
+                        SendPending();
                         Payment.Settlement(Txn_Req, ref Txn_Resp);
                     }
                     return;
@@ -404,6 +405,7 @@ namespace UPE100Service
                     break;
             }
 
+            SendPending();
             switch (Txn.TxnType)
             {
                 case CmdPool.TxnType_Sale:
@@ -507,6 +509,7 @@ namespace UPE100Service
             {
                 KeyedCardData(Txn);
                 HostCall(Txn_Req, ref Txn_Resp, false);
+                DeferTxn(Txn_Req, ref Txn_Resp, false);
                 return;
             }
 
@@ -537,6 +540,7 @@ namespace UPE100Service
                 }
 
                 HostCall(Txn_Req, ref Txn_Resp, IsFallback);
+                DeferTxn(Txn_Req, ref Txn_Resp, IsFallback);
 
                 if (IsChip)
                 {
