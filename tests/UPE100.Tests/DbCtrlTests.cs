@@ -5,7 +5,6 @@ using com.fiserv.ipg.ElementTypes_r13_0;
 using com.fiserv.Merchant.gmfV1002;
 using com.fiserv.Merchant.gmfV10_02;
 using Data_Interface.UPE_Support.MerchantInterface;
-using FileIO;
 using SysInfo;
 using UPE_SysInfo.biz.fdcnet.us.dw.prod;
 using XML_Command_Message;
@@ -68,10 +67,14 @@ namespace UPE100.Tests
             StoreSale("000123", ";4111111111111111D27121011234567890F?");
 
             // At rest: track 2 (card number and expiry only) is not in the file in plain text.
-            var file = new clsDbCtrl(Dir + "V-UPE_FD");
-            file.OpenDB();
-            DataTable raw = file.RunQueryCommand("Select Track2Data From Tbl_TxnData Where STAN = '000123'");
-            file.CloseDB();
+            var raw = new DataTable();
+            using (var conn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Dir + "V-UPE_FD.db;Version=3;"))
+            using (var cmd = new Mono.Data.Sqlite.SqliteCommand("Select Track2Data From Tbl_TxnData Where STAN = @stan", conn))
+            {
+                conn.Open();
+                cmd.Parameters.AddWithValue("@stan", "000123");
+                raw.Load(cmd.ExecuteReader());
+            }
             Assert.Equal(1, raw.Rows.Count);
             Assert.DoesNotContain("4111", raw.Rows[0]["Track2Data"].ToString());
 

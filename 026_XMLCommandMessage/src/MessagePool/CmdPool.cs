@@ -11,40 +11,25 @@ namespace MessagePool
         #region CmdId
         /// <summary>Request to perform Transaction</summary>
         public const string Txn = "Txn";
-        /// <summary>Nonfinal authorization requiring Host communications</summary>
-        public const string TxnPreprocess = "TxnPreprocess";
         /// <summary>Close the batch for settlement</summary>
         public const string TxnSettlement = "TxnSettlement";
-        /// <summary>Collect Non-Transaction Data such as Manual Entry PAN</summary>
-        public const string NonTxn = "NonTxn";
         /// <summary>Setting configuration parameters</summary>
         public const string Set = "Set";
         /// <summary>Requesting Data</summary>
         public const string Get = "Get";
-        /// <summary>Execute device Diagnostic</summary>
-        public const string Diag = "Diag";
         /// <summary>Update system software</summary>
         public const string Upd = "Upd";
-        /// <summary>Request to display Message</summary>
-        public const string Disp = "Disp";
-        /// <summary>Request to retrieve general key entry data</summary>
-        public const string KeyEntry = "KeyEntry";
         /// <summary>Processor info update (Param.Config); answered "ConfigMgmtResp"</summary>
         public const string ConfigMgmt = "ConfigMgmt";
         #endregion
 
         #region TxnType
-        public const string TxnType_StatusInq = "StatusInq";
         public const string TxnType_Void = "Void";
         public const string TxnType_Return = "Return";
-        /// <summary>Network outside of a specific authorization, e.g. logon</summary>
-        public const string TxnType_NetworkManagement = "NetworkManagement";
         /// <summary>Close batch for settlement</summary>
         public const string TxnType_BatchClose = "BatchClose";
         /// <summary>Obtain a token for a given card for later transactions</summary>
         public const string TxnType_Token = "Token";
-        /// <summary>Initiating Payment Engine to get correct Acc Type</summary>
-        public const string TxnType_ManualEntry = "ManualEntry";
         /// <summary>Card sale; with CardNbr a keyed (manual) sale, with Token a token sale</summary>
         public const string TxnType_Sale = "Sale";
         public const string TxnType_AuthOnly = "AuthOnly";
