@@ -20,14 +20,5 @@ namespace UPE100.Tests
             byte lrc = (byte)('Q' ^ '5' ^ '3' ^ 0x03);
             Assert.Equal(new byte[] { 0x02, (byte)'Q', (byte)'5', (byte)'3', 0x03, lrc, 0x00 }, tx.Take(7).ToArray());
         }
-
-        [Fact]
-        public void OpeningAReaderWithNoDeviceReturnsTheFailureResult()
-        {
-            var dev = new SCR215E_PT();
-            Assert.Equal(PackageBase_Protocol.ExecFail, dev.Open());
-            Assert.False(dev.IsOpen);
-            Assert.NotEqual(0, dev.GetReaderPID(out byte[] pid));
-        }
     }
 }

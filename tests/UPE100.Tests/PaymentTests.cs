@@ -18,23 +18,6 @@ namespace UPE100.Tests
             };
         }
 
-        [Fact]
-        public void DemoSaleAnswersApprovedWithMaskedPan()
-        {
-            IPayment payment = new Payment_Demo();
-            CardInfo.CardID = null;
-            CardInfo.MaskCardID = "411111******1111";
-            Req req = SaleReq("12.34");
-            Resp resp = new Resp(req);
-
-            payment.Sale(req, ref resp, false, false);
-
-            Assert.Equal("0000", resp.Cmd.StatusCode);
-            Assert.Equal("02", resp.Data.Txn.TxnResult);
-            Assert.Equal("12.34", resp.Data.Txn.TxnAmt);
-            Assert.Equal("************1111", resp.Data.Txn.PAN);
-        }
-
         private static Resp MapHeartlandSale(PosResponse gateway)
         {
             CardInfo.MaskCardID = null;

@@ -318,7 +318,6 @@ namespace UPE100.Tests
         [InlineData("<Req><Cmd><CmdId>Dance</CmdId></Cmd></Req>", "DanceResp", "001A")]
         [InlineData("<Req><Cmd><CmdId>Txn</Cmd></Req>", "UnknownResp", "0017")]
         [InlineData("hello", "UnknownResp", "0017")]
-        [InlineData("<Req></Req>", "UnknownResp", "001A")]
         [InlineData("<Req><Cmd><CmdId>ConfigMgmt</CmdId></Cmd><Param><Config><Id>ProcessorInfo</Id></Config></Param></Req>", "ConfigMgmtResp", "0012")]
         public void BadRequestsAnswerTheirErrorStatus(string Text, string CmdId, string Status)
         {

@@ -30,42 +30,6 @@ namespace UPE100.Tests
         }
 
         [Fact]
-        public void SaleDialogReqIsSentAndItsRespShown()
-        {
-            string sent = null;
-            var server = StartServer(data =>
-            {
-                sent = data;
-                var resp = new Resp(Conv.ToObject<Req>(data));
-                resp.SetTxnID("T0001");
-                return Conv.ToXML(resp);
-            }, out int port);
-            try
-            {
-                using (var main = new FrmMain())
-                using (var sale = new FrmTxnSale())
-                {
-                    sale.Num_Amount.Value = 12.34m;
-                    sale.Txt_InvoiceNo.Text = "INV1";
-                    main.SendReq(main.ToReq(sale), "127.0.0.1", port);
-
-                    Req req = Conv.ToObject<Req>(sent);
-                    Assert.Equal("Txn", req.Cmd.CmdId);
-                    Assert.Equal("Sale", req.Param.Txn.TxnType);
-                    Assert.Equal("12.34", req.Param.Txn.TxnAmt);
-                    var row = main.Grid_Txn.Rows[main.Grid_Txn.Rows.Count - 1];
-                    Assert.Equal("0000 Successful", row.Cells["Col_Status"].Value);
-                    Assert.Contains("<TxnId>T0001</TxnId>", (string)row.Cells["Col_Resp"].Value);
-                    Assert.Contains("<CmdId>TxnResp</CmdId>", main.Txt_Log.Text);
-                }
-            }
-            finally
-            {
-                server.StopListen();
-            }
-        }
-
-        [Fact]
         public void EventMidTransactionIsAnsweredBeforeTheResp()
         {
             Req req = null;

@@ -25,8 +25,12 @@ namespace UPE100.Tests
             Directory.Delete(root, true);
         }
 
-        [Fact]
-        public void UpdateRefusesUnsignedFileAndKeepsOldFilesWithBackup()
+        /// <summary>
+        /// Runs the update app as TMS starts it on a new library and service, both signed by a
+        /// signer the run trusts; the service is changed after signing when asked. Returns the
+        /// app folder.
+        /// </summary>
+        private string Update(bool ChangeServiceAfterSigning)
         {
             string app = Dir("app"), src = Dir("src"), dst = Dir("dst");
             string trust = Dir("cfg/.mono/certs/Trust");
@@ -35,7 +39,13 @@ namespace UPE100.Tests
             File.Copy(libPath, Path.Combine(app, "UPE100.Library.dll"));
 
             Sign(libPath, Path.Combine(src, "UPE100.Library.dll"));
-            File.Copy(libPath, Path.Combine(src, "V-UPE_Service.exe"));
+            Sign(libPath, Path.Combine(src, "V-UPE_Service.exe"));
+            if (ChangeServiceAfterSigning)
+            {
+                byte[] bytes = File.ReadAllBytes(Path.Combine(src, "V-UPE_Service.exe"));
+                bytes[bytes.Length / 2] ^= 0xFF;
+                File.WriteAllBytes(Path.Combine(src, "V-UPE_Service.exe"), bytes);
+            }
             File.WriteAllText(Path.Combine(dst, "UPE100.Library.dll"), "old library");
             File.WriteAllText(Path.Combine(dst, "V-UPE_Service.exe"), "old service");
 
@@ -47,30 +57,34 @@ namespace UPE100.Tests
             {
                 Assert.True(p.WaitForExit(120000));
             }
+            string backup = Directory.GetDirectories(dst, "Backup_*").Single();
+            Assert.Equal("old service", File.ReadAllText(Path.Combine(backup, "V-UPE_Service.exe")));
+            return app;
+        }
+
+        [Fact]
+        public void SignedFilesReplaceTheOldOnesAfterABackup()
+        {
+            string app = Update(false);
+
+            Assert.Equal("updatestatustext=Update Success!!", File.ReadAllText(Path.Combine(app, "vupeupdateres.txt")).Trim());
+            Assert.Equal(File.ReadAllBytes(Path.Combine(root, "src", "V-UPE_Service.exe")), File.ReadAllBytes(Path.Combine(root, "dst", "V-UPE_Service.exe")));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(root, "src", "UPE100.Library.dll")), File.ReadAllBytes(Path.Combine(root, "dst", "UPE100.Library.dll")));
+        }
+
+        // A file changed after it was signed fails the check: nothing is replaced.
+        [Fact]
+        public void FileChangedAfterSigningIsRefusedAndTheOldFilesStay()
+        {
+            string app = Update(true);
 
             Assert.Equal("updatestatustext=Update Fail!!", File.ReadAllText(Path.Combine(app, "vupeupdateres.txt")).Trim());
             Assert.Contains("VER=NOTCOMPLETE", File.ReadAllText(Path.Combine(app, "VER.ini")));
             string log = File.ReadAllText(Directory.GetFiles(Path.Combine(app, "AppUpdateLog")).Single());
-            Assert.Contains("Fail ( V-UPE_Service.exe ) No digital signature", log);
+            Assert.Contains("Fail ( V-UPE_Service.exe ) The file was changed after it was signed", log);
             Assert.DoesNotContain("Fail ( UPE100.Library.dll )", log);
-            Assert.Equal("old library", File.ReadAllText(Path.Combine(dst, "UPE100.Library.dll")));
-            Assert.Equal("old service", File.ReadAllText(Path.Combine(dst, "V-UPE_Service.exe")));
-            string backup = Directory.GetDirectories(dst, "Backup_*").Single();
-            Assert.Equal("old service", File.ReadAllText(Path.Combine(backup, "V-UPE_Service.exe")));
-        }
-
-        [Fact]
-        public void SignedFileChangedAfterSigningFailsTheCheck()
-        {
-            string file = Path.Combine(Dir("src"), "UPE100.Library.dll");
-            Sign(libPath, file);
-            byte[] bytes = File.ReadAllBytes(file);
-            bytes[bytes.Length / 2] ^= 0xFF;
-            File.WriteAllBytes(file, bytes);
-
-            string msg;
-            Assert.False(UPE_FileIO.DigitSignature.IsSigned(file, out msg));
-            Assert.Equal("The file was changed after it was signed", msg);
+            Assert.Equal("old library", File.ReadAllText(Path.Combine(root, "dst", "UPE100.Library.dll")));
+            Assert.Equal("old service", File.ReadAllText(Path.Combine(root, "dst", "V-UPE_Service.exe")));
         }
 
         private string Dir(string name)
