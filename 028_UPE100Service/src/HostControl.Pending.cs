@@ -28,15 +28,22 @@ namespace UPE100Service
         }
 
         /// <summary>
+        /// The host call failed for want of the host (1002/1003).
+        /// </summary>
+        private static bool HostUnreached(Resp Txn_Resp)
+        {
+            return Txn_Resp.Cmd.StatusCode == StatusCodePool.Comm_Timeout_1002 || Txn_Resp.Cmd.StatusCode == StatusCodePool.Comm_Error_1003;
+        }
+
+        /// <summary>
         /// After the host call, while CardInfo still holds the card: a transaction that did not
         /// reach the host (1002/1003), within the amount limit and with fewer than the count
         /// limit pending, is stored under a TxnId of the service and answered deferred.
         /// </summary>
         private void DeferTxn(Req Txn_Req, ref Resp Txn_Resp, bool IsFallback)
         {
-            string Status = Txn_Resp.Cmd.StatusCode;
             double Amt;
-            if (!PendingMode || (Status != StatusCodePool.Comm_Timeout_1002 && Status != StatusCodePool.Comm_Error_1003)
+            if (!PendingMode || !HostUnreached(Txn_Resp)
                 || !double.TryParse(Txn_Req.Param.Txn.TxnAmt, NumberStyles.Number, CultureInfo.InvariantCulture, out Amt)
                 || Amt > Info.DA_AmtLimit || Info.db.QueryTxn_PendingCnt() >= Info.DA_TxnCntLimit)
             {
@@ -71,7 +78,7 @@ namespace UPE100Service
                 HostCall(Txn_Req, ref Txn_Resp, RestoreCard(Row, Txn_Req.Param.Txn));
 
                 string Status = Txn_Resp.Cmd.StatusCode;
-                if (Status == StatusCodePool.Comm_Timeout_1002 || Status == StatusCodePool.Comm_Error_1003)
+                if (HostUnreached(Txn_Resp))
                 {
                     WriteLog("Pending : " + Row["TxnId_UPE"] + " not sent, " + Status);
                     return;

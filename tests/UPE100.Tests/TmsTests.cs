@@ -67,6 +67,17 @@ namespace UPE100.Tests
             return server;
         }
 
+        /// <summary>
+        /// TMS.ini names the stand-in on loopback and the terminal.
+        /// </summary>
+        private static void PointTmsAt(int Port, string TerminalID)
+        {
+            var tms = new clsIniFile(Bin + "TMS.ini", true);
+            tms.WriteString("System", "IP", "127.0.0.1");
+            tms.WriteInt("System", "Port", Port);
+            tms.WriteString("System", "TerminalID", TerminalID);
+        }
+
         [Fact]
         public void ParameterDownloadFromStandInWritesMappedIniKeys()
         {
@@ -78,10 +89,7 @@ namespace UPE100.Tests
             TmsStandIn.TmsServer server = StartStandIn(root);
             try
             {
-                var tms = new clsIniFile(Bin + "TMS.ini", true);
-                tms.WriteString("System", "IP", "127.0.0.1");
-                tms.WriteInt("System", "Port", server.Port);
-                tms.WriteString("System", "TerminalID", "T0000001");
+                PointTmsAt(server.Port, "T0000001");
                 // The service builds its payment host (demo) before the download, reloads
                 // Payment.ini after it and reads UPE100.ini PaymentType last.
                 SysInfo.Info.CardReaderType = SysInfo.eCardReaderType.None;
@@ -121,10 +129,7 @@ namespace UPE100.Tests
             TmsStandIn.TmsServer server = StartStandIn(root);
             try
             {
-                var tms = new clsIniFile(Bin + "TMS.ini", true);
-                tms.WriteString("System", "IP", "127.0.0.1");
-                tms.WriteInt("System", "Port", server.Port);
-                tms.WriteString("System", "TerminalID", "T0000009");
+                PointTmsAt(server.Port, "T0000009");
 
                 Assert.True(new TMS_Control().ParameterDownload_http().Wait(60000));
 
@@ -155,10 +160,7 @@ namespace UPE100.Tests
             TmsStandIn.TmsServer server = StartStandIn(root);
             try
             {
-                var tms = new clsIniFile(Bin + "TMS.ini", true);
-                tms.WriteString("System", "IP", "127.0.0.1");
-                tms.WriteInt("System", "Port", server.Port);
-                tms.WriteString("System", "TerminalID", "T0000001");
+                PointTmsAt(server.Port, "T0000001");
 
                 Assert.True(new TMS_Control().ProgramDownload_http().Wait(60000));
 
@@ -271,10 +273,7 @@ namespace UPE100.Tests
             TmsStandIn.TmsServer server = StartStandIn(root);
             try
             {
-                var tms = new clsIniFile(Bin + "TMS.ini", true);
-                tms.WriteString("System", "IP", "127.0.0.1");
-                tms.WriteInt("System", "Port", server.StartIso(0));
-                tms.WriteString("System", "TerminalID", "T0000001");
+                PointTmsAt(server.StartIso(0), "T0000001");
                 var control = new TMS_Control();
                 Assert.True(control.ParameterDownload());
 
