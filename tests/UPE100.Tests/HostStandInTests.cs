@@ -185,6 +185,9 @@ namespace UPE100.Tests
                         // The stand-in declines a request with no card: the keyed number must reach it.
                         SaleThenVoid(send, KeyedSale("12.00"));
                         Assert.Contains("<AcctNum>4111111111111111</AcctNum>", gateway.Seen);
+                        // IndustryType=0: the ids come from [FirstData_Retail].
+                        Assert.Contains("<TermID>00000001</TermID>", gateway.Seen);
+                        Assert.Contains("<MerchID>RCTST0000000001</MerchID>", gateway.Seen);
 
                         // Start from an empty batch (DbCtrlTests stores sales), then two closes, each
                         // with a new sale: the first close's records are not uploaded again.
