@@ -630,7 +630,7 @@ namespace VALNOTIX
             {
                 dbg_info_console(string.Format("[CMD][libTORLERIX_PackSend]: BLP:{0}", BLP));
                 dbg_info_console("[CMD][libTORLERIX_PackSend][CMD]:" + BitConverter.ToString(CMD));
-                dbg_info_console("[CMD][libTORLERIX_PackSend][DATA]:" + BitConverter.ToString(data));
+                dbg_info_console("[CMD][libTORLERIX_PackSend][DATA]:" + ((data != null) ? BitConverter.ToString(data) : ""));
             }
 
             input_data = new byte[cmd_len + Data_len];
@@ -708,7 +708,7 @@ namespace VALNOTIX
                     while (!dev_close)
                     {
                         int rcv = MSG.libTORLERIX_LINK_DataRcv();
-                        if (rcv == 0 || (MSG.async_data[0] == 0))
+                        if (rcv <= 0 || (MSG.async_data[0] == 0))
                         {
 
                         }
