@@ -221,6 +221,8 @@ namespace USB_DETECT
         public static extern bool ReadFile(IntPtr hndRef, [Out] byte[] buffer, int numberOfBytesToRead, out int numberOfBytesRead, ref OVERLAPPED flag);
         [DllImport("kernel32.dll")]
         public static extern uint GetLastError();
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool CancelIo(IntPtr hFile);
         [DllImport("winusb.dll", SetLastError = true)]
         internal static extern bool WinUsb_Initialize(IntPtr DeviceHandle, ref IntPtr InterfaceHandle);
 
@@ -417,7 +419,7 @@ namespace USB_DETECT
 
             reportType = HIDP_REPORT_TYPE.HidP_Feature;
             buffer = new byte[(int)OpenCapabilities.FeatureReportByteLength];
-            if (OpenCapabilities.NumberOutputButtonCaps != 0)
+            if (OpenCapabilities.NumberFeatureButtonCaps != 0)
             {
                 // numCaps goes in as the array capacity and comes back as the count filled. The
                 // TryParse only copies the Int16 count into an Int32.
@@ -463,10 +465,11 @@ namespace USB_DETECT
         {
             try
             {
-                // The whole report is zeroed, so bytes past the payload go out as 0. A payload
-                // longer than the feature length minus one throws on the copy, and nothing is
-                // sent.
+                // The report is zeroed apart from the report ID in byte 0, so bytes past the
+                // payload go out as 0. A payload longer than the feature length minus one throws
+                // on the copy, and nothing is sent.
                 Array.Clear(buffer, 0, buffer.Length);
+                buffer[0] = ReportID;
                 for (int n = 0; n < data.Length; n++)
                 {
                     buffer[n + 1] = Convert.ToByte(data[n]);
@@ -614,6 +617,7 @@ namespace USB_DETECT
             // This thread opens its own handle through USBMSRHandle (ar[0] is the handle, ar[1]
             // the caps), separate from OpenHIDHandle, and closes it on exit.
             List<object> ar = new GetHIDHandle().USBMSRHandle();
+            GCHandle pin = GCHandle.Alloc(ep1_buffer, GCHandleType.Pinned);
 
             try
             {
@@ -661,6 +665,15 @@ namespace USB_DETECT
             }
             catch
             {
+            }
+            finally
+            {
+                if (WaitingForIO)
+                {
+                    CancelIo((IntPtr)ar[0]);
+                    GetOverlappedResult((IntPtr)ar[0], ref HIDOverlapped, out NoBytesRead, true);
+                }
+                pin.Free();
             }
 
             if (ar.Count>0) CloseHandle((IntPtr)ar[0]);
