@@ -780,6 +780,7 @@ namespace VALNOTIX
                                 {
                                     if (j % 2 == 0 && once_ri_index < data_r.Length) data_r[once_ri_index++] = temp_array[j];
                                 }
+                                string_in = "";
                             }
                             // After data has arrived, each timeout divides the allowance by a
                             // growing divisor (2, 3, 4, …), so the read ends quickly once the
@@ -1034,6 +1035,11 @@ namespace VALNOTIX
                     Array.Copy(return_Data, output, return_Data.Length);
 
                     ret = cot;
+                }
+                else
+                {
+                    return_Data = new byte[0];
+                    ret = 0;
                 }
                 foreach (byte tmp in return_Data)
                 {
