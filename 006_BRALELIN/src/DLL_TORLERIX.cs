@@ -103,9 +103,8 @@ namespace BRALELIN
                 return false;
 
             Int32 reval = torlerix.libTORLERIX_HostPollCMD("CTL_TRXN_ACT", cmd, cmd.Length);
-            // Only the first reply byte is checked here. An empty reply would throw
-            // IndexOutOfRangeException, not return false.
-            if (torlerix.out_data[0] == 0x5E)
+            // Only the first reply byte is checked here. An empty reply returns false.
+            if ((torlerix.out_data.Length > 0) && (torlerix.out_data[0] == 0x5E))
             {
                 int a = torlerix.libTORLERIX_COM_ASYNC_READ(TORLERIX_Async_Handler);
 
@@ -139,8 +138,8 @@ namespace BRALELIN
         }
 
         /// <summary>
-        /// Always sends the fixed five-byte payload 01 01 00 00 00, whatever data holds. The raw
-        /// reply is handed back in c9data even when the call fails.
+        /// Sends data, or the five-byte payload 01 01 00 00 00 when data is null. The raw reply is
+        /// handed back in c9data even when the call fails.
         /// </summary>
         public bool DET_DEK_command(byte[] data,out byte[] c9data)
         {
@@ -151,10 +150,10 @@ namespace BRALELIN
                 speedmod = new byte[] { 0x01,0x01,0x00,0x00,0x00 };
             }
             else
-            { }
+            { speedmod = data; }
             Int32 reval = torlerix.libTORLERIX_HostPollCMD("DET_DEK_SIGNAL", speedmod, speedmod.Length); //note: C9 for No Keyboard Speed mode
             c9data = torlerix.out_data;
-            if (torlerix.out_data[0] == 0x5E)
+            if ((torlerix.out_data.Length > 0) && (torlerix.out_data[0] == 0x5E))
             {
                 int a = torlerix.libTORLERIX_COM_ASYNC_READ(TORLERIX_Async_Handler);
 
@@ -264,7 +263,7 @@ namespace BRALELIN
 
         public bool IsOpen
         {
-            get;
+            get { return syledor680open; }
         }
 
         public int LastError
