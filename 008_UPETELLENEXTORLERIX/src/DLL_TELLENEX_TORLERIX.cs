@@ -113,8 +113,8 @@ namespace UPE_TELLENEX_TORLERIX
 
             torlerix.libTORLERIX_HostPollCMD("CTL_TRXN_ACT", cmd, cmd.Length);
 
-            // out_data is indexed without a length check, so an empty reply would throw here.
-            if (torlerix.out_data[0] == 0x5E)
+            // An empty reply counts as failure.
+            if (torlerix.out_data.Length > 0 && torlerix.out_data[0] == 0x5E)
             {
                 // After a command is accepted, an async read is started. Later device data arrives
                 // via TORLERIX_Async_Handler, always tagged as EMV.
@@ -153,7 +153,7 @@ namespace UPE_TELLENEX_TORLERIX
         public bool DET_DEK_command(byte[] data, out byte[] c9data)
         {
             c9data = new byte[] { };
-            byte[] data1 = new byte[] { 0x01, 0x01, 0x00, 0x00, 0x00 };
+            byte[] data1 = data;
             if (data == null)
             {
                 data1 = new byte[] { 0x01, 0x01, 0x00, 0x00, 0x00 };
@@ -165,7 +165,7 @@ namespace UPE_TELLENEX_TORLERIX
             c9data = torlerix.out_data;
             
             // Only a reply whose first byte is 0x5E starts the async read and yields true.
-            if (torlerix.out_data[0] == 0x5E)
+            if (torlerix.out_data.Length > 0 && torlerix.out_data[0] == 0x5E)
             {
                 torlerix.libTORLERIX_COM_ASYNC_READ(TORLERIX_Async_Handler);
             }
