@@ -377,7 +377,10 @@ namespace SYLEDOR.PacketCommand
 
                 // Only the replies "J40" and "J4F" let the loop advance to the next block.
                 if (string.Compare(Encoding.ASCII.GetString(buffer), "J40") != 0 && string.Compare(Encoding.ASCII.GetString(buffer), "J4F") != 0)
+                {
+                    status = -10;
                     break;
+                }
 
                 offset = offset + length;
                 block_number++;
@@ -990,7 +993,7 @@ namespace SYLEDOR.PacketCommand
                     ret = ReadPacket(out buffer, PktType.STX);
                     ReadTimeout = 250;
 
-                    if (ret == 0)
+                    if (ret <= 0)
                     {
                         sr.Close();
                         return -3;
@@ -1033,7 +1036,7 @@ namespace SYLEDOR.PacketCommand
             ret = ReadPacket(out buffer, PktType.STX);
             ReadTimeout = 250;
 
-            if (ret == 0)
+            if (ret <= 0)
             {
                 sr.Close();
                 return -3;
