@@ -520,6 +520,7 @@ namespace SYLEDOR.PacketCommand
 
             int rc = WritePacket(true, PktType.SI, Encoding.ASCII.GetBytes("1C"), Encoding.ASCII.GetBytes(""));
             rc = ReadPacket(out RcvData, PktType.SI); // rc is data length
+            SioPutc(ACK);
             ReadByte(); // skip EOT.
 
             return rc;
@@ -1033,11 +1034,10 @@ namespace SYLEDOR.PacketCommand
 
 
             {
-                // BitConverter.GetBytes on an int writes four bytes in machine byte order, so each
-                // of mPktType, KeyID and KeyID2nd goes out as four raw bytes, not as ASCII digits.
-                Byte[] t1 = BitConverter.GetBytes(mPktType);
+                // Each of mPktType, KeyID and KeyID2nd goes out as its ASCII decimal digits.
+                Byte[] t1 = Encoding.ASCII.GetBytes(mPktType.ToString());
                 temp = CombomBinaryArray(t1, SeqNo);
-                Byte[] t2 = BitConverter.GetBytes(KeyID);
+                Byte[] t2 = Encoding.ASCII.GetBytes(KeyID.ToString());
                 temp = CombomBinaryArray(temp, t2);
 
 
@@ -1047,7 +1047,7 @@ namespace SYLEDOR.PacketCommand
                 temp = CombomBinaryArray(temp, SessionKey);
 
 
-                Byte[] t3 = BitConverter.GetBytes(KeyID2nd);
+                Byte[] t3 = Encoding.ASCII.GetBytes(KeyID2nd.ToString());
                 temp = CombomBinaryArray(temp, t3);
 
 
