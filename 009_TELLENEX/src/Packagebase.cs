@@ -449,9 +449,9 @@ namespace SYLEDOR.PacketCommand
                         ReadTimeout = 100000;
                         zAns = ReadPacket(out buffer, PktType.STX);
                         ReadTimeout = 250;
-                        // ReadPacket returning 0 is treated as no usable reply; negative values
-                        // are not checked here.
-                        if (zAns == 0) return -3;
+                        // A ReadPacket result of 0 (no usable reply) or below (an error) ends the
+                        // load.
+                        if (zAns <= 0) return -3;
 
                         sep_count = 0;
                         count++;
@@ -477,7 +477,7 @@ namespace SYLEDOR.PacketCommand
                 ReadTimeout = 100000;
                 zAns = ReadPacket(out buffer, PktType.STX);
                 ReadTimeout = 250;
-                if (zAns == 0) return -3;
+                if (zAns <= 0) return -3;
 
                 sr.Close();
                 // On success the length of the last reply is returned, not 0.
@@ -504,10 +504,9 @@ namespace SYLEDOR.PacketCommand
                 while (!sr.EndOfStream)
                 {
                     first_data = sr.ReadLine();
-                    // A blank line here skips without advancing data_temp, so the loop keeps
-                    // re-checking the same blank text while reading on; records after it are not
-                    // parsed.
-                    if (data_temp.Trim() == "") continue;   //if null -> read next line
+                    // A blank line is skipped and data_temp advances to the next line, so records
+                    // after it are still parsed.
+                    if (data_temp.Trim() == "") { data_temp = first_data; continue; }   //if null -> read next line
 
                     in_data = data_temp.Split(new char[] { ' ' });
                     if (in_data.Length != 2)
