@@ -311,7 +311,7 @@ namespace SYLEDOR.PacketCommand
                     // '<' and the last with '>'. Parts 1 and 3 are not read.
                     if (temp.Length == 6 && temp[0][0] == '<' && temp[5][0] == '>')
                     {
-                        if (temp[0].Length != 0)
+                        if (temp[0].Length > 1)
                         {
                             // In the track 1 part, characters 1 and 2 are the layouts, 7 is the
                             // decode result, 8 is the Luhn result, and the text starts at 9.
@@ -377,7 +377,7 @@ namespace SYLEDOR.PacketCommand
                         }
                         else
                         {
-                            for (int i = 0; i < 3; ++i)
+                            for (int i = 0; i < 3 && i < temp.Length; ++i)
                             {
                                 // Fields shorter than two characters leave that track's bytes at
                                 // zero and its contents null.
