@@ -271,9 +271,10 @@ namespace TELLENEX
                         {
                             if (_DebugMode) Debug.WriteLine("Load CAPK: Success.");
                         }
-                        else if (str_respond.Substring(4, 1) == "1")
+                        else
                         {
                             if (_DebugMode) Debug.WriteLine(str_respond);
+                            return -1;
                         }
                     }
                     else
@@ -395,9 +396,10 @@ namespace TELLENEX
                         {
                             if (_DebugMode) Debug.WriteLine("Load CAPK: Success.");
                         }
-                        else if (str_respond.Substring(4, 1) == "1")
+                        else
                         {
                             if (_DebugMode) Debug.WriteLine(str_respond);
+                            return -1;
                         }
                     }
                     else
@@ -1204,10 +1206,9 @@ namespace TELLENEX
         {
             byte[] TxPackage = new byte[0];
 
-            // The reply is never read. TxPackage stays empty, so the comparison below never
-            // matches and this method returns ExecFail unless r equals PacketNotAccepted.
-            int r = this.WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("96" + KeySet));
-            if (r == PacketNotAccepted)
+            // The reply is read into TxPackage and must echo "96" plus the key set number.
+            int r = this.Getter(PktType.STX, Encoding.ASCII.GetBytes("96" + KeySet), Encoding.ASCII.GetBytes(""), out TxPackage);
+            if (r != 0 || TxPackage == null)
                 return this.ExecFail;
             if (string.Compare(Encoding.ASCII.GetString(TxPackage), "96" + KeySet) == 0)
                 return 0;
