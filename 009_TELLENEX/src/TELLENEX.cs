@@ -199,7 +199,7 @@ namespace SYLEDOR.PacketCommand
 
             string[] dataArr = System.Text.Encoding.ASCII.GetString(data).Split('|');
             //data=<@@@000000~@2@000000>|2052E97D8768|@@|@@|@@|2C15CA51B1F5D035B875E86AE52129F9>
-            if (dataArr.Length == 6 && dataArr[0][0] == '<' && dataArr[5][0] == '>')
+            if (dataArr.Length == 6 && dataArr[0][0] == '<' && dataArr[5].EndsWith(">"))
             {
                 if (dataArr[0].Length != 0)
                 {
