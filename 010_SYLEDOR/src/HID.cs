@@ -650,9 +650,12 @@ namespace SYLEDOR
                     // The length includes byte 0, the report id, which is always left as zero.
                     WriteBuffer = new byte[FindHIDCapabilities.FeatureReportByteLength];
 
-                    QueueInThread = new Thread(new ThreadStart(BufferMaintainThread));
-                    QueueInThread.IsBackground = true;
-                    QueueInThread.Start();
+                    if (QueueInThread == null || !QueueInThread.IsAlive)
+                    {
+                        QueueInThread = new Thread(new ThreadStart(BufferMaintainThread));
+                        QueueInThread.IsBackground = true;
+                        QueueInThread.Start();
+                    }
 
                     if (hasHidInput)
                     {
@@ -792,7 +795,7 @@ namespace SYLEDOR
 
                 byte LRCValue = 0;
 
-                byte[] ASCII = Encoding.ASCII.GetBytes(data);
+                byte[] ASCII = Encoding.GetEncoding(28591).GetBytes(data);
 
                 // The frame adds four bytes to the data: the report id, the STX or SI byte, the
                 // ETX or SO byte, and the LRC. The data must therefore fit in the feature report
@@ -842,8 +845,6 @@ namespace SYLEDOR
             bool IsRead;
             Element element = null;
 
-            List<Element> ElementList = new List<Element>();
-
             while (true)
             {
                 IsRead = false;
@@ -852,27 +853,38 @@ namespace SYLEDOR
                     ElementCount = ReadBufferQueue.Count;
                     if (ElementCount != 0)
                     {
-                        element = ReadBufferQueue.Dequeue();
-
-                        Debug.WriteLine("BufferMaintainThread: Dequeue " + Encoding.ASCII.GetString(element.data));
+                        element = ReadBufferQueue.Peek();
                         IsRead = true;
                     }
                 }
 
-                if (IsRead) ElementList.Add(element);
-
-                if (ElementList.Any())
+                if (IsRead)
                 {
-                    if (ElementList.Last().Type == ElementType.PKT_SI && !ElementList.Last().IsSIAndGotEOT)
+                    if (element.Type == ElementType.PKT_SI && !element.IsSIAndGotEOT)
                     {
-                        if (CheckEOT(1000)) ElementList.Last().IsSIAndGotEOT = true;
+                        if (CheckEOT(1000)) element.IsSIAndGotEOT = true;
                     }
 
+                    // The element stays in ReadBufferQueue until it is delivered.
+                    IsRead = false;
                     if (DataReceived != null && DataEventEnabled.WaitOne(10))
                     {
                         DataEventEnabled.Set();
 
-                        if (ElementList[0].Type == ElementType.PKT_SI && !ElementList[0].IsSIAndGotEOT)
+                        lock (_ReadBufferLock)
+                        {
+                            if (ReadBufferQueue.Count != 0 && ReadBufferQueue.Peek() == element)
+                            {
+                                ReadBufferQueue.Dequeue();
+                                Debug.WriteLine("BufferMaintainThread: Dequeue " + Encoding.ASCII.GetString(element.data));
+                                IsRead = true;
+                            }
+                        }
+                    }
+
+                    if (IsRead)
+                    {
+                        if (element.Type == ElementType.PKT_SI && !element.IsSIAndGotEOT)
                         {
                             lock (LastErrorLock) { LastError = NoRecvEOTInSITransmission; }
                         }
@@ -887,11 +899,9 @@ namespace SYLEDOR
                         // thread through Invoke. Any other handler runs on this background thread.
                         Control obj = DataReceived.Target as Control;
                         if (obj != null)
-                            obj.Invoke(DataReceived, new object[] { ElementList[0].Type, ElementList[0].data });
+                            obj.Invoke(DataReceived, new object[] { element.Type, element.data });
                         else
-                            DataReceived(ElementList[0].Type, ElementList[0].data);
-
-                        ElementList.RemoveAt(0);
+                            DataReceived(element.Type, element.data);
                     }
                 }
 
@@ -928,6 +938,9 @@ namespace SYLEDOR
             flag.OffsetHigh = 0;
 
             pBuffer = new byte[FindHIDCapabilities.InputReportByteLength];
+            // The driver fills the buffer after ReadFile returns, so it stays pinned from here on:
+            // the thread ends by Abort, possibly with a read still pending.
+            GCHandle pBufferPin = GCHandle.Alloc(pBuffer, GCHandleType.Pinned);
             pBuffer[0] = 0;
             Console.WriteLine("read handle is " + FindHIDHandle.ToInt32() + " " +
                 ((int)FindHIDCapabilities.InputReportByteLength).ToString());
@@ -1059,9 +1072,9 @@ namespace SYLEDOR
                             //need to wait until response is ready
                             //Notice: ABNormal single-response procedure was not to be handled
 
+                            ACKorNACK = element.data[0];
                             if (NeedtoBeAcked.WaitOne(1000))
                                 GetACKorNACK.Set();
-                            ACKorNACK = element.data[0];
 
                             if (element.data[0] == ACK)
                             {
@@ -1345,8 +1358,8 @@ namespace SYLEDOR
 
         internal int WritePacket(bool IsSync, PktType type, byte[] MsgId, byte[] data)
         {
-            string msgId = Encoding.ASCII.GetString(MsgId);
-            string Data = Encoding.ASCII.GetString(data);
+            string msgId = Encoding.GetEncoding(28591).GetString(MsgId);
+            string Data = Encoding.GetEncoding(28591).GetString(data);
             int ret = 0;
 
             lock (SendMessageLock)
