@@ -229,6 +229,12 @@ namespace SYLEDOR
         /// </summary>
         public bool Open()
         {   
+            if ((QueueInThread.ThreadState & (System.Threading.ThreadState.Stopped | System.Threading.ThreadState.Aborted | System.Threading.ThreadState.AbortRequested)) != 0)
+            {
+                QueueInThread = new Thread(BufferMaintainThread);
+                QueueInThread.IsBackground = true;
+                QueueInThread.Start();
+            }
             SerialPort.DtrEnable = true;
             SerialPort.RtsEnable = true;
             SerialPort.Handshake = Handshake.None;
@@ -251,6 +257,7 @@ namespace SYLEDOR
         public void Close()
         {
             SerialPort.Close();
+            SerialPort.DataReceived -= new SerialDataReceivedEventHandler(rx_handler);
             QueueInThread.Abort();
             PID = 0;
         }
@@ -351,7 +358,7 @@ namespace SYLEDOR
                 int IdxBuff;
                 int IdxCmd;
                 byte LRC = 0;
-                byte[] cmdBytes = System.Text.Encoding.ASCII.GetBytes(data);
+                byte[] cmdBytes = System.Text.Encoding.GetEncoding(28591).GetBytes(data);
                 
                 if (cmdBytes.Length == 0)
                     return false;
@@ -403,16 +410,15 @@ namespace SYLEDOR
         }
 
         /// <summary>
-        /// Moves queued elements into a local list and delivers them in order, one per cycle. An SI
-        /// packet is held for up to 1000 ms waiting for its EOT. If it is delivered without one,
-        /// LastError is set to NoRecvEOTInSITransmission.
+        /// Delivers queued elements in order, one per cycle, taking each from the queue only when it
+        /// is delivered. An SI packet is held for up to 1000 ms waiting for its EOT. If it is
+        /// delivered without one, LastError is set to NoRecvEOTInSITransmission.
         /// </summary>
         private void BufferMaintainThread()
         {
             int QueueCnt;
             bool bTriger;
             Element element = null;
-            List<Element> LocalQueue = new List<Element>();
 
             while (true)
             {
@@ -422,31 +428,41 @@ namespace SYLEDOR
                     QueueCnt = ReadBufferQueue.Count;
                     if(QueueCnt != 0)
                     {
-                        element = ReadBufferQueue.Dequeue();
-                        Debug.WriteLine("BufferMaintainThread: Dequeue " + Encoding.ASCII.GetString(element.data));
+                        element = ReadBufferQueue.Peek();
                         bTriger = true;
                     }
                 }
 
                 if (bTriger)
-                    LocalQueue.Add(element);
-
-                if (LocalQueue.Any())
                 {
-                    if(LocalQueue.Last().Type == ElementType.PKT_SI && !LocalQueue.Last().IsSIAndGotEOT)
+                    if(element.Type == ElementType.PKT_SI && !element.IsSIAndGotEOT)
                     {
                         // Get EOT Sync to update PKT_SI IsSIAndGotEOT flag
                         if (CheckEOT(1000))
-                            LocalQueue.Last().IsSIAndGotEOT = true;
+                            element.IsSIAndGotEOT = true;
                     }
 
                     // The gate is only tested while a subscriber exists. Without one, elements
-                    // stay in LocalQueue.
+                    // stay in ReadBufferQueue.
+                    bTriger = false;
                     if (DataReceived != null && DataEventEnabled.WaitOne(10))
                     {
                         DataEventEnabled.Set();
 
-                        if (LocalQueue[0].Type == ElementType.PKT_SI && !LocalQueue[0].IsSIAndGotEOT)
+                        lock (_ReadBufferLock)
+                        {
+                            if (ReadBufferQueue.Count != 0 && ReadBufferQueue.Peek() == element)
+                            {
+                                ReadBufferQueue.Dequeue();
+                                Debug.WriteLine("BufferMaintainThread: Dequeue " + Encoding.ASCII.GetString(element.data));
+                                bTriger = true;
+                            }
+                        }
+                    }
+
+                    if (bTriger)
+                    {
+                        if (element.Type == ElementType.PKT_SI && !element.IsSIAndGotEOT)
                         {
                             lock (LastErrorLock)
                             {
@@ -467,11 +483,9 @@ namespace SYLEDOR
                         // Invoke blocks this thread until the UI thread has run the handler, so
                         // delivery keeps its order.
                         if (targetControl != null)
-                            targetControl.Invoke(this.DataReceived, new Object[] { LocalQueue[0].Type, LocalQueue[0].data });
+                            targetControl.Invoke(this.DataReceived, new Object[] { element.Type, element.data });
                         else
-                            DataReceived(LocalQueue[0].Type, LocalQueue[0].data);
-
-                        LocalQueue.RemoveAt(0);
+                            DataReceived(element.Type, element.data);
                     }
                 }
 
@@ -781,8 +795,8 @@ namespace SYLEDOR
         }
         internal int WritePacket(bool IsSync, PktType type, byte[] MsgId, byte[] data)
         {
-            string cmd = Encoding.ASCII.GetString(MsgId);
-            string param = Encoding.ASCII.GetString(data);
+            string cmd = Encoding.GetEncoding(28591).GetString(MsgId);
+            string param = Encoding.GetEncoding(28591).GetString(data);
             int result = 0;
 
             // Serialises writers, so only one command waits for its ACK at a time.
@@ -870,7 +884,7 @@ namespace SYLEDOR
         }
 
         /// <summary>
-        /// Clears only the queue. An element already taken by the delivery thread is still
+        /// Clears the queue. An element the delivery thread is already handing on is still
         /// delivered.
         /// </summary>
         internal void DiscardInBuffer()
