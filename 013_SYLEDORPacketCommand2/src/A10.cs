@@ -409,7 +409,7 @@ namespace SYLEDOR.PacketCommand
 			result = 0;
 			// Each pass sends one J4 chunk. It stops on the first negative Getter result, a null
 			// reply, or a reply other than "J40" or "J4F". A reply that breaks the loop that way
-			// leaves result at 0 from Getter and is reported as success.
+			// is reported as a failure.
 			for (; result == 0 && count < total_length; count += ilen, i++)
 			{
 				// Set before the frame is built so that any early break reports -10.
@@ -507,6 +507,7 @@ namespace SYLEDOR.PacketCommand
 				if(String.Compare((Encoding.ASCII.GetString(buffer)), "J40") != 0 &&
 					String.Compare((Encoding.ASCII.GetString(buffer)), "J4F") != 0)
 				{
+					result = -10;
 					break;
 				}
 			}
@@ -1082,7 +1083,7 @@ namespace SYLEDOR.PacketCommand
             }
 			byte[] buffer = null;
             int ret =	Getter(PktType.SI, Encoding.ASCII.GetBytes("05"), Encoding.ASCII.GetBytes(serial), out buffer);
-            if (buffer.Length <= 18 && Encoding.ASCII.GetString(buffer) == "05" + serial)
+            if (buffer != null && buffer.Length <= 18 && Encoding.ASCII.GetString(buffer) == "05" + serial)
             {
                 return true;
             }
@@ -1100,7 +1101,7 @@ namespace SYLEDOR.PacketCommand
             serial = "";
 			byte[] buffer = null;
             int ret = Getter(PktType.SI, Encoding.ASCII.GetBytes("06"), Encoding.ASCII.GetBytes(""), out buffer);
-            if (buffer.Length <= 18 && Encoding.ASCII.GetString(buffer).Substring(0, 2) == "06")
+            if (buffer != null && buffer.Length >= 2 && buffer.Length <= 18 && Encoding.ASCII.GetString(buffer).Substring(0, 2) == "06")
             {
                 // The returned string still starts with the "06" reply code.
                 serial = Encoding.ASCII.GetString(buffer);
@@ -1321,7 +1322,7 @@ namespace SYLEDOR.PacketCommand
                         ReadTimeout = 100000;
 						i_ret = ReadPacket(out buffer, PktType.STX);
                         ReadTimeout = 250;
-						if (i_ret == 0)
+						if (i_ret <= 0)
 						{
 							sr.Close();
 							return -3;
@@ -1363,7 +1364,7 @@ namespace SYLEDOR.PacketCommand
             ReadTimeout = 100000;
 			int i_ret1 = ReadPacket(out buffer, PktType.STX);
             ReadTimeout = 250;
-			if (i_ret1 == 0)
+			if (i_ret1 <= 0)
 			{
 				sr.Close();
 				return -3;
