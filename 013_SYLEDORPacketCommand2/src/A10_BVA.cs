@@ -403,6 +403,7 @@ namespace SYLEDOR.PacketCommand
                 }
                 else if (string.Compare(Encoding.ASCII.GetString(buffer), "J40")!=0 && string.Compare(Encoding.ASCII.GetString(buffer), "J4F") != 0)
                 {
+                    ret = -10;
                     break;
                 }
                 sendbuf_pos += linebytes;
@@ -1059,7 +1060,7 @@ namespace SYLEDOR.PacketCommand
                         ReadTimeout = 100000;
                         ret = ReadPacket(out buffer, PktType.STX);
                         ReadTimeout = 250;
-                        if (ret == 0) return CommandFail;
+                        if (ret <= 0) return CommandFail;
                         rulelen = 0;
                         i++;
                         // Setting the string to null is fine because the next += treats null as
@@ -1097,7 +1098,7 @@ namespace SYLEDOR.PacketCommand
                 ReadTimeout = 100000;
                 ret = ReadPacket(out buffer, PktType.STX);
                 ReadTimeout = 250;
-                if (ret == 0) return CommandFail;
+                if (ret <= 0 || buffer == null) return CommandFail;
                 return buffer.Length;
             }
         }
