@@ -279,8 +279,8 @@ namespace SYLEDOR.PacketCommand
 
                     var respond = Encoding.UTF8.GetString(receive_buf);
 
-                    // A reply must echo this block's index. A status of '1' is only logged and
-                    // does not stop the upload, while any other status character aborts it.
+                    // A reply must echo this block's index. A status other than '0' aborts the
+                    // upload.
                     if ((ret >= 5) && respond.Substring(0, 4) == "T04" + packindex.ToString())
                     {
                         if (respond.Substring(4, 1) == "0")
@@ -292,6 +292,7 @@ namespace SYLEDOR.PacketCommand
                         {   // fail
                             if (PackageBase_Protocol._DebugMode)
                                 Debug.WriteLine(respond);
+                            return -1;
                         }
                         else
                         {    // fail
@@ -430,6 +431,7 @@ namespace SYLEDOR.PacketCommand
                         {   // fail
                             if (PackageBase_Protocol._DebugMode)
                                 Debug.WriteLine(respond);
+                            return -1;
                         }
                         else
                         {    // fail
@@ -1559,9 +1561,9 @@ namespace SYLEDOR.PacketCommand
                             Array.Copy(data, data.Length - 47, SPada.Field14, 0, 20);
                             Array.Copy(data, data.Length - 27, SPada.Field15, 0, 20);
                         }
-                        // This copy runs in both cases, so when Field9 is not "00" it replaces the
-                        // Field14 value taken 47 bytes from the end.
-                        Array.Copy(data, data.Length - 27, SPada.Field14, 0, 20);
+                        // Otherwise only the trailer is taken into Field14.
+                        else
+                            Array.Copy(data, data.Length - 27, SPada.Field14, 0, 20);
                     }
                     break;
 
@@ -1705,10 +1707,9 @@ namespace SYLEDOR.PacketCommand
         public int SelectDUKPTKeySet(int KeySet)
         {
             byte[] buffer = new byte[0];
-            // buffer is never filled from the pad, so the comparison against the echoed command
-            // never matches and the method returns ExecFail unless the write is refused.
-            int ret = WritePacket(true, PktType.STX, Encoding.ASCII.GetBytes("96" + KeySet.ToString()));
-            if (ret == PacketNotAccepted)
+            // The pad's reply is read into buffer and compared against the echoed command.
+            int ret = Getter(PktType.STX, Encoding.ASCII.GetBytes("96" + KeySet.ToString()), Encoding.ASCII.GetBytes(""), out buffer);
+            if (ret != 0 || buffer == null)
                 return ExecFail;
             if (String.Compare(Encoding.ASCII.GetString(buffer), "96" + KeySet.ToString()) == 0)
                 return 0;
