@@ -214,10 +214,14 @@ namespace SYLEDOR.PacketCommand
                     InstanceofHID.SearchForHidDevice(0, 3, HID.OpenHIDMode.Search);
                     if (InstanceofHID.hasHidFeature)
                     {
-                        // The device is reopened for reading only when a feature pipe exists;
-                        // without one, only the search pass is done, yet the call still reports
-                        // success.
+                        // The device is reopened for reading through the feature pipe when one
+                        // exists, otherwise through the input pipe; without either, only the search
+                        // pass is done, yet the call still reports success.
                         InstanceofHID.SearchForHidDevice(1073741824, 3, HID.OpenHIDMode.Read);//0x40000000 = 1073741824
+                    }
+                    else if (InstanceofHID.hasHidInput)
+                    {
+                        InstanceofHID.SearchForHidDevice(0x80000000, 3, HID.OpenHIDMode.Read);//0x80000000 = 2147483648
                     }
                     _IsOpen = true;
                     InstanceofHID.IsOpen = true;
