@@ -199,7 +199,7 @@ namespace BrataLio
                         }
                         for (int i = 0; i < trks.EncryptedTrks.Length; i++)
                         {
-                            WriteLog("Track 2 (Row " + (i + 1) + ") : " + trks.EncryptedTrks[i]);
+                            WriteLog("Track 2 (Row " + (i + 1) + ") : " + MaskForLog(trks.EncryptedTrks[i]));
                         }
                         WriteLog("");
                         CardInfo.Track2_1_Obfuscated_Track = trks.ObfuscatedTrks[1];
