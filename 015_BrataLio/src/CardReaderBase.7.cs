@@ -1001,14 +1001,18 @@ namespace BrataLio
             WriteLog("Send T19 (Issue Script)");
             WriteLog("Dada = " + cCmdData);
             // Reset comes before the device call so the reply can release the wait. The wait below
-            // has no timeout, so the call blocks until the handler sets the event.
+            // is skipped if the device call fails and gives up after 10 seconds without a reply.
             ManualEvent.Reset();
             byte[] cAryData = System.Text.Encoding.ASCII.GetBytes(cCmdData);
             int iRet = dev.EmvSndIssuerScript(cAryData);
             string Msg = (iRet == 0) ? "OK" : "Fail";
             WriteLog("T20 Reply : " + Msg);
             WriteLog("");
-            ManualEvent.WaitOne();
+            if (iRet == 0 && !ManualEvent.WaitOne(10000))
+            {
+                ManualEvent.Set();
+                WriteLog("ManualEvent T19 timeout.");
+            }
             return iRet;
         }
 
