@@ -371,18 +371,19 @@ namespace BrataLio
                     {
                         if (buffer >= 1024)
                         {
-                            // Every block is a full 1024 bytes; a short last block keeps old bytes
-                            // from the block before it past the copied length.
+                            // Full blocks are 1024 bytes; a short last block is shrunk so that only
+                            // real file bytes are queued.
                             Buffer.BlockCopy(BUF, i, Packet_XModem_1024, 0, 1024);
                         }
                         else
                         {
+                            Array.Resize(ref Packet_XModem_1024, buffer);
                             Buffer.BlockCopy(BUF, i, Packet_XModem_1024, 0, buffer);
                         }
 
-                        // Anything other than 1024 bytes accepted stops the loop with _eot still
-                        // false, so the update is reported as failed.
-                        if (XM.AddToOutboundPacket(Packet_XModem_1024) != 1024)
+                        // Anything other than the block length accepted stops the loop with _eot
+                        // still false, so the update is reported as failed.
+                        if (XM.AddToOutboundPacket(Packet_XModem_1024) != Packet_XModem_1024.Length)
                         {
                             break;
                         }
@@ -715,6 +716,7 @@ namespace BrataLio
                         catch
                         {
                             dev.Close();
+                            retv = false;
                         }
                     }
                 }
