@@ -61,6 +61,7 @@ namespace ISO8583
             }
             catch (Exception)
             {
+                ParsingRules = null;
                 throw;
             }
 
