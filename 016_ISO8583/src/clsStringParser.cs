@@ -70,6 +70,11 @@ namespace ISO8583
                         while (TheFirstTencluding60 < allLen)
                         {
                             StringBuilder _tmpStrBuild = new StringBuilder();
+                            if (TheFirstTencluding60 + 1 >= allLen)
+                            {
+                                WaitMergeHash[RemoteEndPoint] = new byte[] { copyData[TheFirstTencluding60] };
+                                break;
+                            }
                             // Each message starts with a 2-byte big-endian length; MsgLen is that
                             // length + 1, the offset of its last byte from the start, e.g. bytes
                             // 00 2E give 47.
@@ -84,19 +89,15 @@ namespace ISO8583
                             }
 
                             // A message reaching the end of the data is treated as incomplete;
-                            // only a full 4096-byte read saves the rest for the next call, and
-                            // otherwise it is dropped.
+                            // the rest is saved for the next call.
                             if (TheFirstTencluding60 + MsgLen >= allLen)
                             {
-                                if (nLen == 4096)
+                                int mylen = (allLen - myOldValue);
+                                if (mylen > 0)
                                 {
-                                    int mylen = (allLen - myOldValue);
-                                    if (mylen > 0)
-                                    {
-                                        var abc = new byte[mylen];
-                                        Array.Copy(copyData, myOldValue, abc, 0, mylen);
-                                        WaitMergeHash[RemoteEndPoint] = abc;
-                                    }
+                                    var abc = new byte[mylen];
+                                    Array.Copy(copyData, myOldValue, abc, 0, mylen);
+                                    WaitMergeHash[RemoteEndPoint] = abc;
                                 }
                                 break;
                             }
@@ -122,6 +123,11 @@ namespace ISO8583
                         while (TheFirstTencluding60 < nLen)
                         {
                             StringBuilder _tmpStrBuild = new StringBuilder();
+                            if (TheFirstTencluding60 + 1 >= nLen)
+                            {
+                                WaitMergeHash[RemoteEndPoint] = new byte[] { ByteData[TheFirstTencluding60] };
+                                break;
+                            }
                             int MsgLen = Convert.ToInt16(ByteData[TheFirstTencluding60 + 1].ToString(), 10) + 1;
                             if (ByteData[TheFirstTencluding60].ToString() != "0")
                             {
@@ -134,15 +140,12 @@ namespace ISO8583
 
                             if (TheFirstTencluding60 + MsgLen >= nLen)
                             {
-                                if (nLen == 4096)
+                                int mylen = (nLen - myOldValue);
+                                if (mylen > 0)
                                 {
-                                    int mylen = (nLen - myOldValue);
-                                    if (mylen > 0)
-                                    {
-                                        var abc = new byte[mylen];
-                                        Array.Copy(ByteData, myOldValue, abc, 0, mylen);
-                                        WaitMergeHash[RemoteEndPoint] = abc;
-                                    }
+                                    var abc = new byte[mylen];
+                                    Array.Copy(ByteData, myOldValue, abc, 0, mylen);
+                                    WaitMergeHash[RemoteEndPoint] = abc;
                                 }
                                 break;
                             }
