@@ -56,8 +56,10 @@ namespace ISO8583
                     }
                     _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(ByteData[TheFirstTencluding60].ToString()), 16).PadLeft(2, '0') + Convert.ToString(Convert.ToInt16(ByteData[TheFirstTencluding60 + 1].ToString()), 16).PadLeft(2, '0'));
                         
-                    // No end check before copying: a short message throws, is logged, and the
-                    // messages decoded so far are returned.
+                    // A message running past nLen throws, is logged, and the messages decoded so
+                    // far are returned.
+                    if (TheFirstTencluding60 + MsgLen >= nLen)
+                        throw new IndexOutOfRangeException("Message length exceeds received data.");
                     for (int i = 2; i <= MsgLen; i++)
                     {
                         _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(ByteData[TheFirstTencluding60 + i].ToString()), 16).PadLeft(2, '0'));
