@@ -628,9 +628,9 @@ namespace Payment
             }
 
             string SctyKeyUpdInd = SetTxnResp_Basic(Response, Txn_Req, ref Txn_Resp, ref DataPool);
-            // This dereferences Txn_Resp.Data.Txn, which SetTxnResp_Basic creates only when a
-            // reply was parsed or the request carried an amount.
-            Console.WriteLine("!!!!!!!!!!!!!!!!Txn_Resp.Data.Txn.TxnResult = " + Txn_Resp.Data.Txn.TxnResult);
+            // SetTxnResp_Basic creates Txn_Resp.Data.Txn only when a reply was parsed or the
+            // request carried an amount, so it may be null here.
+            Console.WriteLine("!!!!!!!!!!!!!!!!Txn_Resp.Data.Txn.TxnResult = " + Txn_Resp.Data?.Txn?.TxnResult);
             List<string> List_STAN = SysInfo.Info.db.QueryList_STAN();
             Console.WriteLine("!!!!!!!!!List_STAN.Count = " + List_STAN.Count);
 
@@ -641,7 +641,7 @@ namespace Payment
 
             // TxnResult 02 means approved (see the mapping in SetTxnResp_Basic). Only an approved
             // void or reversal removes the original from the settlement list.
-            if (Txn_Resp.Data.Txn.TxnResult == "02")
+            if (Txn_Resp.Data != null && Txn_Resp.Data.Txn != null && Txn_Resp.Data.Txn.TxnResult == "02")
             {
                 SysInfo.Info.db.DelTxn_settlement(Txn_Req.Param.Txn.TxnId);
             }
@@ -1629,7 +1629,7 @@ namespace Payment
 
             bool rtnResult = false;
 
-            if (Txn_Resp.Data.TxnPreprocess.RspCode == "00" || Txn_Resp.Data.TxnPreprocess.RspCode == "000")
+            if (Txn_Resp.Data != null && Txn_Resp.Data.TxnPreprocess != null && (Txn_Resp.Data.TxnPreprocess.RspCode == "00" || Txn_Resp.Data.TxnPreprocess.RspCode == "000"))
             {
                 rtnResult = true;
             }
@@ -1998,7 +1998,7 @@ namespace Payment
             // always closed.
             DoTransaction_Settlement(TxnTypeType.StartBatchUpload, "", Txn_Req, ref Txn_Resp, ref DataPool);
 
-            if (Txn_Resp.Data.Txn.TxnResult != "02")
+            if (Txn_Resp.Data == null || Txn_Resp.Data.Txn == null || Txn_Resp.Data.Txn.TxnResult != "02")
             {
                 DoTransaction_Settlement(TxnTypeType.CompleteBatchUpload, "", Txn_Req, ref Txn_Resp, ref DataPool);
 
@@ -2405,6 +2405,8 @@ namespace Payment
                             service.Url = Terminal.PaymentURL;
                             service.UserAgent = UserAgent;
                             service.Timeout = 40000;
+
+                            continue;
                         }
                         else
                         {
