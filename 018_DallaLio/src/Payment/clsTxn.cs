@@ -1615,10 +1615,10 @@ namespace Payment
             double dTxnAmt_OLD, dTipAmt_OLD;
             dTxnAmt_OLD = dTipAmt_OLD = 0;
             // Stored amounts are in cents. Only the first comma-separated part is meant, so a
-            // value like "1000,250" fails TryParse and leaves 0. GetAmountFromTable splits such
-            // values instead.
-            double.TryParse(TxnData.Rows[0]["TxnAmt"].ToString(), out dTxnAmt_OLD);
-            double.TryParse(TxnData.Rows[0]["AddAmt"].ToString(), out dTipAmt_OLD);
+            // value like "1000,250" is split at the comma before parsing, as GetAmountFromTable
+            // does.
+            double.TryParse(TxnData.Rows[0]["TxnAmt"].ToString().Split(',')[0], out dTxnAmt_OLD);
+            double.TryParse(TxnData.Rows[0]["AddAmt"].ToString().Split(',')[0], out dTipAmt_OLD);
             dTxnAmt_OLD /= 100;
             dTipAmt_OLD /= 100;
            
@@ -1641,10 +1641,11 @@ namespace Payment
                     if (strTrack2.Length > 1)
                     {
                         CreditReqDetail.CardGrp.AcctNum = strTrack2[0];
-                        // Here the expiry is copied as the whole text after "=", not trimmed to 4
-                        // characters as in the branch below. When both branches apply, the later
+                        // The expiry is the first 4 characters after "=", given the current
+                        // century as in the branch below. When both branches apply, the later
                         // branch wins.
-                        CreditReqDetail.CardGrp.CardExpiryDate = strTrack2[1];
+                        string Prefix = DateTime.Now.Year.ToString().Substring(0, 2);
+                        CreditReqDetail.CardGrp.CardExpiryDate = Prefix + strTrack2[1].Substring(0, 4);
                     }
                 }
 
@@ -1946,7 +1947,7 @@ namespace Payment
 
             double dTxnAmt_OLD, dTipAmt_OLD;
             dTxnAmt_OLD = dTipAmt_OLD = 0;
-            double.TryParse(TxnData.Rows[0]["TxnAmt"].ToString(), out dTxnAmt_OLD);
+            double.TryParse(TxnData.Rows[0]["TxnAmt"].ToString().Split(',')[0], out dTxnAmt_OLD);
             double.TryParse(TxnData.Rows[0]["AddAmt"].ToString(), out dTipAmt_OLD);
             dTxnAmt_OLD /= 100;
             dTipAmt_OLD /= 100;
