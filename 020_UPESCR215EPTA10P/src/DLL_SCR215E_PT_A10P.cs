@@ -175,7 +175,7 @@ namespace UPE_SCR215E_PT_A10P
                 RetTrackData.TrkContents = ret_scr.TrkContents;
                 RetTrackData.EncryptedPans = new string[3];
                 RetTrackData.ObfuscatedTrks = ret_scr.ObfuscatedTrks;
-                RetTrackData.EncryptedTrks = ret_scr.ObfuscatedTrks;
+                RetTrackData.EncryptedTrks = ret_scr.EncryptedTrks;
             }
             // The reader type is reset after every parse, so readerType only shows the reader of a
             // swipe while the parse is running. Later calls that branch on readerType fall back to
@@ -225,7 +225,7 @@ namespace UPE_SCR215E_PT_A10P
                 }
                 // ret is the A10P portion length, and it sets where the comma goes. It is 0 when
                 // no port was found.
-                ret = A10PID.Length;                
+                ret = (A10port / 10 == 0) ? 4 : A10PID.Length;                
             }
             byte[] comma = { 0x2C };
             int SCRport = 0;
@@ -980,8 +980,8 @@ namespace UPE_SCR215E_PT_A10P
         public int SetPCDAppl(string path, out byte[] receive_buf)
         {
             // Sends a contactless application configuration file to the A10P as "T55" packets.
-            // Each line of the file has the form "<tag> <format> <value>...". Every path through
-            // this method returns 1, whether it succeeds or fails.
+            // Each line of the file has the form "<tag> <format> <value>...". It returns 0 once
+            // the last packet is accepted and 1 on failure.
             receive_buf = new byte[0];
             string status = "";
             string input_send = "";
@@ -1101,10 +1101,14 @@ namespace UPE_SCR215E_PT_A10P
             {
 
                 status = sr.ReadLine();
+                if (status.Trim() == "")
+                {
+                    continue;
+                }
                 temp_str = status.Split(' ');
-                // Second pass: builds and sends the packets. Unlike the first pass, a blank line
-                // here ends the file, and the size check is on the tag length (up to 8) instead of
-                // the field count.
+                // Second pass: builds and sends the packets. As in the first pass, blank lines are
+                // skipped. Unlike the first pass, the size check is on the tag length (up to 8)
+                // instead of the field count.
                 if ((temp_str.Length < 2))
                 {
                     if (string.Compare(temp_str[0], "NOTE:") == 0)
@@ -1214,7 +1218,7 @@ namespace UPE_SCR215E_PT_A10P
                     // the method returns.
                     Thread.Sleep(100);
                     sr.Close();
-                    return 1;
+                    return 0;
                 }
             }
             status = "Fail";
