@@ -118,7 +118,7 @@ namespace UPE100.Tests
         {
             var conv = new UPE_XML.Convert();
             using (var tcp = new TcpClient("127.0.0.1", Port))
-            using (var ssl = new System.Net.Security.SslStream(new Tls12RecordStream(tcp.GetStream()), false, (s, c, ch, e) => true))
+            using (var ssl = new System.Net.Security.SslStream(tcp.GetStream(), false, (s, c, ch, e) => true))
             {
                 ssl.AuthenticateAsClient("localhost", null, System.Security.Authentication.SslProtocols.Tls12, false);
                 byte[] Out = System.Text.Encoding.ASCII.GetBytes(conv.ToXML(Request));
@@ -134,38 +134,6 @@ namespace UPE100.Tests
                 return conv.ToObject<Resp>(Text);
             }
         }
-    }
-
-    /// <summary>
-    /// The listener admits a client whose first TLS record says version 3.3 (TLS 1.2), as a
-    /// Windows client's does; Mono's client writes 3.1 there, which this stream rewrites.
-    /// </summary>
-    internal class Tls12RecordStream : Stream
-    {
-        private readonly Stream Inner;
-        private bool First = true;
-
-        public Tls12RecordStream(Stream inner) { Inner = inner; }
-
-        public override void Write(byte[] buffer, int offset, int count)
-        {
-            if (First && count >= 3 && buffer[offset] == 0x16)
-            {
-                buffer[offset + 2] = 0x03;
-            }
-            First = false;
-            Inner.Write(buffer, offset, count);
-        }
-
-        public override int Read(byte[] buffer, int offset, int count) { return Inner.Read(buffer, offset, count); }
-        public override void Flush() { Inner.Flush(); }
-        public override bool CanRead { get { return true; } }
-        public override bool CanWrite { get { return true; } }
-        public override bool CanSeek { get { return false; } }
-        public override long Length { get { throw new NotSupportedException(); } }
-        public override long Position { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
-        public override long Seek(long offset, SeekOrigin origin) { throw new NotSupportedException(); }
-        public override void SetLength(long value) { throw new NotSupportedException(); }
     }
 
     public class SslServiceTests : IClassFixture<SslServiceFixture>

@@ -263,6 +263,8 @@ namespace AsyncSocket
 
                                 switch (SslVersion)
                                 {
+                                    case "1":
+                                    case "2":
                                     case "3": Ssl = System.Security.Authentication.SslProtocols.Tls12; break;
                                     default:
                                         {
@@ -324,7 +326,6 @@ namespace AsyncSocket
                         }
 
                         // 開始非同步讀取
-                        listener.BeginReceive(state.Buffer, 0, clsStateObject.BufferSize, SocketFlags.None, new AsyncCallback(ReadCallback), state);
                         listener.BeginReceive(state.Buffer, 0, clsStateObject.BufferSize, SocketFlags.None, new AsyncCallback(ReadCallback), state);
                     }
                     Debug("{Socket : " + listener.Handle + "} BeginReceive");
