@@ -57,7 +57,7 @@ namespace SyncSocket
         {
             try
             {
-                SslStream = new SslStream(new NetworkStream(Socket, true), false,
+                SslStream = new SslStream(new NetworkStream(Socket, false), false,
                     new RemoteCertificateValidationCallback(ValidateServerCertificate), null);
                 X509Certificate certificate = new X509Certificate();
 
@@ -138,6 +138,7 @@ namespace SyncSocket
                 catch(Exception)
                 {
                 }
+                SslStream = null;
 
                 if (Socket == null)
                     return;
