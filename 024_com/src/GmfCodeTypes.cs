@@ -629,7 +629,7 @@ public enum StateCodeType
     OK,
     OR,
     PA,
-    MY,
+    PR,
     RI,
     SC,
     SD,
