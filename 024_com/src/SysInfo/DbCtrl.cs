@@ -1137,6 +1137,7 @@ namespace SysInfo
                     }
                     
                     Console.WriteLine("!!!!!!!!!!!!!!!!AddTxn_FirstData5 = ");
+                    string Track2Plain = "";
 
                     if (Info.CardReaderType == eCardReaderType.DRAVENO_PT_MCH200 || 
                         Info.CardReaderType == eCardReaderType.SPAD001_MSR || 
@@ -1197,6 +1198,7 @@ namespace SysInfo
                         // later decrypts with the row's TxnTime, which the database fills in at
                         // insert. Both times must fall in the same key interval for the decrypt to
                         // pick the same key.
+                        Track2Plain = Track2Data;
                         Track2Data = AES.Encrypt(Track2Data, System.DateTime.Now);
                         Console.WriteLine("!!!!!!!!!!!!!!!!AddTxn_FirstData10 = ");
                     }
@@ -1267,7 +1269,7 @@ namespace SysInfo
 
                     mSQL = mSQL.Replace("\0", "");
 
-                    Console.WriteLine("!!!!!!!!!!!!!!!!AddTxn = " + mSQL);
+                    Console.WriteLine("!!!!!!!!!!!!!!!!AddTxn = " + TableName_Txn);
                     #endregion
                     
                     //讀取交易回應STAN前
@@ -1293,7 +1295,7 @@ namespace SysInfo
                                 (UPE_SysInfo.biz.fdcnet.us.dw.prod.TransactionResponseType)RespTxn.Item;
 
                             //Mark down for settlemnt
-                            if (RespTxn.Status.StatusCode == "OK" || Resp.ReturnCode == "000")
+                            if (RespTxn.Status.StatusCode == "OK" && Resp.ReturnCode == "000")
                             {                            
                                 string mSQL_Batch = " Insert into " + TableName_BatchTxn +
                                     " (" + ColListTxn_FD + " ) values (" + Columnvalue + ") ";
@@ -1318,6 +1320,13 @@ namespace SysInfo
                     {
                         // 重新命名資料庫檔案
                         Rename_DB_File();
+                        // The fresh file holds a new key, so track 2 is encrypted again under it.
+                        if (Track2Plain != "")
+                        {
+                            string Track2Again = AES.Encrypt(Track2Plain, System.DateTime.Now);
+                            Columnvalue = Columnvalue.Replace("'" + SqlText(Track2Data) + "'", "'" + SqlText(Track2Again) + "'");
+                            mSQL = mSQL.Replace("'" + SqlText(Track2Data) + "'", "'" + SqlText(Track2Again) + "'");
+                        }
                         db_FD.RunCommand(mSQL);
 
                         if (RespTxn != null)
@@ -1326,11 +1335,11 @@ namespace SysInfo
                                 (UPE_SysInfo.biz.fdcnet.us.dw.prod.TransactionResponseType)RespTxn.Item;
 
                             //Mark down for settlemnt
-                            if (RespTxn.Status.StatusCode == "OK" || Resp.ReturnCode == "000")
+                            if (RespTxn.Status.StatusCode == "OK" && Resp.ReturnCode == "000")
                             {                            
                                 string mSQL_Batch = " Insert into " + TableName_BatchTxn +
                                     " (" + ColListTxn_FD + " ) values (" + Columnvalue + ") ";
-                                Console.WriteLine("!!!!!!!!!!!!mSQL_Batch = " + mSQL_Batch);
+                                Console.WriteLine("!!!!!!!!!!!!mSQL_Batch = " + TableName_BatchTxn);
                                 mSQL_Batch = mSQL_Batch.Replace("\0", "");
                                 db_FD.RunCommand(mSQL_Batch);
                             }
