@@ -273,7 +273,12 @@ namespace UPE100.Tests
             TmsStandIn.TmsServer server = StartStandIn(root);
             try
             {
-                PointTmsAt(server.StartIso(0), "T0000001");
+                int IsoPort = server.StartIso(0);
+                // The stand-in answers an unknown terminal without F61/F62: the download fails.
+                PointTmsAt(IsoPort, "T0000009");
+                Assert.False(new TMS_Control().ParameterDownload());
+
+                PointTmsAt(IsoPort, "T0000001");
                 var control = new TMS_Control();
                 Assert.True(control.ParameterDownload());
 

@@ -50,6 +50,7 @@ namespace TMS
 
         private StreamWriter Writer { get; set; }
         private bool FinalTxn { get; set; }
+        private bool ParaDownloadFailed { get; set; }
 
         private string ParameterVersion { get; set; }       // ZST Contain
         private string ParaFileSize { get; set; }           // Host To ZST
@@ -173,20 +174,12 @@ namespace TMS
             
             Console.WriteLine("GetTMS_VUPE_Ver_http start...");
             string FilePath = System.AppDomain.CurrentDomain.BaseDirectory + "tms.syvinex.Client.crt";
-            string CAPEM = System.AppDomain.CurrentDomain.BaseDirectory + "CAcertSrv.pem";
             if (File.Exists(FilePath))
             {
                 Certificate = GetCertificate(FilePath);
                 Certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(Certificate);
+                handler.ClientCertificates.Add(Certificate);
             }
-            handler.ClientCertificates.Add(Certificate);
-
-            if (File.Exists(CAPEM))
-            {
-                Certificate = GetCertificate(CAPEM);
-                Certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(Certificate);
-            }
-            handler.ClientCertificates.Add(Certificate);
 
 
             WebRequestHandler myHandler = new WebRequestHandler();
@@ -205,7 +198,7 @@ namespace TMS
                 client.DefaultRequestHeaders.Add("Accept", "*/*");
                 client.DefaultRequestHeaders.Add("Cache-Control", "no-cache");
 
-                var tid = "33333333";
+                var tid = TerminalID;
                 var TxnType = "DLVersionInfo";
                 var VersionNo = "1.0.0";
 
@@ -317,6 +310,7 @@ namespace TMS
                 Console.WriteLine("----> [TMS] SENT");
 
                 bool DoAppUpdate = false;
+                bool DownloadFailed = false;
 
                 SyncSocket.SocketData Data = Sync.ReadByte();
                 List<string> RecvList = StringParser.ByteToString(Data.ByteData, Data.Len, "");
@@ -383,11 +377,13 @@ namespace TMS
                                 else
                                 {
                                     Log.Info("[AP Download (" + (m + 1) + ")] FTP Fail");
+                                    DownloadFailed = true;
                                 }
                             }
                             catch (Exception e)
                             {
                                 Log.Error("[AP Download (" + (m + 1) + ")] FTP Exception : " + e);
+                                DownloadFailed = true;
                             }
 
                             try
@@ -412,9 +408,10 @@ namespace TMS
                             catch (Exception e)
                             {
                                 Log.Error("[AP Download (" + (m + 1) + ")] UnZip Exception : " + e);
+                                DownloadFailed = true;
                             }
 
-                            DoAppUpdate = true;
+                            DoAppUpdate = !DownloadFailed;
                         }
                     }
                 }
@@ -538,20 +535,12 @@ namespace TMS
             
             Console.WriteLine("ProgramDownload_http start download...");
             string FilePath = System.AppDomain.CurrentDomain.BaseDirectory + "tms.syvinex.Client.crt";
-            string CAPEM = System.AppDomain.CurrentDomain.BaseDirectory + "CAcertSrv.pem";
             if (File.Exists(FilePath))
             {
                 Certificate = GetCertificate(FilePath);
                 Certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(Certificate);
+                handler.ClientCertificates.Add(Certificate);
             }
-            handler.ClientCertificates.Add(Certificate);
-
-            if (File.Exists(CAPEM))
-            {
-                Certificate = GetCertificate(CAPEM);
-                Certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(Certificate);
-            }
-            handler.ClientCertificates.Add(Certificate);
 
             WebRequestHandler myHandler = new WebRequestHandler();
 
@@ -808,6 +797,7 @@ namespace TMS
                 }
 
                 FinalTxn = false;
+                ParaDownloadFailed = false;
 
                 ParaFileSize = "".ToString().PadLeft(8, '0');
                 ReceiveSize = 0;
@@ -846,7 +836,7 @@ namespace TMS
 
                 Writer.Close();
 
-                return (FinalTxn);
+                return (FinalTxn && !ParaDownloadFailed);
             }
             catch (Exception e)
             {
@@ -872,20 +862,12 @@ namespace TMS
 
             Console.WriteLine("ParameterDownload_http start download...");
             string FilePath = System.AppDomain.CurrentDomain.BaseDirectory + "tms.syvinex.Client.crt";
-            string CAPEM = System.AppDomain.CurrentDomain.BaseDirectory + "CAcertSrv.pem";
             if (File.Exists(FilePath))
             {
                 Certificate = GetCertificate(FilePath);
                 Certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(Certificate);
+                handler.ClientCertificates.Add(Certificate) ;
             }
-            handler.ClientCertificates.Add(Certificate) ;
-
-            if (File.Exists(CAPEM))
-            {
-                Certificate = GetCertificate(CAPEM);
-                Certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(Certificate);
-            }
-            handler.ClientCertificates.Add(Certificate);
 
             WebRequestHandler myHandler = new WebRequestHandler();
 
@@ -1297,6 +1279,7 @@ namespace TMS
             if ((String.IsNullOrEmpty(Value61)) || (String.IsNullOrEmpty(Value62)))
             {
                 Log.Info("Parameter Download Failed ! (No F61 or F62 Data)");
+                ParaDownloadFailed = true;
                 FinalTxn = true;
                 return;
             }
