@@ -80,12 +80,20 @@ namespace TMS
                 }
 
                 // The TORLERIX file is written first. If it throws, for example on a missing config
-                // folder, the empty catch below skips ICC_Terminal.txt silently.
-                CreateSYLEDOR680TerminalFile();
+                // folder, the error is logged and ICC_Terminal.txt is still written.
+                try
+                {
+                    CreateSYLEDOR680TerminalFile();
+                }
+                catch (Exception ex2)
+                {
+                    Log.Error(ex2.ToString());
+                }
                 CreateTerminalFile();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Error(ex.ToString());
             }
         }
 
