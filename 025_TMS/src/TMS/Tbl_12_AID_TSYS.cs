@@ -75,9 +75,16 @@ namespace TMS
                 Contactless_Floor_Limit = GetData_Hex(12);
                 CVM_Required_Limit = GetData_Hex(12);
 
-                // The TORLERIX file is written first. If it fails, the exception skips CreateAIDFile
-                // as well.
-                CreateSYLEDOR680AIDFile();
+                // The TORLERIX file is written first. If it fails, the error is logged and
+                // CreateAIDFile still runs.
+                try
+                {
+                    CreateSYLEDOR680AIDFile();
+                }
+                catch (Exception ex2)
+                {
+                    Log.Error(ex2.ToString());
+                }
                 CreateAIDFile();
             }
             catch (Exception ex)
@@ -93,8 +100,8 @@ namespace TMS
             using (StreamWriter CACFileSW = new StreamWriter(AIDFile, false))
             {
                 // Length byte for tag 9F06 is the count of hex pairs in the AID, masked to 0..255
-                // and padded to two decimal digits. For a 14-digit AID this gives <07>.
-                string Temp_ICC_98 = " <" + (AID.Length / 2 & 255).ToString().PadLeft(2, '0') + "> ";
+                // and written as two hex digits. For a 14-digit AID this gives <07>.
+                string Temp_ICC_98 = " <" + (AID.Length / 2 & 255).ToString("X2") + "> ";
                 string Temp_AID = "";
                 // Splits the AID into bracketed byte pairs. An odd-length AID makes the final
                 // Substring throw.
