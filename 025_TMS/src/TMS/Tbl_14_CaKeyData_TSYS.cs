@@ -74,7 +74,14 @@ namespace TMS
 				KeyExponent = GetData_Hex_Trim(6);
 				KeyValue = GetData_Hex_Trim(496);
 				ExpiryDate = GetData_N(4);
-				CreateSYLEDOR680CaKeyFile();
+				try
+				{
+					CreateSYLEDOR680CaKeyFile();
+				}
+				catch (Exception ex2)
+				{
+					Log.Error(ex2.ToString());
+				}
 				CreateCaKeyFile();
 			}
 			catch (Exception ex)
