@@ -57,7 +57,11 @@ namespace TORLERIX
 			sessionOptions.Protocol = Protocol.Ftp;
 			sessionOptions.UserName = Account;
 			sessionOptions.Password = Password;
-			sessionOptions.FtpSecure = FtpSecure.Implicit;
+			sessionOptions.FtpSecure = EnableSSL ? FtpSecure.Implicit : FtpSecure.None;
+			if (!EnableSSL)
+			{
+				sessionOptions.PortNumber = int.Parse(Port);
+			}
 			sessionOptions.HostName = IP;
 			return sessionOptions;
 		}
