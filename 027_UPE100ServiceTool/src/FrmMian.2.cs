@@ -542,7 +542,8 @@ namespace UPE100ServiceTool
             {
                 EnableUI = false;
                 // The terminal service is stopped before the reader is opened, so the reader port
-                // is free, and it is started again only after the 20-second wait below.
+                // is free, and it is started again afterwards: after the 20-second wait below when
+                // the reboot command was sent, at once otherwise.
                 ServiceControl.Stop();
 
                 MessageBox.Show("The V-UPE service has been successfully stopped", ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -585,9 +586,9 @@ namespace UPE100ServiceTool
                 {
                     lbl_Rebootres.Text = "draveno not found ";
                     lbl_Rebootres.BackColor = System.Drawing.Color.Red;
-                    // Returning here skips both the service restart and the PL2303 close, so the
-                    // service stays stopped.
-                    return;
+                    // The reboot is skipped, but the service is still restarted and the PL2303
+                    // controller closed.
+                    goto RestartService;
                 }
 
                 // U8 is sent as a MANUAL packet and the reader reboots after receiving it.
@@ -603,7 +604,8 @@ namespace UPE100ServiceTool
                     lbl_Rebootres.Text = "U8 command Fail";
                     lbl_Rebootres.BackColor = System.Drawing.Color.Red;
                     Application.DoEvents();
-                    return;
+                    mydevice.Close(true);
+                    goto RestartService;
                 }
 
                 //關閉連線
@@ -625,6 +627,7 @@ namespace UPE100ServiceTool
             }
 
 
+        RestartService:
             try
             {
                 EnableUI = false;
@@ -897,17 +900,19 @@ namespace UPE100ServiceTool
                 for (int i = 0; i < rebtotallength; i = i + 1024)
                 {
                     Application.DoEvents();
-                    // pbuf is reused across iterations, so on the final short block the bytes past
-                    // UploadLength still hold data from the previous block; the whole 1024-byte
-                    // buffer is always handed to the modem.
+                    // pbuf is reused across iterations, so it is shrunk for the final short block;
+                    // only real file bytes are handed to the modem.
                     if (UploadLength >= 1024)
                         Buffer.BlockCopy(reb, i, pbuf, 0, 1024);
                     else
+                    {
+                        Array.Resize(ref pbuf, UploadLength);
                         Buffer.BlockCopy(reb, i, pbuf, 0, UploadLength);
+                    }
 
-                    // Any return other than 1024 is treated as an abort, which leaves updatestatus
-                    // false so EndFile is never called and the result shows FAIL.
-                    if (myModem.AddToOutboundPacket(pbuf) != 1024)
+                    // Any return other than the block length is treated as an abort, which leaves
+                    // updatestatus false so EndFile is never called and the result shows FAIL.
+                    if (myModem.AddToOutboundPacket(pbuf) != pbuf.Length)
                     {
                         lbl_updatefwres.Text = "Xmodem aborted!";
                         break;
