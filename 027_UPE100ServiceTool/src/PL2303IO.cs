@@ -104,6 +104,10 @@ namespace UPE100ServiceTool
         }
         public void open(int type)
         {
+            if (mPL2303 == null)
+            {
+                mPL2303 = new DLL_PL2303.PL2303();
+            }
             // Lookup and CreateFile run only while no handle is held. A second open reuses the
             // existing handle.
             if (pl2303 == (IntPtr)(-1))

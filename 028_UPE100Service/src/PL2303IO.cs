@@ -125,6 +125,10 @@ namespace UPE100Service
         /// </summary>
         public void open(int type)
         {
+            if (mPL2303 == null)
+            {
+                mPL2303 = new DLL_PL2303.PL2303();
+            }
             if (pl2303 == (IntPtr)(-1))
             {
                 // Vendor ID 067B, product ID 2303.
