@@ -25,19 +25,19 @@ namespace UPE100UpdateApp
             SrcPath = "";
             DstPath = "";
 
-            for(int i=0; i < args.Length - 1; i++) {
+            for(int i=0; i < args.Length; i++) {
                 if (args[i] == "-R") {
                     //Reboot Only Mode
                     RebootOnly = true;
                     ShowText("<< RebootOnly >>\r\n");
                 }
-                else if (args[i] == "-S") {
+                else if (args[i] == "-S" && i + 1 < args.Length) {
                     SrcPath = args[i + 1].TrimEnd('"').TrimEnd('\\');
                 }
-                else if (args[i] == "-D") {
+                else if (args[i] == "-D" && i + 1 < args.Length) {
                     DstPath = args[i + 1].TrimEnd('"').TrimEnd('\\');
                 }
-                else if (args[i] == "-A") {
+                else if (args[i] == "-A" && i + 1 < args.Length) {
                     if (string.Compare(args[i+1],"Service", true) == 0) {
                         ServiceMode = true;
                     }
@@ -428,8 +428,9 @@ namespace UPE100UpdateApp
                         }
                     }
                     else {
+                        Array.Resize(ref file1kb, leftlen);
                         Buffer.BlockCopy(filebytes, k3, file1kb, 0, leftlen);
-                        if (x1k.AddToOutboundPacket(file1kb) != 1024) {
+                        if (x1k.AddToOutboundPacket(file1kb) != leftlen) {
                             break;
                         }
                     }
@@ -473,7 +474,8 @@ namespace UPE100UpdateApp
                 ShowText("UpdateFw update process fail");
 
             }
-            catch (Exception) {
+            catch (Exception ex) {
+                ShowText("UpdateFw exception : " + ex.Message);
             }
         }
 
@@ -601,7 +603,6 @@ namespace UPE100UpdateApp
                             ShowText(msg + "Pass [ " + FileInfoList.GetValue(i) + " ]");
                         }
                         catch (Exception ex) {
-                            err_replace_flag = true;
                             err_replace_file = true;
 
                             //copy 失敗的話印出錯誤訊息, 通常是檔案上鎖或權限不足
@@ -619,6 +620,7 @@ namespace UPE100UpdateApp
 
                             }
                             catch (Exception ex) {
+                                err_replace_flag = true;
                                 ShowText("   " + msg + "Retry-Fail [ " + FileInfoList.GetValue(i) + " ] " + ex.Message);
                             }
                         }

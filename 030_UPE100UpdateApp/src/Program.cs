@@ -11,7 +11,7 @@ namespace UPE100UpdateApp
     {
         /// <summary>
         /// TMS_Control starts the updater as: V-UPE_UpdateApp.exe -U -A Service|Console -S "new files" -D "install folder".
-        /// -R (before another argument) only restarts the service.
+        /// -R only restarts the service.
         /// </summary>
         [STAThread]
         static void Main(string[] args)

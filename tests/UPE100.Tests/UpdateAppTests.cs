@@ -27,10 +27,10 @@ namespace UPE100.Tests
 
         /// <summary>
         /// Runs the update app as TMS starts it on a new library and service, both signed by a
-        /// signer the run trusts; the service is changed after signing when asked. Returns the
-        /// app folder.
+        /// signer the run trusts; the service is changed after signing when asked, and -R (restart
+        /// only) is added last when asked. Returns the app folder.
         /// </summary>
-        private string Update(bool ChangeServiceAfterSigning)
+        private string Update(bool ChangeServiceAfterSigning, bool RestartOnly = false)
         {
             string app = Dir("app"), src = Dir("src"), dst = Dir("dst");
             string trust = Dir("cfg/.mono/certs/Trust");
@@ -49,13 +49,17 @@ namespace UPE100.Tests
             File.WriteAllText(Path.Combine(dst, "UPE100.Library.dll"), "old library");
             File.WriteAllText(Path.Combine(dst, "V-UPE_Service.exe"), "old service");
 
-            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(app, "V-UPE_UpdateApp.exe") + "\" -U -A Service -S \"" + src + "\" -D \"" + dst + "\"");
+            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(app, "V-UPE_UpdateApp.exe") + "\" -U -A Service -S \"" + src + "\" -D \"" + dst + "\"" + (RestartOnly ? " -R" : ""));
             psi.UseShellExecute = false;
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(root, "cfg");
             using (Process p = Process.Start(psi))
             {
                 Assert.True(p.WaitForExit(120000));
+            }
+            if (RestartOnly)
+            {
+                return app;
             }
             string backup = Directory.GetDirectories(dst, "Backup_*").Single();
             Assert.Equal("old service", File.ReadAllText(Path.Combine(backup, "V-UPE_Service.exe")));
@@ -83,6 +87,17 @@ namespace UPE100.Tests
             string log = File.ReadAllText(Directory.GetFiles(Path.Combine(app, "AppUpdateLog")).Single());
             Assert.Contains("Fail ( V-UPE_Service.exe ) The file was changed after it was signed", log);
             Assert.DoesNotContain("Fail ( UPE100.Library.dll )", log);
+            Assert.Equal("old library", File.ReadAllText(Path.Combine(root, "dst", "UPE100.Library.dll")));
+            Assert.Equal("old service", File.ReadAllText(Path.Combine(root, "dst", "V-UPE_Service.exe")));
+        }
+
+        // A restart-only run replaces nothing, also with -R as the last argument.
+        [Fact]
+        public void RestartOnlyLeavesTheOldFiles()
+        {
+            string app = Update(false, true);
+
+            Assert.Single(Directory.GetFiles(Path.Combine(app, "AppUpdateLog"), "*_RebootOnly.Log"));
             Assert.Equal("old library", File.ReadAllText(Path.Combine(root, "dst", "UPE100.Library.dll")));
             Assert.Equal("old service", File.ReadAllText(Path.Combine(root, "dst", "V-UPE_Service.exe")));
         }
