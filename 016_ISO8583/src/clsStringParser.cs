@@ -47,8 +47,8 @@ namespace ISO8583
         public List<string> ByteToString(byte[] ByteData, int nLen, string RemoteEndPoint)
         {
             List<string> cList = new List<string>();
-            int TheFirstTencluding60 = 0;
-            int myOldValue = 0;
+            int MsgStart = 0;
+            int RestStart = 0;
             try
             {
                 lock (WaitMergeLock)
@@ -67,22 +67,22 @@ namespace ISO8583
                         //移除舊資料
                         WaitMergeHash.Remove(RemoteEndPoint);
 
-                        while (TheFirstTencluding60 < allLen)
+                        while (MsgStart < allLen)
                         {
                             StringBuilder _tmpStrBuild = new StringBuilder();
-                            if (TheFirstTencluding60 + 1 >= allLen)
+                            if (MsgStart + 1 >= allLen)
                             {
-                                WaitMergeHash[RemoteEndPoint] = new byte[] { copyData[TheFirstTencluding60] };
+                                WaitMergeHash[RemoteEndPoint] = new byte[] { copyData[MsgStart] };
                                 break;
                             }
                             // Each message starts with a 2-byte big-endian length; MsgLen is that
                             // length + 1, the offset of its last byte from the start, e.g. bytes
                             // 00 2E give 47.
-                            MsgLen = Convert.ToInt16(copyData[TheFirstTencluding60 + 1].ToString(), 10) + 1;
-                            if (copyData[TheFirstTencluding60].ToString() != "0")
+                            MsgLen = Convert.ToInt16(copyData[MsgStart + 1].ToString(), 10) + 1;
+                            if (copyData[MsgStart].ToString() != "0")
                             {
                                 int w = 0;
-                                Int32.TryParse(copyData[TheFirstTencluding60].ToString(), out w);
+                                Int32.TryParse(copyData[MsgStart].ToString(), out w);
 
                                 if (w > 0)
                                     MsgLen += (256 * w);
@@ -90,77 +90,77 @@ namespace ISO8583
 
                             // A message reaching the end of the data is treated as incomplete;
                             // the rest is saved for the next call.
-                            if (TheFirstTencluding60 + MsgLen >= allLen)
+                            if (MsgStart + MsgLen >= allLen)
                             {
-                                int mylen = (allLen - myOldValue);
-                                if (mylen > 0)
+                                int RestLen = (allLen - RestStart);
+                                if (RestLen > 0)
                                 {
-                                    var abc = new byte[mylen];
-                                    Array.Copy(copyData, myOldValue, abc, 0, mylen);
-                                    WaitMergeHash[RemoteEndPoint] = abc;
+                                    var Rest = new byte[RestLen];
+                                    Array.Copy(copyData, RestStart, Rest, 0, RestLen);
+                                    WaitMergeHash[RemoteEndPoint] = Rest;
                                 }
                                 break;
                             }
 
                             // The output hex string keeps the 2 length bytes, so it begins with
                             // the length prefix.
-                            _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(copyData[TheFirstTencluding60].ToString()), 16).PadLeft(2, '0') + Convert.ToString(Convert.ToInt16(copyData[TheFirstTencluding60 + 1].ToString()), 16).PadLeft(2, '0'));
+                            _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(copyData[MsgStart].ToString()), 16).PadLeft(2, '0') + Convert.ToString(Convert.ToInt16(copyData[MsgStart + 1].ToString()), 16).PadLeft(2, '0'));
 
                             for (int i = 2; i <= MsgLen; i++)
                             {
-                                _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(copyData[TheFirstTencluding60 + i].ToString()), 16).PadLeft(2, '0'));
+                                _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(copyData[MsgStart + i].ToString()), 16).PadLeft(2, '0'));
                             }
 
                             cList.Add(_tmpStrBuild.ToString());
 
                             // Moves past the 2 length bytes and the body to the next message.
-                            TheFirstTencluding60 = TheFirstTencluding60 + MsgLen + 1;
-                            myOldValue = TheFirstTencluding60;
+                            MsgStart = MsgStart + MsgLen + 1;
+                            RestStart = MsgStart;
                         }
                     }
                     else
                     {
-                        while (TheFirstTencluding60 < nLen)
+                        while (MsgStart < nLen)
                         {
                             StringBuilder _tmpStrBuild = new StringBuilder();
-                            if (TheFirstTencluding60 + 1 >= nLen)
+                            if (MsgStart + 1 >= nLen)
                             {
-                                WaitMergeHash[RemoteEndPoint] = new byte[] { ByteData[TheFirstTencluding60] };
+                                WaitMergeHash[RemoteEndPoint] = new byte[] { ByteData[MsgStart] };
                                 break;
                             }
-                            int MsgLen = Convert.ToInt16(ByteData[TheFirstTencluding60 + 1].ToString(), 10) + 1;
-                            if (ByteData[TheFirstTencluding60].ToString() != "0")
+                            int MsgLen = Convert.ToInt16(ByteData[MsgStart + 1].ToString(), 10) + 1;
+                            if (ByteData[MsgStart].ToString() != "0")
                             {
                                 int w = 0;
-                                Int32.TryParse(ByteData[TheFirstTencluding60].ToString(), out w);
+                                Int32.TryParse(ByteData[MsgStart].ToString(), out w);
 
                                 if (w > 0)
                                     MsgLen += (256 * w);
                             }
 
-                            if (TheFirstTencluding60 + MsgLen >= nLen)
+                            if (MsgStart + MsgLen >= nLen)
                             {
-                                int mylen = (nLen - myOldValue);
-                                if (mylen > 0)
+                                int RestLen = (nLen - RestStart);
+                                if (RestLen > 0)
                                 {
-                                    var abc = new byte[mylen];
-                                    Array.Copy(ByteData, myOldValue, abc, 0, mylen);
-                                    WaitMergeHash[RemoteEndPoint] = abc;
+                                    var Rest = new byte[RestLen];
+                                    Array.Copy(ByteData, RestStart, Rest, 0, RestLen);
+                                    WaitMergeHash[RemoteEndPoint] = Rest;
                                 }
                                 break;
                             }
 
-                            _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(ByteData[TheFirstTencluding60].ToString()), 16).PadLeft(2, '0') + Convert.ToString(Convert.ToInt16(ByteData[TheFirstTencluding60 + 1].ToString()), 16).PadLeft(2, '0'));
+                            _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(ByteData[MsgStart].ToString()), 16).PadLeft(2, '0') + Convert.ToString(Convert.ToInt16(ByteData[MsgStart + 1].ToString()), 16).PadLeft(2, '0'));
 
                             for (int i = 2; i <= MsgLen; i++)
                             {
-                                _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(ByteData[TheFirstTencluding60 + i].ToString()), 16).PadLeft(2, '0'));
+                                _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(ByteData[MsgStart + i].ToString()), 16).PadLeft(2, '0'));
                             }
 
                             cList.Add(_tmpStrBuild.ToString());
 
-                            TheFirstTencluding60 = TheFirstTencluding60 + MsgLen + 1;
-                            myOldValue = TheFirstTencluding60;
+                            MsgStart = MsgStart + MsgLen + 1;
+                            RestStart = MsgStart;
                         }
                     }
                 }

@@ -37,36 +37,36 @@ namespace ISO8583
         public List<string> ByteToString(byte[] ByteData, int nLen, string RemoteEndPoint)
         {
             List<string> cList = new List<string>();
-            int TheFirstTencluding60 = 0;
+            int MsgStart = 0;
             try
             {
-                while (TheFirstTencluding60 < nLen)
+                while (MsgStart < nLen)
                 {
                     StringBuilder _tmpStrBuild = new StringBuilder();
                     // Same 2-byte big-endian length as the server parser; MsgLen is the offset of
                     // the last byte.
-                    int MsgLen = Convert.ToInt16(ByteData[TheFirstTencluding60+1].ToString(), 10) + 1;
-                    if (ByteData[TheFirstTencluding60].ToString() != "0")
+                    int MsgLen = Convert.ToInt16(ByteData[MsgStart+1].ToString(), 10) + 1;
+                    if (ByteData[MsgStart].ToString() != "0")
                     {
                         int w = 0;
-                        Int32.TryParse(ByteData[TheFirstTencluding60].ToString(), out w);
+                        Int32.TryParse(ByteData[MsgStart].ToString(), out w);
 
                         if (w > 0)
                             MsgLen += (256 * w);
                     }
-                    _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(ByteData[TheFirstTencluding60].ToString()), 16).PadLeft(2, '0') + Convert.ToString(Convert.ToInt16(ByteData[TheFirstTencluding60 + 1].ToString()), 16).PadLeft(2, '0'));
+                    _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(ByteData[MsgStart].ToString()), 16).PadLeft(2, '0') + Convert.ToString(Convert.ToInt16(ByteData[MsgStart + 1].ToString()), 16).PadLeft(2, '0'));
                         
                     // A message running past nLen throws, is logged, and the messages decoded so
                     // far are returned.
-                    if (TheFirstTencluding60 + MsgLen >= nLen)
+                    if (MsgStart + MsgLen >= nLen)
                         throw new IndexOutOfRangeException("Message length exceeds received data.");
                     for (int i = 2; i <= MsgLen; i++)
                     {
-                        _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(ByteData[TheFirstTencluding60 + i].ToString()), 16).PadLeft(2, '0'));
+                        _tmpStrBuild.Append(Convert.ToString(Convert.ToInt16(ByteData[MsgStart + i].ToString()), 16).PadLeft(2, '0'));
                     }
                     cList.Add(_tmpStrBuild.ToString());
                     
-                    TheFirstTencluding60 = TheFirstTencluding60 + MsgLen + 1;
+                    MsgStart = MsgStart + MsgLen + 1;
                     
                 }
 
