@@ -182,11 +182,7 @@ namespace TMS
             }
 
 
-            WebRequestHandler myHandler = new WebRequestHandler();
-
-            myHandler = handler;
-
-            using (HttpClient client = new HttpClient(myHandler))
+            using (HttpClient client = new HttpClient(handler))
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
@@ -202,14 +198,14 @@ namespace TMS
                 var TxnType = "DLVersionInfo";
                 var VersionNo = "1.0.0";
 
-                var foo = @"{""DeviceType"":""02"",""TID"":""" + tid + @""",""TxnType"":""" + TxnType + @""",""VersionNo"":""" + VersionNo + @"""}";
+                var RequestJson = @"{""DeviceType"":""02"",""TID"":""" + tid + @""",""TxnType"":""" + TxnType + @""",""VersionNo"":""" + VersionNo + @"""}";
 
-                Console.WriteLine(foo);
+                Console.WriteLine(RequestJson);
 
 
-                using (var fooContent = new StringContent(foo, Encoding.UTF8, "application/json"))
+                using (var RequestContent = new StringContent(RequestJson, Encoding.UTF8, "application/json"))
                 {
-                    HttpResponseMessage response = await client.PostAsync(UrlTest + "/DLVersionInfo", fooContent);
+                    HttpResponseMessage response = await client.PostAsync(UrlTest + "/DLVersionInfo", RequestContent);
 
                     Console.WriteLine("response.IsSuccessStatusCode = " + response.IsSuccessStatusCode);
                     if (response.IsSuccessStatusCode)
@@ -542,11 +538,7 @@ namespace TMS
                 handler.ClientCertificates.Add(Certificate);
             }
 
-            WebRequestHandler myHandler = new WebRequestHandler();
-
-            myHandler = handler;
-
-            using (HttpClient client = new HttpClient(myHandler))
+            using (HttpClient client = new HttpClient(handler))
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
@@ -562,13 +554,13 @@ namespace TMS
                 var TxnType = "ApplicationDL";
                 var VersionNo = "1.0.0";
 
-                var foo = @"{""DeviceType"":""02"",""TID"":""" + tid + @""",""TxnType"":""" + TxnType + @""",""VersionNo"":""" + VersionNo + @"""}";
+                var RequestJson = @"{""DeviceType"":""02"",""TID"":""" + tid + @""",""TxnType"":""" + TxnType + @""",""VersionNo"":""" + VersionNo + @"""}";
 
-                Console.WriteLine(foo);
+                Console.WriteLine(RequestJson);
                 
-                using (var fooContent = new StringContent(foo, Encoding.UTF8, "application/json"))
+                using (var RequestContent = new StringContent(RequestJson, Encoding.UTF8, "application/json"))
                 {
-                    HttpResponseMessage response = await client.PostAsync(UrlTest + "/Download", fooContent);
+                    HttpResponseMessage response = await client.PostAsync(UrlTest + "/Download", RequestContent);
 
                     if (response.IsSuccessStatusCode)
                     {
@@ -869,13 +861,9 @@ namespace TMS
                 handler.ClientCertificates.Add(Certificate) ;
             }
 
-            WebRequestHandler myHandler = new WebRequestHandler();
-
-            myHandler = handler;
-
             bool downloadSuccess = false;
 
-            using (HttpClient client = new HttpClient(myHandler))
+            using (HttpClient client = new HttpClient(handler))
             {                
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
@@ -891,13 +879,13 @@ namespace TMS
                 var TxnType = "ParameterDL";
                 var VersionNo = "1.0.0";
 
-                var foo = @"{""DeviceType"":""02"",""TID"":""" + tid + @""",""TxnType"":""" + TxnType + @""",""VersionNo"":""" + VersionNo + @"""}";       
+                var RequestJson = @"{""DeviceType"":""02"",""TID"":""" + tid + @""",""TxnType"":""" + TxnType + @""",""VersionNo"":""" + VersionNo + @"""}";       
 
-                Console.WriteLine(foo);
+                Console.WriteLine(RequestJson);
 
-                using (var fooContent = new StringContent(foo, Encoding.UTF8, "application/json"))
+                using (var RequestContent = new StringContent(RequestJson, Encoding.UTF8, "application/json"))
                 {
-                    HttpResponseMessage response = await client.PostAsync(UrlTest + "/Download", fooContent);
+                    HttpResponseMessage response = await client.PostAsync(UrlTest + "/Download", RequestContent);
 
                     if (response.IsSuccessStatusCode)
                     {
