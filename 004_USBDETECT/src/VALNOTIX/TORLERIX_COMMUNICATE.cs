@@ -738,8 +738,6 @@ namespace VALNOTIX
                     // command's top two bits are both set, in which case it stays at 3.
                     if (commandToDut.Length > 7)
                     {
-                        string aa = Encoding.Default.GetString(commandToDut, 4, 3);
-                        string bb = Encoding.Default.GetString(commandToDut, 3, 4);
                         cnt = 100;
                         if ((CMD[0] & 0xC0) == 0xC0) cnt = 3;
                     }
