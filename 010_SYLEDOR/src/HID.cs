@@ -940,7 +940,7 @@ namespace SYLEDOR
             pBuffer = new byte[FindHIDCapabilities.InputReportByteLength];
             // The driver fills the buffer after ReadFile returns, so it stays pinned from here on:
             // the thread ends by Abort, possibly with a read still pending.
-            GCHandle pBufferPin = GCHandle.Alloc(pBuffer, GCHandleType.Pinned);
+            GCHandle.Alloc(pBuffer, GCHandleType.Pinned);
             pBuffer[0] = 0;
             Console.WriteLine("read handle is " + FindHIDHandle.ToInt32() + " " +
                 ((int)FindHIDCapabilities.InputReportByteLength).ToString());

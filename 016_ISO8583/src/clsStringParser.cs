@@ -48,7 +48,6 @@ namespace ISO8583
         {
             List<string> cList = new List<string>();
             int MsgStart = 0;
-            int RestStart = 0;
             try
             {
                 lock (WaitMergeLock)
@@ -70,15 +69,11 @@ namespace ISO8583
                         while (MsgStart < allLen)
                         {
                             StringBuilder _tmpStrBuild = new StringBuilder();
-                            if (MsgStart + 1 >= allLen)
-                            {
-                                WaitMergeHash[RemoteEndPoint] = new byte[] { copyData[MsgStart] };
-                                break;
-                            }
                             // Each message starts with a 2-byte big-endian length; MsgLen is that
                             // length + 1, the offset of its last byte from the start, e.g. bytes
                             // 00 2E give 47.
-                            MsgLen = Convert.ToInt16(copyData[MsgStart + 1].ToString(), 10) + 1;
+                            // A lone first length byte at the end counts as 1, an incomplete message.
+                            MsgLen = MsgStart + 1 < allLen ? Convert.ToInt16(copyData[MsgStart + 1].ToString(), 10) + 1 : 1;
                             if (copyData[MsgStart].ToString() != "0")
                             {
                                 int w = 0;
@@ -92,13 +87,9 @@ namespace ISO8583
                             // the rest is saved for the next call.
                             if (MsgStart + MsgLen >= allLen)
                             {
-                                int RestLen = (allLen - RestStart);
-                                if (RestLen > 0)
-                                {
-                                    var Rest = new byte[RestLen];
-                                    Array.Copy(copyData, RestStart, Rest, 0, RestLen);
-                                    WaitMergeHash[RemoteEndPoint] = Rest;
-                                }
+                                var Rest = new byte[allLen - MsgStart];
+                                Array.Copy(copyData, MsgStart, Rest, 0, Rest.Length);
+                                WaitMergeHash[RemoteEndPoint] = Rest;
                                 break;
                             }
 
@@ -115,7 +106,6 @@ namespace ISO8583
 
                             // Moves past the 2 length bytes and the body to the next message.
                             MsgStart = MsgStart + MsgLen + 1;
-                            RestStart = MsgStart;
                         }
                     }
                     else
@@ -123,12 +113,7 @@ namespace ISO8583
                         while (MsgStart < nLen)
                         {
                             StringBuilder _tmpStrBuild = new StringBuilder();
-                            if (MsgStart + 1 >= nLen)
-                            {
-                                WaitMergeHash[RemoteEndPoint] = new byte[] { ByteData[MsgStart] };
-                                break;
-                            }
-                            int MsgLen = Convert.ToInt16(ByteData[MsgStart + 1].ToString(), 10) + 1;
+                            int MsgLen = MsgStart + 1 < nLen ? Convert.ToInt16(ByteData[MsgStart + 1].ToString(), 10) + 1 : 1;
                             if (ByteData[MsgStart].ToString() != "0")
                             {
                                 int w = 0;
@@ -140,13 +125,9 @@ namespace ISO8583
 
                             if (MsgStart + MsgLen >= nLen)
                             {
-                                int RestLen = (nLen - RestStart);
-                                if (RestLen > 0)
-                                {
-                                    var Rest = new byte[RestLen];
-                                    Array.Copy(ByteData, RestStart, Rest, 0, RestLen);
-                                    WaitMergeHash[RemoteEndPoint] = Rest;
-                                }
+                                var Rest = new byte[nLen - MsgStart];
+                                Array.Copy(ByteData, MsgStart, Rest, 0, Rest.Length);
+                                WaitMergeHash[RemoteEndPoint] = Rest;
                                 break;
                             }
 
@@ -160,7 +141,6 @@ namespace ISO8583
                             cList.Add(_tmpStrBuild.ToString());
 
                             MsgStart = MsgStart + MsgLen + 1;
-                            RestStart = MsgStart;
                         }
                     }
                 }

@@ -268,16 +268,9 @@ namespace AsyncSocket
                                     case "3": Ssl = System.Security.Authentication.SslProtocols.Tls12; break;
                                     default:
                                         {
-                                            string Version = TestByte[2].ToString();
-
                                             LogLib.Log.Error("");
                                             LogLib.Log.Error("Error !!");
-                                            switch (Version)
-                                            {
-                                                case "1": LogLib.Log.Error("The client program sends the transaction using the TLS 1.0 protocol"); break;
-                                                case "2": LogLib.Log.Error("The client program sends the transaction using the TLS 1.1 protocol"); break;
-                                                default: LogLib.Log.Error("The client program sends the transaction using the SSL protocol"); break;
-                                            }
+                                            LogLib.Log.Error("The client program sends the transaction using the SSL protocol");
                                             LogLib.Log.Error("V-UPE only supports TLS 1.2 protocols");
                                             LogLib.Log.Error("");
 

@@ -1323,9 +1323,10 @@ namespace SysInfo
                         // The fresh file holds a new key, so track 2 is encrypted again under it.
                         if (Track2Plain != "")
                         {
-                            string Track2Again = AES.Encrypt(Track2Plain, System.DateTime.Now);
-                            Columnvalue = Columnvalue.Replace("'" + SqlText(Track2Data) + "'", "'" + SqlText(Track2Again) + "'");
-                            mSQL = mSQL.Replace("'" + SqlText(Track2Data) + "'", "'" + SqlText(Track2Again) + "'");
+                            string Track2Old = "'" + SqlText(Track2Data) + "'";
+                            string Track2New = "'" + SqlText(AES.Encrypt(Track2Plain, System.DateTime.Now)) + "'";
+                            Columnvalue = Columnvalue.Replace(Track2Old, Track2New);
+                            mSQL = mSQL.Replace(Track2Old, Track2New);
                         }
                         db_FD.RunCommand(mSQL);
 
