@@ -130,6 +130,7 @@ namespace AsyncSocket
                 {
                     Debug("[Socket : " + ClientSocket.Handle.ToString() + "] Connect Timeout.");
                     Error("Connect Timeout.");
+                    Status = false;
                 }
                 
             }
@@ -240,7 +241,7 @@ namespace AsyncSocket
 
                 if (!IsConnected(ClientSocket))
                 {
-                    Debug("[Socket : " + ClientSocket.Handle.ToString() + "] Re-Open");
+                    Debug("[Socket : " + ClientSocket?.Handle.ToString() + "] Re-Open");
                     Open();
                 }
 
@@ -282,7 +283,7 @@ namespace AsyncSocket
             }
             catch (Exception ex)
             {
-                Debug("[Socket : " + ClientSocket.Handle.ToString() + "] Send Exception : " + ex.ToString());
+                Debug("[Socket : " + ClientSocket?.Handle.ToString() + "] Send Exception : " + ex.ToString());
                 Error(ex.ToString());
                 Status = false;
             }
@@ -298,7 +299,7 @@ namespace AsyncSocket
 
                 if (!IsConnected(ClientSocket))
                 {
-                    Debug("[Socket : " + ClientSocket.Handle.ToString() + "] Re-Open");
+                    Debug("[Socket : " + ClientSocket?.Handle.ToString() + "] Re-Open");
                     Open();
                 }
 
@@ -327,7 +328,7 @@ namespace AsyncSocket
             }
             catch (Exception ex)
             {
-                Debug("[Socket : " + ClientSocket.Handle.ToString() + "] Send Exception : " + ex.ToString());
+                Debug("[Socket : " + ClientSocket?.Handle.ToString() + "] Send Exception : " + ex.ToString());
                 Error(ex.ToString());
                 Status = false;
             }
@@ -379,7 +380,7 @@ namespace AsyncSocket
 
                 if (!IsConnected(ClientSocket))
                 {
-                    Debug("[Socket : " + ClientSocket.Handle.ToString() + "] Socket Disconnect. Ignore BeginReceive");
+                    Debug("[Socket : " + ClientSocket?.Handle.ToString() + "] Socket Disconnect. Ignore BeginReceive");
                     return false;
                 }
                 if (EnableSSL)
@@ -407,7 +408,7 @@ namespace AsyncSocket
             }
             catch (Exception ex)
             {
-                Debug("[Socket : " + ClientSocket.Handle.ToString() + "] Receive Exception : " + ex.ToString());
+                Debug("[Socket : " + ClientSocket?.Handle.ToString() + "] Receive Exception : " + ex.ToString());
                 Error(ex.ToString());
                 Status = false;
             }
