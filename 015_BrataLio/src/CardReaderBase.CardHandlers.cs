@@ -85,7 +85,7 @@ namespace BrataLio
                             CardInfo.Track2_3_Encrypted_PAN = "";
                             CardInfo.MaskCardID = tmpTrk2[0];
                             CardInfo.CardID = tmpTrk2[0];
-                            CardInfo.ExpDate = tmpTrk2[1].Substring(2, 2) + tmpTrk2[1].Substring(0, 2);
+                            CardInfo.ExpDate = CardInfo.ManualKeyIn ? tmpTrk2[1].Substring(2, 2) + tmpTrk2[1].Substring(0, 2) : tmpTrk2[1].Substring(0, 4);
 
                             if ((tmpTrk2.Length > 2) && (!string.IsNullOrEmpty(tmpTrk2[2])))
                             {

@@ -381,7 +381,11 @@ namespace BrataLio
                 WriteLog("Fail to Select AP (SIG), Code = " + SendResult);
                 return false;
             }
-            ManualEvent.WaitOne();
+            if (!ManualEvent.WaitOne(10000))
+            {
+                ManualEvent.Set();
+                WriteLog("ManualEvent SIG timeout.");
+            }
             if (CardFlowStatus == eCardFlow.Emv_T12_SelectAP_Pass)
             {
                 return true;

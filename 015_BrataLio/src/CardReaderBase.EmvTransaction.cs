@@ -160,10 +160,11 @@ namespace BrataLio
                 {
                     string[] Tagvalue = data.Split('\x1C');
 
-                    if (DLLMode == "SCR215E_PT_A10P" && Tagvalue[2].Length > 40){ //Track 2 Equivalent Data (Length Must Be > 20, In Hex string)
+                    if (DLLMode == "TELLENEX" || (DLLMode == "SCR215E_PT_A10P" && Tagvalue[2].Length > 40)){ //Track 2 Equivalent Data (Length Must Be > 20, In Hex string)
                         Tagvalue[2] = AscToStr(Tagvalue[2]);
                     }
-                    SetInfo_Tag57(Tagvalue[2]);
+                    if (PaymentType == "TSYS") // the other processors take tag 57 in the loop below
+                        SetInfo_Tag57(Tagvalue[2]);
                 }
                 else
                 {
@@ -355,7 +356,7 @@ namespace BrataLio
                 string servicecode = TagData.Substring(nExpiryStart + 4, 3);
                 if (!T2I_TagPool_Txn.ContainsKey("5F24")) {
                     DateTime lastDayOfMonth;
-                    if (DateTime.TryParse(pattern.Substring(0, 2) + "-" + pattern.Substring(2, 2) + "-01 00:00:00", out lastDayOfMonth)) {
+                    if (DateTime.TryParseExact(pattern, "yyMM", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out lastDayOfMonth)) {
                         DateTime monthEndDate = lastDayOfMonth.AddMonths(1).AddDays(-1);
                         CardInfo.EmvData += "5F2403" + monthEndDate.ToString("yyMMdd");
                     }

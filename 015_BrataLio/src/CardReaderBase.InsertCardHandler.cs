@@ -274,9 +274,9 @@ namespace BrataLio
                         {
                             var data = BitConverter.ToString(DataArray).Replace("-", "");
                             // The search runs on the hex text, so positions are counted in
-                            // characters. Two hex characters after the tag give the length. For
-                            // "DF81060A..." the length is 0x0A = 10, and 10 characters, meaning 5
-                            // bytes, are copied starting just past the length.
+                            // characters. Two hex characters after the tag give the length in bytes.
+                            // For "DF81060A..." the length is 0x0A = 10, and 20 characters, meaning
+                            // 10 bytes, are copied starting just past the length.
                             int dF8106pos = data.IndexOf("DF8106");
                             if (dF8106pos != -1)
                             {
@@ -286,7 +286,7 @@ namespace BrataLio
                                 if (length > 0)
                                 {
                                     //==mpos 上原的値可先填入==
-                                    CardInfo.DF8106data = data.Substring(dF8106pos + 8, length);
+                                    CardInfo.DF8106data = data.Substring(dF8106pos + 8, length * 2);
                                 }
                             }
 

@@ -416,7 +416,7 @@ namespace BrataLio
         private byte[] convertamount(double amount)
         {
 
-            long aa = (long)(amount * 100);
+            long aa = (long)Math.Round(amount * 100);
             int[] bin = new int[12];
             byte[] hex = new byte[6];
             int i = 0;
@@ -481,6 +481,10 @@ namespace BrataLio
                 {
                     commandlist.Add(USDcurcode[i]);
                 }
+            }
+            else
+            {
+                commandlist.AddRange(HexToByte(GetCurrencyCode(curr).PadLeft(4, '0')));
             }
 
             byte[] txtype = new byte[] { 0x9C, 0x01 };
@@ -588,6 +592,7 @@ namespace BrataLio
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
