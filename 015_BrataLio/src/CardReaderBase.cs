@@ -573,14 +573,13 @@ namespace BrataLio
                     byte[] packet_buffer = new byte[1024];
 
                     // Each Send(null) counts as 7 seconds, so at most 4 handshake tries fit in the
-                    // 28-second budget. The fourth try returns failure even if it succeeded,
-                    // because the check runs before the loop condition.
+                    // 28-second budget; a fourth try that succeeds goes on to the transfer.
                     do
                     {
                         len = XM.Send(null);
                         timerCount += 7; // 7 sec. in send packet
                         WriteLogAndConsole("-------Please wait Xmodem connect " + (28 - timerCount) + " seconds-------");
-                        if (timerCount >= 28)
+                        if (len != 0 && timerCount >= 28)
                         {
                             XmodPort.Close();
                             XmodPort = null;

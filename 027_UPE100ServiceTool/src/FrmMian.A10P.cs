@@ -265,14 +265,14 @@ namespace UPE100ServiceTool
                     data = new byte[1024];
 
                     // Each Send(null) attempt is counted as 7 seconds of the 28-second wait shown
-                    // to the user. When the count reaches 28, the port is closed and FAIL is
-                    // shown, so there are at most four attempts.
+                    // to the user. When the count reaches 28 without a handshake, the port is closed
+                    // and FAIL is shown, so there are at most four attempts.
                     do
                     {
                         nRet = xm.Send(null);
                         nSent += 7;
                         write_log("-------Please wait Xmodem connect " + (28 - nSent) + " seconds-------");
-                        if (nSent >= 28)
+                        if (nRet != 0 && nSent >= 28)
                         {
                             xmodemPort.Close();
                             xmodemPort = null;
