@@ -655,6 +655,9 @@ namespace UPE_BEZEL8
             while (!sr.EndOfStream)
             {
                 line = sr.ReadLine();
+                if (line.Trim() == "")
+                    continue;
+
                 sArraytemp = line.Split(' ');
                 /* check any wrong format or end*/
                 if (sArraytemp.Length < 2)
@@ -750,7 +753,7 @@ namespace UPE_BEZEL8
                         Console.WriteLine("Success");
                         System.Threading.Thread.Sleep(100);
                         sr.Close();
-                        return 1;
+                        return 0;
                     }
                 }
             }
@@ -865,6 +868,9 @@ namespace UPE_BEZEL8
             while (!sr.EndOfStream)
             {
                 line = sr.ReadLine();
+                if (line.Trim() == "")
+                    continue;
+
                 sArraytemp = line.Split(' ');
                 /* check any wrong format or end*/
                 if (sArraytemp.Length < 2)
@@ -965,7 +971,7 @@ namespace UPE_BEZEL8
                         Console.WriteLine("Success");
                         System.Threading.Thread.Sleep(100);
                         sr.Close();
-                        return 1;
+                        return 0;
                     }
                 }
             }
