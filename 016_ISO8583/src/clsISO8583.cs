@@ -653,10 +653,10 @@ namespace ISO8583
 
         public string GetAmount()
         {
-            float amount;
+            decimal amount;
 
             // Field 4 is in minor units, so "000000001050" becomes "10.5".
-            if (float.TryParse(Field[4], out amount))
+            if (decimal.TryParse(Field[4], out amount))
                 return (amount / 100).ToString();
 
             return "";

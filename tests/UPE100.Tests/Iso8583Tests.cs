@@ -31,5 +31,14 @@ namespace UPE100.Tests
             Assert.True(resp.RawToField(req.FieldToRaw()), resp.Msg);
             Assert.Equal("1213", resp.Field[17]);
         }
+
+        // Field 4 is minor units: twelve digits keep every cent.
+        [Fact]
+        public void AmountKeepsEveryDigit()
+        {
+            var msg = new clsISO8583();
+            msg.Field[4] = "000123456789";
+            Assert.Equal("1234567.89", msg.GetAmount());
+        }
     }
 }
