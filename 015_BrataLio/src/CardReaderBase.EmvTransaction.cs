@@ -160,11 +160,12 @@ namespace BrataLio
                 {
                     string[] Tagvalue = data.Split('\x1C');
 
-                    if (DLLMode == "TELLENEX" || (DLLMode == "SCR215E_PT_A10P" && Tagvalue[2].Length > 40)){ //Track 2 Equivalent Data (Length Must Be > 20, In Hex string)
-                        Tagvalue[2] = AscToStr(Tagvalue[2]);
-                    }
-                    if (PaymentType == "TSYS") // the other processors take tag 57 in the loop below
+                    if (PaymentType == "TSYS"){ // the other processors take tag 57 in the loop below
+                        if (DLLMode == "TELLENEX" || (DLLMode == "SCR215E_PT_A10P" && Tagvalue[2].Length > 40)){ //Track 2 Equivalent Data (Length Must Be > 20, In Hex string)
+                            Tagvalue[2] = AscToStr(Tagvalue[2]);
+                        }
                         SetInfo_Tag57(Tagvalue[2]);
+                    }
                 }
                 else
                 {
