@@ -147,7 +147,13 @@ namespace UPE100.Tests
             try
             {
                 // The demo reader keeps no clear track 2, which a swiped Heartland sale sends: keyed.
-                WithService(1, HeartlandIni(gatewayPort), send => SaleThenVoid(send, KeyedSale("12.00")));
+                WithService(1, HeartlandIni(gatewayPort), send =>
+                {
+                    SaleThenVoid(send, KeyedSale("12.00"));
+                    // The gateway refuses an additional auth on a transaction it does not know.
+                    Resp add = send(Txn(CmdPool.TxnType_AdditionalAuth, "1.00", "12345"));
+                    Assert.Equal("03", add.Data.Txn.TxnResult);
+                });
             }
             finally
             {

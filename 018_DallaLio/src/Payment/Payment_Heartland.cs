@@ -541,9 +541,8 @@ namespace Payment
             };
 
             WriteLog("\r\n=======> Heartland (AdditionalAuth)\r\n");
-            // The reply is not mapped into Txn_Resp, so the caller sees only communication
-            // failures.
-            DoTransaction(Request, ref Txn_Resp);
+            PosResponse Response = DoTransaction(Request, ref Txn_Resp);
+            GetResp_Normal(Response, Txn_Req, ref Txn_Resp);
         }
 
         public void Sale(XML_Command_Message.Req Txn_Req, ref XML_Command_Message.Resp Txn_Resp, bool IsFallback, bool IsNoMatchAID)
