@@ -265,8 +265,8 @@ namespace UPE100.Tests
                 Ans("Y1", 4), Ans("Z1", 4), Ans("", 12), Hex("", 64), Hex("000000000001", 12),
                 Hex("A0000000031010", 32), Ans("008C", 12), Hex("00001388", 8), Hex("9F3704", 64));
             byte[] key = Table(20,
-                Ans("A000000003.92", 20), Hex("92", 2), Hex("01", 2), Hex("429C954A3859CEF91295F663C963E582ED6EB253", 40),
-                Hex("01", 2), Hex("B0", 2), Hex("03", 6), Hex("996AF56F569187D09293C14810450ED8EE3357397B18A2458EFAA92DA3B6DF65", 496), Hex("1231", 4));
+                Ans("A000000003.92", 20), Hex("92", 2), Hex("01", 2), Hex("429C954A3859CEF91295F663C963E582ED6EB200", 40),
+                Hex("01", 2), Hex("20", 2), Hex("03", 6), Hex("996AF56F569187D09293C14810450ED8EE3357397B18A2458EFAA92DA3B6DF00", 496), Hex("1231", 4));
 
             File.WriteAllBytes(Path.Combine(root, "Parameter", "T0000001.txt"), Table(1, terminal.ToArray()).Concat(aid).Concat(key).ToArray());
             new ISO8583.clsParsingParameter(Path.Combine(Bin, "DataField.xml")).GetRuleSource();
@@ -307,7 +307,9 @@ namespace UPE100.Tests
             string[] capk = File.ReadAllLines(Bin + "TMS/Config/CAPK/A00000000392.txt");
             Assert.Equal("RID A000000003", capk[0]);
             Assert.Contains("PKI 92", capk);
-            Assert.Contains("PKModulus 996AF56F569187D09293C14810450ED8EE3357397B18A2458EFAA92DA3B6DF65", capk);
+            // A hash and a 32-byte (PKLen 20) modulus that end in a zero byte keep it.
+            Assert.Contains("HashValue 429C954A3859CEF91295F663C963E582ED6EB200", capk);
+            Assert.Contains("PKModulus 996AF56F569187D09293C14810450ED8EE3357397B18A2458EFAA92DA3B6DF00", capk);
 
             var pay = new clsIniFile(Bin + "Payment.ini", true);
             Assert.Equal("https://127.0.0.1:9443/Hps.Exchange.PosGateway/PosGatewayService.asmx", pay.ReadString("Main", "URL", ""));

@@ -30,12 +30,13 @@ namespace TMS
                 RID = GetData_ans_Trim(20);
                 KeyIndex = GetData_Hex_Trim(2);
                 Hashalogrithm = GetData_N(2);
-                Hash = GetData_Hex_Trim(40);
+                Hash = GetData_Hex(40);
                 PKhalogrithm = GetData_N(2);
                 KeyLength = GetData_Hex_Trim(2);
                 KeyExponent = GetData_Hex_Trim(6);
-                // The modulus field is 496 hex digits wide, which holds up to 248 bytes.
-                KeyValue = GetData_Hex_Trim(496);
+                // The modulus field is 496 hex digits wide, which holds up to 248 bytes; the key is the
+                // first KeyLength bytes (hex), so a last byte of zero stays.
+                KeyValue = GetData_Hex(496).Substring(0, Convert.ToInt32(KeyLength, 16) * 2);
                 ExpiryDate = GetData_N(4);
 
                 CreateCaKeyFile();

@@ -68,11 +68,11 @@ namespace TMS
 				RID = GetData_ans_Trim(20);
 				KeyIndex = GetData_Hex_Trim(2);
 				Hashalogrithm = GetData_N(2);
-				Hash = GetData_Hex_Trim(40);
+				Hash = GetData_Hex(40);
 				PKhalogrithm = GetData_N(2);
 				KeyLength = GetData_Hex_Trim(2);
 				KeyExponent = GetData_Hex_Trim(6);
-				KeyValue = GetData_Hex_Trim(496);
+				KeyValue = GetData_Hex(496).Substring(0, Convert.ToInt32(KeyLength, 16) * 2);
 				ExpiryDate = GetData_N(4);
 				try
 				{
