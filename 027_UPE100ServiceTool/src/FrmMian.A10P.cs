@@ -469,7 +469,8 @@ namespace UPE100ServiceTool
 
         /// <summary>
         /// Switches the IO adapter when one is configured, sends the "U8" command to the reader on
-        /// detectedport and closes the port without waiting for a reply.
+        /// detectedport and closes the port and the adapter channel without waiting for a reply,
+        /// also when opening or writing throws.
         /// </summary>
         private void btn_A10P_reboot_Click(object sender, EventArgs e)
         {
@@ -488,6 +489,8 @@ namespace UPE100ServiceTool
                 System.Threading.Thread.Sleep(5000);
             }
             SYLEDOR.PacketCommand.A10 dev = new SYLEDOR.PacketCommand.A10();
+            try
+            {
             dev.PortName = detectedport;
             dev.BaudRate = 115200;
             dev.DataBits = 8;
@@ -499,7 +502,9 @@ namespace UPE100ServiceTool
             byte[] data = System.Text.Encoding.ASCII.GetBytes("U8");
             dev.WritePacket(true, SYLEDOR.PacketCommand.PktType.CMD_PACKET, data);
             write_log("Getter");
-
+            }
+            finally
+            {
             dev.Close(true);
             write_log("Close");
             if (IO_Type != 0)
@@ -508,6 +513,7 @@ namespace UPE100ServiceTool
                     PL2303_IO.close(0);
                 else
                     PL2303_IO.close(1);
+            }
             }
             } catch (Exception ex) { MessageBox.Show(ex.Message, ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
