@@ -72,6 +72,11 @@ namespace AsyncSocket
         public List<string> ReadDataList;
 
         /// <summary>
+        /// 最後一次開始的讀取；Receive 逾時後它仍在等待時，下一次 Receive 等它而不再開始第二個讀取
+        /// </summary>
+        private IAsyncResult PendingRead;
+
+        /// <summary>
         /// 初始化物件
         /// </summary>
         /// <param name="nTimeout">Timeout 的毫秒數</param>
@@ -195,6 +200,7 @@ namespace AsyncSocket
                 ConnectDone.Set();
                 SendDone.Set();
                 ReceiveDone.Set();
+                PendingRead = null;
 
                 if (!IsConnected(ClientSocket))
                 {
@@ -383,13 +389,17 @@ namespace AsyncSocket
                     Debug("[Socket : " + ClientSocket?.Handle.ToString() + "] Socket Disconnect. Ignore BeginReceive");
                     return false;
                 }
-                if (EnableSSL)
+                if (PendingRead != null && !PendingRead.IsCompleted)
                 {
-                    ClientSslStream.BeginRead(state.Buffer, 0, 4096, new AsyncCallback(ReceiveCallback), state);
+                    // The read of a Receive that timed out is still pending: wait for it.
+                }
+                else if (EnableSSL)
+                {
+                    PendingRead = ClientSslStream.BeginRead(state.Buffer, 0, 4096, new AsyncCallback(ReceiveCallback), state);
                 }
                 else
                 {
-                    ClientSocket.BeginReceive(state.Buffer, 0, 4096, SocketFlags.None,
+                    PendingRead = ClientSocket.BeginReceive(state.Buffer, 0, 4096, SocketFlags.None,
                     new AsyncCallback(ReceiveCallback), state);
                 }
 
@@ -475,11 +485,11 @@ namespace AsyncSocket
                     {
                         if(EnableSSL)
                         {
-                            WorkSslStream.BeginRead(state.Buffer, 0, 4096, new AsyncCallback(ReceiveCallback), state);
+                            PendingRead = WorkSslStream.BeginRead(state.Buffer, 0, 4096, new AsyncCallback(ReceiveCallback), state);
                         }
                         else
                         {
-                            nSocket.BeginReceive(state.Buffer, 0, 4096, SocketFlags.None,
+                            PendingRead = nSocket.BeginReceive(state.Buffer, 0, 4096, SocketFlags.None,
                             new AsyncCallback(ReceiveCallback), state);
                         }
                     }
